@@ -4,6 +4,7 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Xml;
 using OnvifNET.Internals;
+using OnvifNET.Onvif.DeviceIO;
 using OnvifNET.Onvif.DeviceMgmt;
 using OnvifNET.Onvif.Media;
 using OnvifNET.Onvif.PTZ;
@@ -210,12 +211,12 @@ namespace OnvifNET
 
         public async Task<string> GetMediaUriAsync(string profileToken)
         {
-            return (await mMediaService.GetStreamUriAsync(new StreamSetup
+            return (await mMediaService.GetStreamUriAsync(new Onvif.Media.StreamSetup
             {
-                Stream = StreamType.RTPUnicast,
-                Transport = new Transport
+                Stream = Onvif.Media.StreamType.RTPUnicast,
+                Transport = new Onvif.Media.Transport
                 {
-                    Protocol = TransportProtocol.RTSP,
+                    Protocol = Onvif.Media.TransportProtocol.RTSP,
                 },
             }, profileToken))?.Uri;
         }
