@@ -7,6 +7,7 @@ using OnvifNET.Onvif.Media;
 using OnvifNET.Onvif.PTZ;
 using OnvifNET.Onvif.Recording;
 using OnvifNET.Onvif.Replay;
+using DateTime = System.DateTime;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
