@@ -10,7 +10,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// Builds and compiles an equality delegate that compares two T values property by
         /// property, joined with short-circuit AND, so the first unequal property stops the check.
         /// </summary>
-        public static Func<T, T, bool> MakeAllPropertiesEqualsMethod<T>(bool ignoreEnumerableTypes = false, Func<Type, string, bool> includeCondition = null)
+        public static Func<T, T, bool> MakeAllPropertiesEqualsMethod<T>(bool ignoreEnumerableTypes = false, Func<Type, string, bool> propertyFilter = null)
         {
             // Formal parameters x and y.
             Type t = typeof( T );
@@ -28,7 +28,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             {
                 // The condition gets the declaring type and property name; a false result leaves
                 // the property out of the comparison.
-                if (includeCondition != null && !includeCondition(t, p.Name)) continue; 
+                if (propertyFilter != null && !propertyFilter(t, p.Name)) continue; 
 
                 Expression pred;
                 bool isEnumerableType = false;
@@ -54,7 +54,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     // Each element pair is compared with a comparer built recursively for the
                     // element type; the nested build always passes false, so deeper sequences are
                     // compared, not skipped.
-                    pred = Expression.Call( seqMethod, Expression.Property( xT, p ), Expression.Property( yT, p ), Expression.Call( recursiveHelper, Expression.Constant(false), Expression.Constant( includeCondition) ) );
+                    pred = Expression.Call( seqMethod, Expression.Property( xT, p ), Expression.Property( yT, p ), Expression.Call( recursiveHelper, Expression.Constant(false), Expression.Constant( propertyFilter) ) );
                 }
                 else if (p.PropertyType.IsClass && equalityOp == null)
                 {
@@ -71,7 +71,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                         // The nested comparer is compiled while this expression is built, and
                         // again for each property of that type; a type that contains itself
                         // recurses with no end.
-                        pred = Expression.Invoke( Expression.Call( recursiveHelper, Expression.Constant(false), Expression.Constant( includeCondition) ), Expression.Property( xT, p ), Expression.Property( yT, p ) );
+                        pred = Expression.Invoke( Expression.Call( recursiveHelper, Expression.Constant(false), Expression.Constant( propertyFilter) ), Expression.Property( xT, p ), Expression.Property( yT, p ) );
                     }
                 }
                 else
