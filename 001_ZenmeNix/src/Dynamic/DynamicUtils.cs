@@ -24,7 +24,7 @@ namespace ZenmeNix.Dynamic
             }
             argInfos[parameters.Length] = CSharpArgumentInfo.Create(CSharpArgumentInfoFlags.None, null);
 
-            CallSiteBinder binder = Microsoft.CSharp.RuntimeBinder.Binder.InvokeMember(CSharpBinderFlags.None, func_name, argTypes, typeof(object), argInfos);
+            CallSiteBinder binder = Microsoft.CSharp.RuntimeBinder.Binder.InvokeMember(CSharpBinderFlags.None, func_name, null, typeof(object), argInfos);
             return Expression.Dynamic(binder, typeof(object), parameters);
         }
 

@@ -8,6 +8,7 @@ using System.Windows.Markup;
 using ZenmeNix.Lambda;
 
 using Expr = System.Linq.Expressions.Expression;
+using DynamicExpression = System.Linq.Dynamic.Core.DynamicExpressionParser;
 
 namespace ZenmeNix.Xaml
 {
