@@ -351,7 +351,8 @@ namespace Microsoft.JScript {
   }
 
   public static class GlobalObject {
-    /// <summary>Reads the leading digits of the string in the radix (0 or undefined: 10, or 16 after 0x);
+    /// <summary>Reads the leading digits of the string in the radix (0 or undefined: 16 after 0x, 8 after a
+    /// leading 0, else 10);
     /// NaN when no digit leads or the radix is outside 2..36.</summary>
     public static double parseInt(object @string, object radix) {
       string s = Convert.ToString(@string, true);
@@ -368,7 +369,7 @@ namespace Microsoft.JScript {
         i += 2;
         r = 16;
       }
-      if (r == 0) r = 10;
+      if (r == 0) r = (i + 1 < s.Length && s[i] == '0') ? 8 : 10;
       double result = 0;
       int start = i;
       for (; i < s.Length; i++) {
