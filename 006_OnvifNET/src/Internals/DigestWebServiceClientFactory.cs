@@ -16,13 +16,13 @@ namespace OnvifNET.Internals
         {
             var binding = new CustomBinding();
 
-            var securityElement = SecurityBindingElement.CreateUserNameOverTransportBindingElement();
-            // Lets the username token travel over plain http as well as https.
-            securityElement.AllowInsecureTransport = true;
-            securityElement.EnableUnsecuredResponse = true;
-            securityElement.IncludeTimestamp = false;
-            securityElement.DefaultAlgorithmSuite = System.ServiceModel.Security.SecurityAlgorithmSuite.Basic256;
-            securityElement.MessageSecurityVersion = MessageSecurityVersion.WSSecurity10WSTrustFebruary2005WSSecureConversationFebruary2005WSSecurityPolicy11BasicSecurityProfile10;
+            // Mono can't build a channel with a SecurityBindingElement (CanBuildChannelFactory
+            // throws NotImplementedException) and has no AllowInsecureTransport or
+            // EnableUnsecuredResponse, so there the element is left out and
+            // WSPasswordDigestHeaderBehavior writes the same UsernameToken header.
+            bool onMono = Type.GetType("Mono.Runtime") != null;
+            if (!onMono)
+                binding.Elements.Add(CreateSecurityElement());
 
             var messageEncodingElement = new TextMessageEncodingBindingElement();
             messageEncodingElement.MessageVersion = MessageVersion.Soap12;
@@ -34,7 +34,6 @@ namespace OnvifNET.Internals
                : new HttpTransportBindingElement();
             transportBindingElement.MaxReceivedMessageSize = 20000000; // 20 megs
 
-            binding.Elements.Add(securityElement);
             binding.Elements.Add(messageEncodingElement);
             binding.Elements.Add(transportBindingElement);
 
@@ -52,12 +51,26 @@ namespace OnvifNET.Internals
             {
                 DateTimeDelta = dateTimeDelta
             });
+            if (onMono)
+                client.ChannelFactory.Endpoint.Behaviors.Add(new WSPasswordDigestHeaderBehavior());
 
             // Configure credential information for WS-Security authentication
             client.ClientCredentials.UserName.UserName = username;
             // These are set after the swap, so they land on the new credentials behavior.
             client.ClientCredentials.UserName.Password = password;
             return client;
+        }
+
+        static SecurityBindingElement CreateSecurityElement()
+        {
+            var securityElement = SecurityBindingElement.CreateUserNameOverTransportBindingElement();
+            // Lets the username token travel over plain http as well as https.
+            securityElement.AllowInsecureTransport = true;
+            securityElement.EnableUnsecuredResponse = true;
+            securityElement.IncludeTimestamp = false;
+            securityElement.DefaultAlgorithmSuite = System.ServiceModel.Security.SecurityAlgorithmSuite.Basic256;
+            securityElement.MessageSecurityVersion = MessageSecurityVersion.WSSecurity10WSTrustFebruary2005WSSecureConversationFebruary2005WSSecurityPolicy11BasicSecurityProfile10;
+            return securityElement;
         }
     }
 }

@@ -64,7 +64,7 @@ namespace OnvifNET.Onvif.Analytics {
         private bool analyticsModuleSupportSpecifiedField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any {
             get {
                 return this.anyField;
@@ -132,7 +132,7 @@ namespace OnvifNET.Onvif.Analytics {
         private ConfigDescription[] analyticsModuleDescriptionField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("AnalyticsModuleContentSchemaLocation", DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("AnalyticsModuleContentSchemaLocation", DataType="anyURI")]
         public string[] AnalyticsModuleContentSchemaLocation {
             get {
                 return this.analyticsModuleContentSchemaLocationField;
@@ -143,7 +143,7 @@ namespace OnvifNET.Onvif.Analytics {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("AnalyticsModuleDescription", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("AnalyticsModuleDescription")]
         public ConfigDescription[] AnalyticsModuleDescription {
             get {
                 return this.analyticsModuleDescriptionField;
@@ -167,7 +167,7 @@ namespace OnvifNET.Onvif.Analytics {
         private ConfigDescription[] ruleDescriptionField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("RuleContentSchemaLocation", DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RuleContentSchemaLocation", DataType="anyURI")]
         public string[] RuleContentSchemaLocation {
             get {
                 return this.ruleContentSchemaLocationField;
@@ -178,7 +178,7 @@ namespace OnvifNET.Onvif.Analytics {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("RuleDescription", Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute("RuleDescription")]
         public ConfigDescription[] RuleDescription {
             get {
                 return this.ruleDescriptionField;
@@ -226,7 +226,6 @@ namespace OnvifNET.Onvif.Analytics {
         private System.Xml.XmlQualifiedName typeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public ItemList Parameters {
             get {
                 return this.parametersField;
@@ -270,7 +269,7 @@ namespace OnvifNET.Onvif.Analytics {
         private ItemListSimpleItem[] simpleItemField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("SimpleItem", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("SimpleItem")]
         public ItemListSimpleItem[] SimpleItem {
             get {
                 return this.simpleItemField;

@@ -9,6 +9,8 @@
 
 // Each XAsync member runs its synchronous operation in Task.Run: Mono's WCF cannot run
 // task-based operation contracts, so only the synchronous operations are in the contract.
+// The types carry only the members the code uses, and no element Order: Mono's XmlSerializer
+// drops the rest of an ordered sequence after an element the type doesn't know.
 
 namespace OnvifNET.Onvif.DeviceMgmt {
     
@@ -24,7 +26,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private DateTime uTCDateTimeField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public DateTime UTCDateTime {
             get {
                 return this.uTCDateTimeField;
@@ -43,29 +44,27 @@ namespace OnvifNET.Onvif.DeviceMgmt {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.onvif.org/ver10/schema")]
     public partial class DateTime : object {
         
-        private Date dateField;
-        
         private Time timeField;
         
-        /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
-        public Date Date {
-            get {
-                return this.dateField;
-            }
-            set {
-                this.dateField = value;
-            }
-        }
+        private Date dateField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public Time Time {
             get {
                 return this.timeField;
             }
             set {
                 this.timeField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public Date Date {
+            get {
+                return this.dateField;
+            }
+            set {
+                this.dateField = value;
             }
         }
     }
@@ -85,7 +84,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private int dayField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Year {
             get {
                 return this.yearField;
@@ -96,7 +94,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Month {
             get {
                 return this.monthField;
@@ -107,7 +104,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int Day {
             get {
                 return this.dayField;
@@ -133,7 +129,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private int secondField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Hour {
             get {
                 return this.hourField;
@@ -144,7 +139,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Minute {
             get {
                 return this.minuteField;
@@ -155,7 +149,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int Second {
             get {
                 return this.secondField;
@@ -183,7 +176,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private CapabilitiesExtension extensionField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public AnalyticsCapabilities Analytics {
             get {
                 return this.analyticsField;
@@ -194,7 +186,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public MediaCapabilities Media {
             get {
                 return this.mediaField;
@@ -205,7 +196,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public PTZCapabilities PTZ {
             get {
                 return this.pTZField;
@@ -216,7 +206,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public CapabilitiesExtension Extension {
             get {
                 return this.extensionField;
@@ -238,7 +227,7 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string XAddr {
             get {
                 return this.xAddrField;
@@ -260,7 +249,7 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string XAddr {
             get {
                 return this.xAddrField;
@@ -282,7 +271,7 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string XAddr {
             get {
                 return this.xAddrField;
@@ -308,7 +297,7 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private ReplayCapabilities replayField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlAnyElementAttribute(Order=0)]
+        [System.Xml.Serialization.XmlAnyElementAttribute()]
         public System.Xml.XmlElement[] Any {
             get {
                 return this.anyField;
@@ -319,7 +308,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public RecordingCapabilities Recording {
             get {
                 return this.recordingField;
@@ -330,7 +318,6 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public ReplayCapabilities Replay {
             get {
                 return this.replayField;
@@ -352,7 +339,7 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string XAddr {
             get {
                 return this.xAddrField;
@@ -374,7 +361,7 @@ namespace OnvifNET.Onvif.DeviceMgmt {
         private string xAddrField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string XAddr {
             get {
                 return this.xAddrField;

@@ -9,6 +9,8 @@
 
 // Each XAsync member runs its synchronous operation in Task.Run: Mono's WCF cannot run
 // task-based operation contracts, so only the synchronous operations are in the contract.
+// The types carry only the members the code uses, and no element Order: Mono's XmlSerializer
+// drops the rest of an ordered sequence after an element the type doesn't know.
 
 namespace OnvifNET.Onvif.Media {
     
@@ -36,7 +38,6 @@ namespace OnvifNET.Onvif.Media {
         private bool fixedSpecifiedField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -47,7 +48,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public AudioSourceConfiguration AudioSourceConfiguration {
             get {
                 return this.audioSourceConfigurationField;
@@ -58,7 +58,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public VideoEncoderConfiguration VideoEncoderConfiguration {
             get {
                 return this.videoEncoderConfigurationField;
@@ -69,7 +68,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public PTZConfiguration PTZConfiguration {
             get {
                 return this.pTZConfigurationField;
@@ -135,7 +133,6 @@ namespace OnvifNET.Onvif.Media {
         private string tokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -146,7 +143,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int UseCount {
             get {
                 return this.useCountField;
@@ -179,7 +175,6 @@ namespace OnvifNET.Onvif.Media {
         private string sourceTokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string SourceToken {
             get {
                 return this.sourceTokenField;
@@ -201,7 +196,6 @@ namespace OnvifNET.Onvif.Media {
         private string sourceTokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string SourceToken {
             get {
                 return this.sourceTokenField;
@@ -229,7 +223,6 @@ namespace OnvifNET.Onvif.Media {
         private VideoRateControl rateControlField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public VideoEncoding Encoding {
             get {
                 return this.encodingField;
@@ -240,7 +233,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public VideoResolution Resolution {
             get {
                 return this.resolutionField;
@@ -251,7 +243,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public float Quality {
             get {
                 return this.qualityField;
@@ -262,7 +253,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=3)]
         public VideoRateControl RateControl {
             get {
                 return this.rateControlField;
@@ -311,7 +301,6 @@ namespace OnvifNET.Onvif.Media {
         private string nodeTokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string NodeToken {
             get {
                 return this.nodeTokenField;
@@ -351,7 +340,6 @@ namespace OnvifNET.Onvif.Media {
         private int heightField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Width {
             get {
                 return this.widthField;
@@ -362,7 +350,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int Height {
             get {
                 return this.heightField;
@@ -384,7 +371,6 @@ namespace OnvifNET.Onvif.Media {
         private int frameRateLimitField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int FrameRateLimit {
             get {
                 return this.frameRateLimitField;
@@ -432,7 +418,6 @@ namespace OnvifNET.Onvif.Media {
         private VideoResolution resolutionField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public float Framerate {
             get {
                 return this.framerateField;
@@ -443,7 +428,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public VideoResolution Resolution {
             get {
                 return this.resolutionField;
@@ -465,7 +449,6 @@ namespace OnvifNET.Onvif.Media {
         private int channelsField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public int Channels {
             get {
                 return this.channelsField;
@@ -489,7 +472,6 @@ namespace OnvifNET.Onvif.Media {
         private Transport transportField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public StreamType Stream {
             get {
                 return this.streamField;
@@ -500,7 +482,6 @@ namespace OnvifNET.Onvif.Media {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public Transport Transport {
             get {
                 return this.transportField;
@@ -537,7 +518,6 @@ namespace OnvifNET.Onvif.Media {
         private TransportProtocol protocolField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public TransportProtocol Protocol {
             get {
                 return this.protocolField;
@@ -578,7 +558,7 @@ namespace OnvifNET.Onvif.Media {
         private string uriField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string Uri {
             get {
                 return this.uriField;

@@ -9,6 +9,8 @@
 
 // Each XAsync member runs its synchronous operation in Task.Run: Mono's WCF cannot run
 // task-based operation contracts, so only the synchronous operations are in the contract.
+// The types carry only the members the code uses, and no element Order: Mono's XmlSerializer
+// drops the rest of an ordered sequence after an element the type doesn't know.
 
 namespace OnvifNET.Onvif.PTZ {
     
@@ -29,7 +31,6 @@ namespace OnvifNET.Onvif.PTZ {
         private string tokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -40,7 +41,6 @@ namespace OnvifNET.Onvif.PTZ {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public int UseCount {
             get {
                 return this.useCountField;
@@ -73,7 +73,6 @@ namespace OnvifNET.Onvif.PTZ {
         private string nodeTokenField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string NodeToken {
             get {
                 return this.nodeTokenField;
@@ -120,7 +119,6 @@ namespace OnvifNET.Onvif.PTZ {
         private PTZSpaces supportedPTZSpacesField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Name {
             get {
                 return this.nameField;
@@ -131,7 +129,6 @@ namespace OnvifNET.Onvif.PTZ {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public PTZSpaces SupportedPTZSpaces {
             get {
                 return this.supportedPTZSpacesField;
@@ -153,7 +150,7 @@ namespace OnvifNET.Onvif.PTZ {
         private Space2DDescription[] relativePanTiltTranslationSpaceField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("RelativePanTiltTranslationSpace", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("RelativePanTiltTranslationSpace")]
         public Space2DDescription[] RelativePanTiltTranslationSpace {
             get {
                 return this.relativePanTiltTranslationSpaceField;
@@ -175,7 +172,7 @@ namespace OnvifNET.Onvif.PTZ {
         private string uRIField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(DataType="anyURI")]
         public string URI {
             get {
                 return this.uRIField;
@@ -197,7 +194,6 @@ namespace OnvifNET.Onvif.PTZ {
         private Vector2D panTiltField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public Vector2D PanTilt {
             get {
                 return this.panTiltField;
@@ -219,7 +215,6 @@ namespace OnvifNET.Onvif.PTZ {
         private Vector2D panTiltField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public Vector2D PanTilt {
             get {
                 return this.panTiltField;

@@ -9,6 +9,8 @@
 
 // Each XAsync member runs its synchronous operation in Task.Run: Mono's WCF cannot run
 // task-based operation contracts, so only the synchronous operations are in the contract.
+// The types carry only the members the code uses, and no element Order: Mono's XmlSerializer
+// drops the rest of an ordered sequence after an element the type doesn't know.
 
 namespace OnvifNET.Onvif.Recording {
     
@@ -30,7 +32,6 @@ namespace OnvifNET.Onvif.Recording {
         private RecordingJobSource[] sourceField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string RecordingToken {
             get {
                 return this.recordingTokenField;
@@ -41,7 +42,6 @@ namespace OnvifNET.Onvif.Recording {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public string Mode {
             get {
                 return this.modeField;
@@ -52,7 +52,6 @@ namespace OnvifNET.Onvif.Recording {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=2)]
         public int Priority {
             get {
                 return this.priorityField;
@@ -63,7 +62,7 @@ namespace OnvifNET.Onvif.Recording {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("Source", Order=3)]
+        [System.Xml.Serialization.XmlElementAttribute("Source")]
         public RecordingJobSource[] Source {
             get {
                 return this.sourceField;
@@ -87,7 +86,6 @@ namespace OnvifNET.Onvif.Recording {
         private bool autoCreateReceiverSpecifiedField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public bool AutoCreateReceiver {
             get {
                 return this.autoCreateReceiverField;
@@ -122,7 +120,6 @@ namespace OnvifNET.Onvif.Recording {
         private RecordingJobConfiguration jobConfigurationField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string JobToken {
             get {
                 return this.jobTokenField;
@@ -133,7 +130,6 @@ namespace OnvifNET.Onvif.Recording {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public RecordingJobConfiguration JobConfiguration {
             get {
                 return this.jobConfigurationField;
@@ -157,7 +153,6 @@ namespace OnvifNET.Onvif.Recording {
         private RecordingConfiguration configurationField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string RecordingToken {
             get {
                 return this.recordingTokenField;
@@ -168,7 +163,6 @@ namespace OnvifNET.Onvif.Recording {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public RecordingConfiguration Configuration {
             get {
                 return this.configurationField;
@@ -190,7 +184,6 @@ namespace OnvifNET.Onvif.Recording {
         private RecordingSourceInformation sourceField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public RecordingSourceInformation Source {
             get {
                 return this.sourceField;
@@ -212,7 +205,6 @@ namespace OnvifNET.Onvif.Recording {
         private string descriptionField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string Description {
             get {
                 return this.descriptionField;

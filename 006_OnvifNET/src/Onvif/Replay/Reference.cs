@@ -9,6 +9,8 @@
 
 // Each XAsync member runs its synchronous operation in Task.Run: Mono's WCF cannot run
 // task-based operation contracts, so only the synchronous operations are in the contract.
+// The types carry only the members the code uses, and no element Order: Mono's XmlSerializer
+// drops the rest of an ordered sequence after an element the type doesn't know.
 
 namespace OnvifNET.Onvif.Replay {
     
@@ -26,7 +28,6 @@ namespace OnvifNET.Onvif.Replay {
         private Transport transportField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public StreamType Stream {
             get {
                 return this.streamField;
@@ -37,7 +38,6 @@ namespace OnvifNET.Onvif.Replay {
         }
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
         public Transport Transport {
             get {
                 return this.transportField;
@@ -74,7 +74,6 @@ namespace OnvifNET.Onvif.Replay {
         private TransportProtocol protocolField;
         
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public TransportProtocol Protocol {
             get {
                 return this.protocolField;
