@@ -338,9 +338,19 @@ namespace OnvifNET.Onvif.Analytics {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAnalyticsModulesResponse", WrapperNamespace="http://www.onvif.org/ver20/analytics/wsdl", IsWrapped=true)]
     public partial class GetAnalyticsModulesResponse {
         
+        private OnvifNET.Onvif.Analytics.Config[] analyticsModuleField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver20/analytics/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("AnalyticsModule")]
-        public OnvifNET.Onvif.Analytics.Config[] AnalyticsModule;
+        public OnvifNET.Onvif.Analytics.Config[] AnalyticsModule {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.analyticsModuleField ?? new OnvifNET.Onvif.Analytics.Config[0];
+            }
+            set {
+                this.analyticsModuleField = value;
+            }
+        }
         
         public GetAnalyticsModulesResponse() {
         }
@@ -403,9 +413,19 @@ namespace OnvifNET.Onvif.Analytics {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetRulesResponse", WrapperNamespace="http://www.onvif.org/ver20/analytics/wsdl", IsWrapped=true)]
     public partial class GetRulesResponse {
         
+        private OnvifNET.Onvif.Analytics.Config[] ruleField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver20/analytics/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Rule")]
-        public OnvifNET.Onvif.Analytics.Config[] Rule;
+        public OnvifNET.Onvif.Analytics.Config[] Rule {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.ruleField ?? new OnvifNET.Onvif.Analytics.Config[0];
+            }
+            set {
+                this.ruleField = value;
+            }
+        }
         
         public GetRulesResponse() {
         }

@@ -585,9 +585,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetProfilesResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetProfilesResponse {
         
+        private OnvifNET.Onvif.Media.Profile[] profilesField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Profiles")]
-        public OnvifNET.Onvif.Media.Profile[] Profiles;
+        public OnvifNET.Onvif.Media.Profile[] Profiles {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.profilesField ?? new OnvifNET.Onvif.Media.Profile[0];
+            }
+            set {
+                this.profilesField = value;
+            }
+        }
         
         public GetProfilesResponse() {
         }
@@ -613,9 +623,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetVideoSourcesResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetVideoSourcesResponse {
         
+        private OnvifNET.Onvif.Media.VideoSource[] videoSourcesField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("VideoSources")]
-        public OnvifNET.Onvif.Media.VideoSource[] VideoSources;
+        public OnvifNET.Onvif.Media.VideoSource[] VideoSources {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.videoSourcesField ?? new OnvifNET.Onvif.Media.VideoSource[0];
+            }
+            set {
+                this.videoSourcesField = value;
+            }
+        }
         
         public GetVideoSourcesResponse() {
         }
@@ -641,9 +661,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudioSourcesResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetAudioSourcesResponse {
         
+        private OnvifNET.Onvif.Media.AudioSource[] audioSourcesField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("AudioSources")]
-        public OnvifNET.Onvif.Media.AudioSource[] AudioSources;
+        public OnvifNET.Onvif.Media.AudioSource[] AudioSources {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.audioSourcesField ?? new OnvifNET.Onvif.Media.AudioSource[0];
+            }
+            set {
+                this.audioSourcesField = value;
+            }
+        }
         
         public GetAudioSourcesResponse() {
         }
@@ -669,9 +699,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetVideoSourceConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetVideoSourceConfigurationsResponse {
         
+        private OnvifNET.Onvif.Media.VideoSourceConfiguration[] configurationsField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Configurations")]
-        public OnvifNET.Onvif.Media.VideoSourceConfiguration[] Configurations;
+        public OnvifNET.Onvif.Media.VideoSourceConfiguration[] Configurations {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.configurationsField ?? new OnvifNET.Onvif.Media.VideoSourceConfiguration[0];
+            }
+            set {
+                this.configurationsField = value;
+            }
+        }
         
         public GetVideoSourceConfigurationsResponse() {
         }
@@ -697,9 +737,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudioSourceConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetAudioSourceConfigurationsResponse {
         
+        private OnvifNET.Onvif.Media.AudioSourceConfiguration[] configurationsField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Configurations")]
-        public OnvifNET.Onvif.Media.AudioSourceConfiguration[] Configurations;
+        public OnvifNET.Onvif.Media.AudioSourceConfiguration[] Configurations {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.configurationsField ?? new OnvifNET.Onvif.Media.AudioSourceConfiguration[0];
+            }
+            set {
+                this.configurationsField = value;
+            }
+        }
         
         public GetAudioSourceConfigurationsResponse() {
         }
@@ -725,9 +775,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudioEncoderConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetAudioEncoderConfigurationsResponse {
         
+        private OnvifNET.Onvif.Media.AudioEncoderConfiguration[] configurationsField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Configurations")]
-        public OnvifNET.Onvif.Media.AudioEncoderConfiguration[] Configurations;
+        public OnvifNET.Onvif.Media.AudioEncoderConfiguration[] Configurations {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.configurationsField ?? new OnvifNET.Onvif.Media.AudioEncoderConfiguration[0];
+            }
+            set {
+                this.configurationsField = value;
+            }
+        }
         
         public GetAudioEncoderConfigurationsResponse() {
         }
@@ -753,9 +813,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetAudioOutputConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetAudioOutputConfigurationsResponse {
         
+        private OnvifNET.Onvif.Media.AudioOutputConfiguration[] configurationsField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Configurations")]
-        public OnvifNET.Onvif.Media.AudioOutputConfiguration[] Configurations;
+        public OnvifNET.Onvif.Media.AudioOutputConfiguration[] Configurations {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.configurationsField ?? new OnvifNET.Onvif.Media.AudioOutputConfiguration[0];
+            }
+            set {
+                this.configurationsField = value;
+            }
+        }
         
         public GetAudioOutputConfigurationsResponse() {
         }
@@ -781,9 +851,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetVideoAnalyticsConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetVideoAnalyticsConfigurationsResponse {
         
+        private OnvifNET.Onvif.Media.VideoAnalyticsConfiguration[] configurationsField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Configurations")]
-        public OnvifNET.Onvif.Media.VideoAnalyticsConfiguration[] Configurations;
+        public OnvifNET.Onvif.Media.VideoAnalyticsConfiguration[] Configurations {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.configurationsField ?? new OnvifNET.Onvif.Media.VideoAnalyticsConfiguration[0];
+            }
+            set {
+                this.configurationsField = value;
+            }
+        }
         
         public GetVideoAnalyticsConfigurationsResponse() {
         }
@@ -809,9 +889,19 @@ namespace OnvifNET.Onvif.Media {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetVideoEncoderConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver10/media/wsdl", IsWrapped=true)]
     public partial class GetVideoEncoderConfigurationsResponse {
         
+        private OnvifNET.Onvif.Media.VideoEncoderConfiguration[] configurationsField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/media/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("Configurations")]
-        public OnvifNET.Onvif.Media.VideoEncoderConfiguration[] Configurations;
+        public OnvifNET.Onvif.Media.VideoEncoderConfiguration[] Configurations {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.configurationsField ?? new OnvifNET.Onvif.Media.VideoEncoderConfiguration[0];
+            }
+            set {
+                this.configurationsField = value;
+            }
+        }
         
         public GetVideoEncoderConfigurationsResponse() {
         }

@@ -289,9 +289,19 @@ namespace OnvifNET.Onvif.PTZ {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetConfigurationsResponse", WrapperNamespace="http://www.onvif.org/ver20/ptz/wsdl", IsWrapped=true)]
     public partial class GetConfigurationsResponse {
         
+        private OnvifNET.Onvif.PTZ.PTZConfiguration[] pTZConfigurationField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver20/ptz/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("PTZConfiguration")]
-        public OnvifNET.Onvif.PTZ.PTZConfiguration[] PTZConfiguration;
+        public OnvifNET.Onvif.PTZ.PTZConfiguration[] PTZConfiguration {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.pTZConfigurationField ?? new OnvifNET.Onvif.PTZ.PTZConfiguration[0];
+            }
+            set {
+                this.pTZConfigurationField = value;
+            }
+        }
         
         public GetConfigurationsResponse() {
         }

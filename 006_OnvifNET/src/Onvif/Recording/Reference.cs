@@ -269,9 +269,19 @@ namespace OnvifNET.Onvif.Recording {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetRecordingJobsResponse", WrapperNamespace="http://www.onvif.org/ver10/recording/wsdl", IsWrapped=true)]
     public partial class GetRecordingJobsResponse {
         
+        private OnvifNET.Onvif.Recording.GetRecordingJobsResponseItem[] jobItemField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/recording/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("JobItem")]
-        public OnvifNET.Onvif.Recording.GetRecordingJobsResponseItem[] JobItem;
+        public OnvifNET.Onvif.Recording.GetRecordingJobsResponseItem[] JobItem {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.jobItemField ?? new OnvifNET.Onvif.Recording.GetRecordingJobsResponseItem[0];
+            }
+            set {
+                this.jobItemField = value;
+            }
+        }
         
         public GetRecordingJobsResponse() {
         }
@@ -335,9 +345,19 @@ namespace OnvifNET.Onvif.Recording {
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetRecordingsResponse", WrapperNamespace="http://www.onvif.org/ver10/recording/wsdl", IsWrapped=true)]
     public partial class GetRecordingsResponse {
         
+        private OnvifNET.Onvif.Recording.GetRecordingsResponseItem[] recordingItemField;
+        
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.onvif.org/ver10/recording/wsdl", Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("RecordingItem")]
-        public OnvifNET.Onvif.Recording.GetRecordingsResponseItem[] RecordingItem;
+        public OnvifNET.Onvif.Recording.GetRecordingsResponseItem[] RecordingItem {
+            get {
+                // Mono's XmlSerializer leaves an array without items null where .NET gives an empty one.
+                return this.recordingItemField ?? new OnvifNET.Onvif.Recording.GetRecordingsResponseItem[0];
+            }
+            set {
+                this.recordingItemField = value;
+            }
+        }
         
         public GetRecordingsResponse() {
         }
