@@ -1062,7 +1062,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 					errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
 				}
 
-				TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToCreateRecordingProfile, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
+				TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToPlayRecording, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
 					MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 			}
 		}

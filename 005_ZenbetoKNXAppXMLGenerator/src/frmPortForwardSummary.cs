@@ -132,7 +132,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     newItem.SubItems[6].Font = new Font(newItem.Font, FontStyle.Bold);
                     otherIp.SubItems[3].ForeColor = errorColor;
                     otherIp.SubItems[3].Font = new Font(otherIp.Font, FontStyle.Bold);
-                    if (otherIp.SubItems.Count < 4)
+                    if (otherIp.SubItems[6].Text == "")
                     {
                         otherIp.SubItems[6].Text = String.Format(Zenbeto.KNXApp.XMLGenerator.Properties.Resources.PortConflictWith, target);
                         otherIp.SubItems[6].Font = new Font(otherIp.Font, FontStyle.Bold);

@@ -577,6 +577,15 @@ namespace Zenbeto.KNXApp.XMLGenerator.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Unable to play the recording: {0}....
+        /// </summary>
+        internal static string UnableToPlayRecording {
+            get {
+                return ResourceManager.GetString("UnableToPlayRecording", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to The camera does not answer to ping..
         /// </summary>
         internal static string UnableToPingCamera {
