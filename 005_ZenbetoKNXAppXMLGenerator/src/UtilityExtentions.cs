@@ -162,10 +162,10 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
         #endregion
         /// <summary>
-        /// Unlike the other getters, this one appends by default. With appending off, a missing
-        /// stream array or stream gives null and the camera is not modified.
+        /// With appending off (the default, as for the other getters), a missing stream array or
+        /// stream gives null and the camera is not modified.
         /// </summary>
-        public static knxinstallationCameraStream GetStream(this knxinstallationCamera camera, camerastreamnames streamName, bool appendIfNotExisting = true)
+        public static knxinstallationCameraStream GetStream(this knxinstallationCamera camera, camerastreamnames streamName, bool appendIfNotExisting = false)
         {
             if (camera.stream == null)
             {
