@@ -214,7 +214,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             return result;
         }
 
-        public static void RemoveEmptyZonesRooms(knxinstallation conf)
+        public static void RemoveEmptyZonesRooms(this knxinstallation conf)
         {
             // RemoveRoom and RemoveZone change the collections being enumerated here; rooms are
             // cleared before zones so that a zone emptied by this step is removed in the same

@@ -23,7 +23,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             public enum Reason
             {
                 ElementNameChanged, TypeChanged, ComObjsChanged, Added, Deleted, ElementRoomChanged, RoomZoneChanged, RoomNameChanged, ZoneNameChanged, BurglarAlarmChanged,
-                NotificationsChanged, EnergyMetersChanged, ScenesChanged
+                NotificationsChanged, EnergyMetersChanged, ScenesChanged, Unchanged
             }
 
             public knxinstallationZoneRoomElement oldElement;
