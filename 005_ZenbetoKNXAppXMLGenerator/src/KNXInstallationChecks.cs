@@ -100,13 +100,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 .Where(a => a.e.type == elementtype.HVACSetPointMaster && a.e.comobj != null &&
                             (Array.Exists(a.e.comobj,
                                  x => x.name == comobjtype.SetPoint && !x.isfeedback &&
-                                      Array.Exists(x.meta, m => m.name == metadata.setpointtype && m.value == "programmed")) ||
+                                      Array.Exists(x.meta ?? new metatag[0], m => m.name == metadata.setpointtype && m.value == "programmed")) ||
                              Array.Exists(a.e.comobj,
                                  x => x.name == comobjtype.SetPointIncDec && !x.isfeedback &&
-                                      Array.Exists(x.meta, m => m.name == metadata.setpointtype && m.value == "programmed"))) &&
+                                      Array.Exists(x.meta ?? new metatag[0], m => m.name == metadata.setpointtype && m.value == "programmed"))) &&
                             !Array.Exists(a.e.comobj,
                                  x => x.name == comobjtype.SetPoint && x.isfeedback &&
-                                      Array.Exists(x.meta, m => m.name == metadata.setpointtype && m.value == "programmed")))
+                                      Array.Exists(x.meta ?? new metatag[0], m => m.name == metadata.setpointtype && m.value == "programmed")))
                 .Select(a => a.e);
             foreach (var a in setpoint_prog)
             {
@@ -141,13 +141,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 .Where(a => a.e.type == elementtype.HVACSetPointMaster && a.e.comobj != null &&
                             (Array.Exists(a.e.comobj,
                                  x => x.name == comobjtype.SetPoint && !x.isfeedback &&
-                                      Array.Exists(x.meta, m => m.name == metadata.setpointtype && m.value == "working")) ||
+                                      Array.Exists(x.meta ?? new metatag[0], m => m.name == metadata.setpointtype && m.value == "working")) ||
                              Array.Exists(a.e.comobj,
                                  x => x.name == comobjtype.SetPointIncDec && !x.isfeedback &&
-                                      Array.Exists(x.meta, m => m.name == metadata.setpointtype && m.value == "working"))) &&
+                                      Array.Exists(x.meta ?? new metatag[0], m => m.name == metadata.setpointtype && m.value == "working"))) &&
                             !Array.Exists(a.e.comobj,
                                  x => x.name == comobjtype.SetPoint && x.isfeedback &&
-                                      Array.Exists(x.meta, m => m.name == metadata.setpointtype && m.value == "working")))
+                                      Array.Exists(x.meta ?? new metatag[0], m => m.name == metadata.setpointtype && m.value == "working")))
                 .Select(a => a.e);
             foreach (var a in setpoint_wrk)
             {
@@ -177,11 +177,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 .Where(a => a.e.type == elementtype.HVACSetPointMaster && a.e.comobj != null)
                 .SelectMany(a => a.e.comobj, (a, o) => new { a, o })
                 .Where(a => a.o.name == comobjtype.SetPoint && a.o.isfeedback)
-                .Select(a => new { a, setpoint_type = Array.Find(a.o.meta, x => x.name == metadata.setpointtype) })
+                .Select(a => new { a, setpoint_type = Array.Find(a.o.meta ?? new metatag[0], x => x.name == metadata.setpointtype) })
                 .Where(a => a.setpoint_type != null &&
                             !Array.Exists(a.a.a.e.comobj, x => !x.isfeedback &&
                                                             (x.name == comobjtype.SetPoint || x.name == comobjtype.SetPointIncDec) &&
-                                                            Array.Exists(x.meta, y => y.name == metadata.setpointtype && y.value == a.setpoint_type.value)))
+                                                            Array.Exists(x.meta ?? new metatag[0], y => y.name == metadata.setpointtype && y.value == a.setpoint_type.value)))
                 .Select(a => new { Element = a.a.a.e, ObjToRemove = a.a.o });
 
             // Copying to a list and back is needed because comobj is an array and cannot shrink in

@@ -91,8 +91,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
             }
 
             // When y is not a T, for example null, the result falls back to x == y, a reference
-            // check; with no compared properties, any non-null y counts as equal.
-            total = Expression.Condition( Expression.TypeIs( y, t ), total ?? Expression.Constant( true ), Expression.Equal( x, y ) );
+            // check; a type with no properties (a group address) is compared by value.
+            total = Expression.Condition( Expression.TypeIs( y, t ), total ?? Expression.Equal( x, y ), Expression.Equal( x, y ) );
 
             return Expression.Lambda<Func<T, T, bool>>( total, x, y ).Compile();
         }

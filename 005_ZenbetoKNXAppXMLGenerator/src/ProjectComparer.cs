@@ -319,9 +319,9 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 if (d.reason == Difference.Reason.RoomZoneChanged)
                 {
                     d.oldRoomZone.Zone.RemoveRoom(d.oldRoomZone.Room);
-                    // This needs the zone object from confNew, so that zone ends up linked into
-                    // confOrig.
-                    d.newRoomZone.Zone.AddRoom(d.oldRoomZone.Room);
+                    // The room goes to confOrig's zone with the new zone's id, created from the
+                    // confNew zone when confOrig has none.
+                    confOrig.GetZone(d.newRoomZone.Zone, true).AddRoom(d.oldRoomZone.Room);
 
                     continue;
                 }

@@ -244,7 +244,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// so display-only changes count as equal.
         /// </summary>
         private static Func<knxinstallationBurglaralarm, knxinstallationBurglaralarm, bool> comparer = MemberWiseEqual.MakeAllPropertiesEqualsMethod<knxinstallationBurglaralarm>(false, propertyFilter:
-            (t, n) => !(n == nameof(knxinstallationBurglaralarm.name) && t.Equals(typeof(string))) && !(n == nameof(knxinstallationBurglaralarm.icon)) && !(n == nameof(knxinstallationBurglaralarm.exclude)));
+            (t, n) => !(n == nameof(knxinstallationBurglaralarm.name) && t.GetProperty(n).PropertyType.Equals(typeof(string))) && !(n == nameof(knxinstallationBurglaralarm.icon)) && !(n == nameof(knxinstallationBurglaralarm.exclude)));
 
     }
 
@@ -270,7 +270,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             => comparer(a, b);
         public static bool SequenceEqual(IEnumerable<knxinstallationCounter> a, IEnumerable<knxinstallationCounter> b) => Enumerable2.SequenceEqual<knxinstallationCounter>(a, b, EnergyMetersUtils.Equals);
         private static Func<knxinstallationCounter,knxinstallationCounter, bool> comparer = MemberWiseEqual.MakeAllPropertiesEqualsMethod<knxinstallationCounter>(false, propertyFilter:
-            (t, n) => !(n == nameof(knxinstallationCounter.name) && t.Equals(typeof(string))) && !(n == nameof(knxinstallationCounter.icon)) && !(n == nameof(knxinstallationCounter.exclude)));
+            (t, n) => !(n == nameof(knxinstallationCounter.name) && t.GetProperty(n).PropertyType.Equals(typeof(string))) && !(n == nameof(knxinstallationCounter.icon)) && !(n == nameof(knxinstallationCounter.exclude)));
     }
 
     public static class ScenesUtils
@@ -283,6 +283,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// this matches scene properties with the same names.
         /// </summary>
         private static Func<knxinstallationScene,knxinstallationScene, bool> comparer = MemberWiseEqual.MakeAllPropertiesEqualsMethod<knxinstallationScene>(false, propertyFilter:
-            (t, n) => !(n == nameof(knxinstallationCounter.name) && t.Equals(typeof(string))) && !(n == nameof(knxinstallationCounter.icon)) && !(n == nameof(knxinstallationCounter.exclude)));
+            (t, n) => !(n == nameof(knxinstallationCounter.name) && t.GetProperty(n).PropertyType.Equals(typeof(string))) && !(n == nameof(knxinstallationCounter.icon)) && !(n == nameof(knxinstallationCounter.exclude)));
     }
 }
