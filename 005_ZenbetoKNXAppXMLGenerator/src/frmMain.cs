@@ -284,7 +284,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
             root.Expand();
             profiles.Expand();
-            zones.Expand();
+            zones.ExpandAll();
             camerasNode.Expand();
             tvConfig.EndUpdate();
         }
