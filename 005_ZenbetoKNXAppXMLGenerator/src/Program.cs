@@ -18,8 +18,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             MainForm = new frmMain();
-            // TODO(lead, once issue 10 brings frmAddCameraWizard into the build): uncomment.
-            // frmAddCameraWizard.BeginEnumSSDPDevices();
+            frmAddCameraWizard.BeginEnumSSDPDevices();
             Application.Run(MainForm);
         }
     }

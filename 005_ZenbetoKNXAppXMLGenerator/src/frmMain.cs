@@ -175,14 +175,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 return false;
             }
 
-            // Port forwarding summary in check mode (frmPortForwardSummary, brought into the
-            // build by issue 10): uncomment then.
-            // using (var summary = new frmPortForwardSummary(export, true))
-            // {
-            //     summary.ShowDialog(this);
-            //     if (summary.HasIssues)
-            //         return false;
-            // }
+            // Port forwarding summary in check mode.
+            using (var summary = new frmPortForwardSummary(export, true))
+            {
+                summary.ShowDialog(this);
+                if (summary.HasIssues)
+                    return false;
+            }
 
             WriteConfiguration(export, path);
             return true;
@@ -319,9 +318,10 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     return new ctlInstallationOptions();
                 case knxinstallationZoneRoomElement _:
                     return new ctlChooseImage();
-                // Connection profiles (issue 9) and cameras (issue 10): one line each, here.
+                // Connection profiles (issue 9): one line, here.
                 // case serverconnectionProfile _: return new ctlConnectionProfile();
-                // case knxinstallationCamera _: return new ctlCamera();
+                case knxinstallationCamera _:
+                    return new ctlCamera();
                 default:
                     return null;
             }
@@ -482,18 +482,16 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
         private void mnuAddCamera_Click(object sender, EventArgs e)
         {
-            // Add a camera (frmAddCameraWizard, brought into the build by issue 10): uncomment then.
-            // using (var wizard = new frmAddCameraWizard())
-            //     if (wizard.ShowDialog(this) == DialogResult.OK && wizard.NewCamera != null)
-            //         Run(mnuAddCamera, () => AddCamera(wizard.NewCamera));
+            using (var wizard = new frmAddCameraWizard())
+                if (wizard.ShowDialog(this) == DialogResult.OK && wizard.NewCamera != null)
+                    Run(mnuAddCamera, () => AddCamera(wizard.NewCamera));
         }
 
         private void mnuPortForwardSummary_Click(object sender, EventArgs e)
         {
             currentPanel?.Save();
-            // Port forwarding summary (frmPortForwardSummary, brought into the build by issue 10): uncomment then.
-            // using (var summary = new frmPortForwardSummary(conf))
-            //     summary.ShowDialog(this);
+            using (var summary = new frmPortForwardSummary(conf))
+                summary.ShowDialog(this);
         }
 
         private void tvConfig_AfterSelect(object sender, TreeViewEventArgs e)
