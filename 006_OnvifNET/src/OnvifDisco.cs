@@ -34,7 +34,8 @@ namespace OnvifNET
             };
 
             System.Diagnostics.Debug.Print("[{0}//{1}] [FindCameras] Before FindTaskAsync", DateTime.Now, System.Threading.Thread.CurrentThread.ManagedThreadId);
-            FindResponse discoveredServices = await discoveryClient.FindTaskAsync(netvideoTransmitterCriterium);
+            // Find on a worker thread instead of FindTaskAsync, which Mono's DiscoveryClient lacks.
+            FindResponse discoveredServices = await Task.Run(() => discoveryClient.Find(netvideoTransmitterCriterium));
             System.Diagnostics.Debug.Print("[{0}//{1}] [FindCameras] After FindTaskAsync", DateTime.Now, System.Threading.Thread.CurrentThread.ManagedThreadId);
             discoveryClient.Close();
 

@@ -7,6 +7,9 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
+// The types carry only the members the code uses, and no element Order: Mono's XmlSerializer
+// drops the rest of an ordered sequence after an element the type doesn't know.
+
 namespace OnvifNET.Onvif.Analytics {
     
     
