@@ -81,6 +81,8 @@ namespace OnvifCamera
         readonly Dictionary<string, string> mRecordings = new Dictionary<string, string>();
         readonly List<Job> mJobs = new List<Job>();
         readonly HashSet<string> mSeenNonces = new HashSet<string>();
+        readonly Dictionary<string, XElement> mModules = new Dictionary<string, XElement>();
+        readonly Dictionary<string, XElement> mRules = new Dictionary<string, XElement>();
         float mPan, mTilt;
         int mNextJob = 1, mNextReceiver = 1;
 
@@ -105,6 +107,8 @@ namespace OnvifCamera
             mProfiles.Add(sub);
             mRecordings.Add("REC_1", "Stand-in camera - main stream");
             mRecordings.Add("REC_2", "Stand-in camera - sub stream");
+            mModules.Add("MyCellMotionModule", AnalyticsConfig("MyCellMotionModule", "tt:CellMotionEngine", "Sensitivity", "50", "Layout", "4x3"));
+            mRules.Add("MyMotionDetectorRule", AnalyticsConfig("MyMotionDetectorRule", "tt:CellMotionDetector", "MinCount", "5", "ActiveCells", "/w=="));
         }
 
         DateTime Now => DateTime.UtcNow + mClockOffset;
@@ -476,24 +480,65 @@ namespace OnvifCamera
             else if (ns == Tan)
             {
                 string token = Arg("ConfigurationToken");
-                if (name == "GetAnalyticsModules" || name == "GetRules")
+                if (FindConfig(token)?.Kind != "VideoAnalytics")
+                    throw SoapFault.Arg("NoConfig", "No video analytics configuration with that token");
+                // Analytics modules and rules of the one analytics configuration, kept by name.
+                bool rules = name.EndsWith("Rules");
+                var store = rules ? mRules : mModules;
+                string item = rules ? "Rule" : "AnalyticsModule";
+                switch (name)
                 {
-                    if (FindConfig(token)?.Kind != "VideoAnalytics")
-                        throw SoapFault.Arg("NoConfig", "No video analytics configuration with that token");
-                    return name == "GetRules"
-                        ? R(AnalyticsConfig("Rule", "MyMotionDetectorRule", "tt:CellMotionDetector", "MinCount", "5", "ActiveCells", "/w=="))
-                        : R(AnalyticsConfig("AnalyticsModule", "MyCellMotionModule", "tt:CellMotionEngine", "Sensitivity", "50", "Layout", "4x3"));
+                    case "GetAnalyticsModules":
+                    case "GetRules":
+                        return R(store.Values.Select(c => AnalyticsConfigElement(item, c)));
+                    case "CreateAnalyticsModules":
+                    case "CreateRules":
+                    case "ModifyAnalyticsModules":
+                    case "ModifyRules":
+                        foreach (var c in op.Elements(Tan + item))
+                        {
+                            string n = (string)c.Attribute("Name");
+                            if (n == null || name.StartsWith("Create") == store.ContainsKey(n))
+                                throw SoapFault.Arg(name.StartsWith("Create") ? "NameAlreadyExistent" : "NameNotExistent", "Name " + n);
+                            store[n] = new XElement(c);
+                        }
+                        return R();
+                    case "DeleteAnalyticsModules":
+                    case "DeleteRules":
+                        foreach (var n in op.Elements(Tan + (item + "Name")).Select(e => e.Value).ToList())
+                            if (!store.Remove(n))
+                                throw SoapFault.Arg("NameNotExistent", "Name " + n);
+                        return R();
                 }
             }
             throw new SoapFault(400, "Receiver", "ter:ActionNotSupported", "Operation " + name + " not supported");
         }
 
-        XElement AnalyticsConfig(string element, string name, string type, params string[] items)
+        static XElement AnalyticsConfig(string name, string type, params string[] items)
         {
             var parameters = new XElement(Tt + "Parameters");
             for (int i = 0; i < items.Length; i += 2)
                 parameters.Add(new XElement(Tt + "SimpleItem", new XAttribute("Name", items[i]), new XAttribute("Value", items[i + 1])));
-            return new XElement(Tan + element, new XAttribute("Name", name), new XAttribute("Type", type), parameters);
+            return new XElement(Tan + "Config", new XAttribute(XNamespace.Xmlns + "tt", Tt.NamespaceName),
+                new XAttribute("Name", name), new XAttribute("Type", type), parameters);
+        }
+
+        /// <summary>
+        /// A stored tt:Config under the response's element name; the Type QName keeps its
+        /// namespace through a prefix declared on the element.
+        /// </summary>
+        static XElement AnalyticsConfigElement(string element, XElement stored)
+        {
+            var e = new XElement(stored) { Name = Tan + element };
+            string type = (string)stored.Attribute("Type");
+            int colon = type?.IndexOf(':') ?? -1;
+            var typeNs = colon > 0 ? stored.GetNamespaceOfPrefix(type.Substring(0, colon)) : null;
+            if (typeNs != null)
+            {
+                e.SetAttributeValue(XNamespace.Xmlns + "q", typeNs.NamespaceName);
+                e.SetAttributeValue("Type", "q:" + type.Substring(colon + 1));
+            }
+            return e;
         }
 
         static int ParsePositive(string s)
