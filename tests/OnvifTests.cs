@@ -105,6 +105,8 @@ public class OnvifTests
             Assert.Equal("http://127.0.0.1:" + cam.Port + "/onvif/recording_service", cli.RecordingServiceUrl);
             Assert.Equal("http://127.0.0.1:" + cam.Port + "/onvif/replay_service", cli.ReplayServiceUrl);
 
+            // No job yet: an empty list, not null (the wizard reads JobItem.Length).
+            Assert.Empty((await cli.RecordingService.GetRecordingJobsAsync()).JobItem);
             var recordings = await cli.RecordingService.GetRecordingsAsync();
             Assert.Equal("REC_1", recordings.RecordingItem[0].RecordingToken);
             var replay = await cli.ReplayService.GetReplayUriAsync(new OnvifNET.Onvif.Replay.StreamSetup(), "REC_1");
