@@ -295,6 +295,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private TreeNode AddNode(TreeNodeCollection nodes, string text, object tag, string icon)
         {
             var node = new TreeNode(text) { Tag = tag };
+            ShowNodeIcon(node, icon);
+            nodes.Add(node);
+            return node;
+        }
+
+        private void ShowNodeIcon(TreeNode node, string icon)
+        {
             if (icon != null && File.Exists(icon))
             {
                 imlTree.Images.Add(IconUtil.CreateTreeviewIcon(IconUtil.LoadPicture(icon, 16, 16)));
@@ -304,8 +311,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
             {
                 node.ImageKey = node.SelectedImageKey = "no_icon";
             }
-            nodes.Add(node);
-            return node;
         }
 
         /// <summary>
@@ -352,9 +357,16 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private void RemovePanel()
         {
             if (currentPanel == null) return;
+            var node = currentPanel.AssociatedTreeNode;
             splMain.Panel2.Controls.Remove(currentPanel);
             currentPanel.Dispose();
             currentPanel = null;
+            // Mono's DataGridView selects its first cell again when its parent changes, and the
+            // icon chooser then previews that icon on the node: show the node's saved icon again.
+            if (node?.Tag is knxinstallationZoneRoomElement element)
+                ShowNodeIcon(node, element.icon);
+            else if (node?.Tag is knxinstallationCamera camera)
+                ShowNodeIcon(node, camera.icon);
         }
 
         private void UpdateTitle()

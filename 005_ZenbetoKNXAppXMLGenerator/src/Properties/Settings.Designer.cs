@@ -25,7 +25,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AllowEmptyIcons {
             get {
                 return ((bool)(this["AllowEmptyIcons"]));
