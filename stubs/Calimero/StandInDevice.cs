@@ -103,7 +103,7 @@ namespace tuwien.auto.calimero
 			for (int e = 0; e < elements; e++)
 				elems[start - 1 + e] = data.Skip(e * size).Take(size).ToArray();
 			string key = "property." + objIndex + "." + pid;
-			lines[IndexOf(key)] = key + "=" + string.Join(",", elems.Select(b => BitConverter.ToString(b).Replace("-", "")));
+			lines[IndexOf(key)] = key + "=" + string.Join(",", elems.Select(b => string.Concat(b.Select(x => x.ToString("x2")))));
 			File.WriteAllLines(path, lines);
 		}
 	}
