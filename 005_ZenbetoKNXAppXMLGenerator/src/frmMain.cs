@@ -320,7 +320,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 case knxinstallationZoneRoomElement _:
                     return new ctlChooseImage();
                 // Connection profiles (issue 9) and cameras (issue 10): one line each, here.
-                // case serverconnectionProfile _: return new ctlConnectionProfile();
+                case serverconnectionProfile _: return new ctlConnectionProfile();
                 // case knxinstallationCamera _: return new ctlCamera();
                 default:
                     return null;
