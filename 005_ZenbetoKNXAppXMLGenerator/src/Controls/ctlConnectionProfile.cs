@@ -337,7 +337,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
 			}
 			catch (Exception exc)
 			{
-				TaskDialogs.PrettyMessageBox(this, Application.ProductName, Properties.Resources.UnexpectedError_Scan + "\r\n\r\n" + exc.Message, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+				TaskDialogs.PrettyMessageBox(this, Properties.Resources.UnexpectedError_Scan + "\r\n\r\n" + exc.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
 			}
 			finally
 			{
