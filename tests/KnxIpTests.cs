@@ -89,6 +89,30 @@ public class KnxIpTests
         }
     }
 
+    [Fact]
+    public void HiddenRowsArePackedTogether()
+    {
+        var settings = (System.Configuration.SettingsBase)typeof(ctlConnectionProfile).Assembly
+            .GetType("Zenbeto.KNXApp.XMLGenerator.Properties.Settings").GetProperty("Default").GetValue(null);
+        settings["HideVPNOnInternal"] = true;
+        try
+        {
+            foreach (var name in new[] { serverconnectionProfileName.@internal, serverconnectionProfileName.external })
+                using (var panel = new ctlConnectionProfile { SelectedObject = Profile(name, "", false) })
+                {
+                    panel.Populate();
+                    var grid = Get<TableLayoutPanel>(panel, "tlpGrid");
+                    int shift = name == serverconnectionProfileName.@internal ? 1 : 0;
+                    Assert.Equal(3 - shift, grid.GetRow(Get<Label>(panel, "lblNAT")));
+                    Assert.Equal(5 - shift, grid.GetRow(Get<Label>(panel, "lblWiFiSSID")));
+                }
+        }
+        finally
+        {
+            settings["HideVPNOnInternal"] = false;
+        }
+    }
+
     /// <summary>A copy of the stand-in device file, pointed at for the run.</summary>
     private static string Device()
     {

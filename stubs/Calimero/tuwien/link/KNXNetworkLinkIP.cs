@@ -14,7 +14,6 @@ namespace tuwien.auto.calimero.link
 	public class KNXNetworkLinkIP : KNXNetworkLink
 	{
 		public const int TUNNELING = 1;
-		public const int ROUTING = 2;
 
 		private readonly InetSocketAddress remote;
 		private bool open;
@@ -22,8 +21,6 @@ namespace tuwien.auto.calimero.link
 		/// <summary>Connects to the device at remoteEP; no device there means no connect response.</summary>
 		public KNXNetworkLinkIP(int serviceMode, InetSocketAddress localEP, InetSocketAddress remoteEP, bool useNAT, KNXMediumSettings settings)
 		{
-			if (serviceMode != TUNNELING && serviceMode != ROUTING)
-				throw new KNXIllegalArgumentException("unknown service mode " + serviceMode);
 			remote = remoteEP;
 			open = true;
 			Device();
