@@ -1,7 +1,6 @@
 namespace Zenbeto.KNXApp.Configuration.Transform {
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
     public static partial class PRIVALIN {
             
         private static void ay(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator enabledFlag, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> channelNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> unusedFirst, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> unusedSecond, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> contextNodes) {

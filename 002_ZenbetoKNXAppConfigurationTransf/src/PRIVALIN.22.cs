@@ -8,8 +8,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     using System.Xml.Xsl.Runtime;
     using System.Xml.XPath;
 
-    [GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
-    public static class PRIVALIN {
+    public static partial class PRIVALIN {
 
         private static IList<XPathItem> DEBUG_COMOBJ(XmlQueryRuntime i) {
             object v;

@@ -7,7 +7,6 @@ using System.Xml.Xsl.Runtime;
 using System.Collections.Generic;
 namespace Zenbeto.KNXApp.Configuration.Transform
 {
-    [GeneratedCode("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
     public static partial class PRIVALIN
     {
         private static void ab(XmlQueryRuntime runtime, IList<XPathNavigator> current, IList<XPathNavigator> first, IList<XPathNavigator> second, IList<XPathNavigator> blockIds)
