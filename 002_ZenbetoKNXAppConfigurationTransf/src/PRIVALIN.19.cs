@@ -178,10 +178,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     blockSequence.AddClone(navigator);
                 }
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-                // g resolves a name for the block, collected as text. The sensor is handled
+                // WriteBlockAssociatedRoom resolves a name for the block, collected as text. The sensor is handled
                 // further only if that name is exactly the associated-room parameter name for the
                 // same block, for example Block_3_Associated_Room_Input_1_Bit_Sensor.
-                g(runtime, app, blockSequence);
+                WriteBlockAssociatedRoom(runtime, app, blockSequence);
                 System.Xml.XPath.XPathNavigator sensorName = runtime.EndRtfConstruction(out output);
                 if (string.Equals(sensorName.Value, ("Block_" + ((0 >= blockSequence.Count) ? ("") : (blockSequence[0].Value)) + "_Associated_Room_Input_1_Bit_Sensor"))) {
                     // Two fragments are nested here. The inner one builds the sector parameter

@@ -70,7 +70,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 }
                 else {
                     // The lookup collects every entry whose key attribute equals num and keeps the
-                    // matching value attribute. e turns those matches into the size text, and an
+                    // matching value attribute. WriteSizeInBits turns those matches into the size text, and an
                     // empty match list still yields a size attribute.
                     runtime.StartRtfConstruction(baseUri, out output);
                     sizeNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(sizeNodes);
@@ -95,12 +95,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                 while (step7.MoveNext()) {
                                                     step8.Create(step7.Current, runtime.GetAtomizedName(39), runtime.GetAtomizedName(1));
                                                     while (step8.MoveNext()) {
-                                                        keyAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(keyAttribute, step8.Current);
+                                                        keyAttribute = SyncToNavigator(keyAttribute, step8.Current);
                                                         // The key is compared as a number. "05" and "5" both
                                                         // match num 5, and a non-numeric key never matches.
                                                         if (keyAttribute.MoveToAttribute(runtime.GetAtomizedName(40), runtime.GetAtomizedName(9))
                                                             && System.Xml.Xsl.Runtime.XsltConvert.ToDouble(keyAttribute.Value) == num) {
-                                                            valueAttribute = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(valueAttribute, step8.Current);
+                                                            valueAttribute = SyncToNavigator(valueAttribute, step8.Current);
                                                             if (valueAttribute.MoveToAttribute(runtime.GetAtomizedName(45), runtime.GetAtomizedName(9))) {
                                                                 sizeNodes.AddClone(valueAttribute);
                                                             }
@@ -114,7 +114,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             }
                         }
                     }
-                    e(runtime, sizeNodes);
+                    WriteSizeInBits(runtime, sizeNodes);
                     // Ending the fragment restores output to the comobj writer before the
                     // attribute is closed.
                     sizeText = runtime.EndRtfConstruction(out output).Value;
@@ -150,10 +150,17 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     output.WriteEndAttributeUnchecked();
                 }
 
+                //comobj/@factor attribute
+                if (factor.Length != 0) {
+                    output.WriteStartAttributeLocalName("factor");
+                    output.WriteStringUnchecked(factor);
+                    output.WriteEndAttribute();
+                }
+
                 //First comobj/meta element
                 if (System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(meta1Name) && System.Xml.Xsl.Runtime.XsltConvert.ToString(meta1Name).Length > 0) {
                     // Attributes must all be written before element content starts. The meta
-                    // children therefore come after every comobj attribute except factor.
+                    // children therefore come after every comobj attribute.
                     output.StartElementContentUnchecked();
                     output.WriteStartElementUnchecked("", "meta", schemaNamespace);
                     output.WriteStartAttributeUnchecked("name");
@@ -178,13 +185,6 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(meta2Value));
                     output.WriteEndAttributeUnchecked();
                     output.WriteEndElement();
-                }
-
-                //comobj/@factor attribute
-                if (factor.Length != 0) {
-                    output.WriteStartAttributeLocalName("factor");
-                    output.WriteStringUnchecked(factor);
-                    output.WriteEndAttribute();
                 }
 
                 //End of the comobj element

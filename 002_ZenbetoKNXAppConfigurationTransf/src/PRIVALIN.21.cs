@@ -239,10 +239,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             if (library.EqualityOperator(notEqual, functionItems, zero)) {
                 // The element is written in the KNXApp schema namespace. The declarations that
                 // follow put these prefixes in scope for everything the handlers write.
-                output.WriteStartElement("", "element", "http://www.zenbeto.example/Schemas/KNXApp_v10.xsd");
+                output.WriteStartElement("", "element", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
                 output.WriteNamespaceDeclaration("k", "http://knx.org/xml/project/11");
                 output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
-                output.WriteNamespaceDeclaration("s", "http://www.zenbeto.example/Schemas/KNXApp_v10.xsd/scripts");
+                output.WriteNamespaceDeclaration("s", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd/scripts");
                 output.WriteNamespaceDeclaration("exslt", "http://exslt.org/common");
                 XsltLibrary library1 = runtime.XsltFunctions;
                 Double equal1 = 0;
@@ -251,7 +251,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // Only the first matching code runs a handler. A code outside 1 to 11 still
                 // produces the element, but leaves it empty.
                 if (library1.EqualityOperator(equal1, function1, one)) {
-                    z(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                    DimmerTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                 }
                 else {
                     XsltLibrary library2 = runtime.XsltFunctions;
@@ -259,7 +259,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     IList<XPathItem> function2 = function;
                     two = XmlQueryItemSequence.CreateOrReuse(two, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("2", 2, runtime))));
                     if (library2.EqualityOperator(equal2, function2, two)) {
-                        aa(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                        RgbDimmerTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                     }
                     else {
                         XsltLibrary library3 = runtime.XsltFunctions;
@@ -355,7 +355,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         private static int Init(XmlQueryRuntime runtime) {
             // Registers the script namespace with the runtime. The result is kept in global slot
             // 13 by br.
-            return (runtime.XsltFunctions.CheckScriptNamespace("http://www.zenbeto.example/Schemas/KNXApp_v10.xsd/scripts") + 0);
+            return (runtime.XsltFunctions.CheckScriptNamespace("http://www.zenbeto.com/Schemas/KNXApp_v10.xsd/scripts") + 0);
         }
         
         /// <summary>
@@ -621,7 +621,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         /// <summary>
-        /// Builds and caches in slot 19 a tree made by p from MAX_ZONES with the names "item" and
+        /// Builds and caches in slot 19 a tree made by WriteNumberedElements from MAX_ZONES with the names "item" and
         /// "n". bt and bu do the same for rooms and elements in slots 20 and 21.
         /// </summary>
         private static XPathNavigator bs(XmlQueryRuntime runtime) {
@@ -630,7 +630,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 int slot = 19;
                 XmlQueryOutput output = default(XmlQueryOutput);
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
-                p(runtime, MAX_ZONES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
+                WriteNumberedElements(runtime, MAX_ZONES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
                 target.SetGlobalValue(slot, runtime.EndRtfConstruction(out output));
             }
             return ((XPathNavigator)(runtime.GetGlobalValue(19)));
@@ -642,7 +642,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 int slot = 20;
                 XmlQueryOutput output = default(XmlQueryOutput);
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
-                p(runtime, MAX_ROOMS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
+                WriteNumberedElements(runtime, MAX_ROOMS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
                 target.SetGlobalValue(slot, runtime.EndRtfConstruction(out output));
             }
             return ((XPathNavigator)(runtime.GetGlobalValue(20)));
@@ -654,7 +654,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 int slot = 21;
                 XmlQueryOutput output = default(XmlQueryOutput);
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
-                p(runtime, MAX_ELEMENTS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
+                WriteNumberedElements(runtime, MAX_ELEMENTS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
                 target.SetGlobalValue(slot, runtime.EndRtfConstruction(out output));
             }
             return ((XPathNavigator)(runtime.GetGlobalValue(21)));

@@ -104,11 +104,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             bool hasConditions = false;
             if (string.Equals(runtime.EndRtfConstruction(out output).Value, "1")) {
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl", out output);
-                // m gets the id shifted into the block starting at 145, e.g. notification 2 gives
+                // l gets the id shifted into the block starting at 145, e.g. notification 2 gives
                 // 146; the same offset is used for q below.
                 XmlQueryItemSequence conditionIndex = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(args.Count == 0 ? "" : args[0].Value) - 1d + 145d, 1, runtime));
-                m(runtime, app, conditionIndex);
-                // Any non-empty text written by m counts as having conditions; its content is not
+                l(runtime, app, conditionIndex);
+                // Any non-empty text written by l counts as having conditions; its content is not
                 // inspected.
                 hasConditions = runtime.EndRtfConstruction(out output).Value.Length > 0;
             }

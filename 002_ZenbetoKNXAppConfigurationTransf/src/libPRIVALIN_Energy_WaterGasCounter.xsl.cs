@@ -16,7 +16,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
             // Gas counter enabling parameter
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl", out output);
-            PRIVALIN.StringConcat(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
+            d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
             // The concatenated parameter value is captured as a result tree fragment, so it is
             // compared by its string value and never written to the output.
             XPathNavigator enabling = runtime.EndRtfConstruction(out output);
@@ -35,22 +35,22 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Water");
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("name");
-                PRIVALIN.StringConcat(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
+                d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
                 output.WriteStringUnchecked("\n");
-                PRIVALIN.StringConcat(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
+                d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
                 // The two name lines are joined with a newline inside the single name attribute,
                 // so the name is one attribute value spanning two lines.
                 output.WriteEndAttributeUnchecked();
 
                 XPathNavigator content = runtime.TextRtfConstruction("ConsumedGas", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl");
                 // One empty atomic string stands in for every unused optional argument of
-                // WriteGroupObject below.
+                // q below.
                 XPathItem empty = XmlILStorageConverter.StringToAtomicValue("", 2, runtime);
                 XmlQueryNodeSequence unit = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("m^3", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
-                // The eleven optional arguments of WriteGroupObject are positional; only the
+                // The eleven optional arguments of q are positional; only the
                 // fourth (the "m^3" unit here) carries a value, so moving it would attach the unit
                 // to a different field.
-                PRIVALIN.WriteGroupObject(runtime, app, 123.0, content,
+                q(runtime, app, 123.0, content,
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     unit,
@@ -84,17 +84,17 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
             // Global control parameter
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-            PRIVALIN.StringConcat(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Control", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
+            d(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Control", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
             GENERAL_CHN_1_CHN_2_PARAM_GLOBAL_ALARMS_COMPANION1 = runtime.EndRtfConstruction(out output);
             // Disarming command enabling parameter
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-            PRIVALIN.StringConcat(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Disarming_Command_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
+            d(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Disarming_Command_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
             nav0 = runtime.EndRtfConstruction(out output);
             // Disarming mask
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
             // The mask is built from the fixed list "3 4 5 6"; an empty result disables the
             // general block below even when global control is on.
-            PRIVALIN.BitMask(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("3 4 5 6", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")));
+            ForEachNumber(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("3 4 5 6", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")));
             GENERAL_CHN_1_CHN_2_PARAM_DISARMING_MASK = runtime.EndRtfConstruction(out output);
 
             // Both conditions are needed: global control must be exactly "1" and the mask must
@@ -106,7 +106,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
                 output.WriteNamespaceDeclaration("exslt", "http://exslt.org/common");
                 XPathItem empty = XmlILStorageConverter.StringToAtomicValue("", 2, runtime);
-                WriteGroupObject(runtime, app, 5.0, runtime.TextRtfConstruction("CanEnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                q(runtime, app, 5.0, runtime.TextRtfConstruction("CanEnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -119,7 +119,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     XmlQueryItemSequence.CreateOrReuse(null, empty));
                 // The disarming command enabling value becomes the literal "true" only when its
                 // parameter is exactly "1"; any other value yields "false".
-                WriteGroupObject(runtime, app, 4.0, runtime.TextRtfConstruction("EnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                q(runtime, app, 4.0, runtime.TextRtfConstruction("EnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -132,7 +132,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     XmlQueryItemSequence.CreateOrReuse(null, empty));
                 // OnOff names EnableAlarm in its third argument, so renaming the EnableAlarm
                 // object would break that reference.
-                WriteGroupObject(runtime, app, 3.0, runtime.TextRtfConstruction("OnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                q(runtime, app, 3.0, runtime.TextRtfConstruction("OnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("EnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -143,7 +143,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     "",
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty));
-                WriteGroupObject(runtime, app, 6.0, runtime.TextRtfConstruction("Alarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                q(runtime, app, 6.0, runtime.TextRtfConstruction("Alarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -163,11 +163,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
             // The sector sequence is built before the areas and passed into AlarmAreas_Group as
             // nav3, so this step must precede the area call.
-            Sequence(runtime, MAX_ALARM_SECTORS_PER_AREA(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_ALARM_SECTORS_PER_AREA(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
             nav3 = runtime.EndRtfConstruction(out output);
             // Areas
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-            Sequence(runtime, MAX_ALARM_AREAS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_ALARM_AREAS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
             // Areas are written whether or not the general block was emitted; the same mask,
             // disarming and global control values are handed on so each area applies the global
             // settings.
