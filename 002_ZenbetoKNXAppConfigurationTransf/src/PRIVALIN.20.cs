@@ -245,7 +245,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Registers the last optional power object at cobase + 15, then the ConsumedEnergy objects
-        /// at cobase + 0, 1 and 8. It then hands over to bi for the remaining energy objects.
+        /// at cobase + 0, 4 and 8. It then hands over to bi for the remaining energy objects.
         /// </summary>
         private static void bh(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Xml.XPath.XPathNavigator enabled, System.Xml.XPath.XPathNavigator x, double cobase, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
             System.Xml.Xsl.Runtime.XmlQueryOutput by = j.Output;
@@ -285,9 +285,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             r(cq, cr, cs, ct, cu, cv, cw, cx, cy, cc);
             System.Xml.Xsl.Runtime.XmlQueryRuntime cz = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> da = app;
-            // Offset 1 is registered twice: here as ConsumedEnergy with kind 2, and in bi as
-            // ProducedEnergy with kind 1. Both calls to r receive the same offset.
-            double db = (cobase + 1d);
+            // ConsumedEnergy of kind 2 sits at offset 4, in the group of kind 2 (offsets 4 to 7).
+            double db = (cobase + 4d);
             System.Xml.XPath.XPathNavigator dc = j.TextRtfConstruction(@"ConsumedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl");
             System.Xml.XPath.XPathNavigator dd = k;
             string de = "";

@@ -338,7 +338,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             Options(runtime, node, AppDev);
             
             // Blocks: s:setFunction, s:setAssociatedRoom and s:appendElement for each block in use.
-            elementIterator.Create(bu(runtime), XPathNodeType.Element);
+            elementIterator.Create(XsltConvert.ToNodeSet(bu(runtime))[0], XPathNodeType.Element);
             while (elementIterator.MoveNext()) {
                 XmlQueryNodeSequence block = XmlQueryNodeSequence.CreateOrReuse(null);
                 attribute = SyncToNavigator(attribute, elementIterator.Current);
@@ -366,7 +366,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // Zones, their rooms (Room_<n>_Associated_Zone) and the rooms' blocks.
             output.WriteStartElement("", "zones", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
-            zoneIterator.Create(bs(runtime), XPathNodeType.Element);
+            zoneIterator.Create(XsltConvert.ToNodeSet(bs(runtime))[0], XPathNodeType.Element);
             while (zoneIterator.MoveNext()) {
                 XPathNavigator zone = zoneIterator.Current.Clone();
                 zone.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -380,7 +380,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 d(runtime, AppDev, runtime.TextRtfConstruction("Zone_" + zone.Value + "_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartElement("", "rooms", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
-                roomIterator.Create(bt(runtime), XPathNodeType.Element);
+                roomIterator.Create(XsltConvert.ToNodeSet(bt(runtime))[0], XPathNodeType.Element);
                 while (roomIterator.MoveNext()) {
                     XPathNavigator room = roomIterator.Current.Clone();
                     room.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -429,7 +429,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStartElement("", "notifications", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
             WriteNumberedElements(runtime, MAX_NOTIFICATIONS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
-            itemIterator.Create(runtime.EndRtfConstruction(out output), XPathNodeType.Element);
+            itemIterator.Create(XsltConvert.ToNodeSet(runtime.EndRtfConstruction(out output))[0], XPathNodeType.Element);
             while (itemIterator.MoveNext()) {
                 attribute = SyncToNavigator(attribute, itemIterator.Current);
                 attribute.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -440,7 +440,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStartElement("", "scenes", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
             WriteNumberedElements(runtime, MAX_SCENES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
-            itemIterator.Create(runtime.EndRtfConstruction(out output), XPathNodeType.Element);
+            itemIterator.Create(XsltConvert.ToNodeSet(runtime.EndRtfConstruction(out output))[0], XPathNodeType.Element);
             while (itemIterator.MoveNext()) {
                 attribute = SyncToNavigator(attribute, itemIterator.Current);
                 attribute.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -451,7 +451,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStartElement("", "energy", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
             WriteNumberedElements(runtime, MAX_ENERGY_COUNTERS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Utils.xsl"));
-            itemIterator.Create(runtime.EndRtfConstruction(out output), XPathNodeType.Element);
+            itemIterator.Create(XsltConvert.ToNodeSet(runtime.EndRtfConstruction(out output))[0], XPathNodeType.Element);
             while (itemIterator.MoveNext()) {
                 attribute = SyncToNavigator(attribute, itemIterator.Current);
                 attribute.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -472,7 +472,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryOutput output = runtime.Output;
             NodeKindContentIterator areaIterator = default(NodeKindContentIterator);
             NodeKindContentIterator sectorIterator = default(NodeKindContentIterator);
-            areaIterator.Create(areas, XPathNodeType.Element);
+            areaIterator.Create(XsltConvert.ToNodeSet(areas)[0], XPathNodeType.Element);
             while (areaIterator.MoveNext()) {
                 XPathNavigator area = areaIterator.Current.Clone();
                 area.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -480,7 +480,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStartAttributeUnchecked("id");
                 output.WriteStringUnchecked(area.Value);
                 output.WriteEndAttributeUnchecked();
-                sectorIterator.Create(sectors, XPathNodeType.Element);
+                sectorIterator.Create(XsltConvert.ToNodeSet(sectors)[0], XPathNodeType.Element);
                 while (sectorIterator.MoveNext()) {
                     XPathNavigator sector = sectorIterator.Current.Clone();
                     sector.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));

@@ -32,7 +32,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("513");
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("type");
-                output.WriteStringUnchecked("Water");
+                output.WriteStringUnchecked("Gas");
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("name");
                 d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
@@ -50,7 +50,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // The eleven optional arguments of q are positional; only the
                 // fourth (the "m^3" unit here) carries a value, so moving it would attach the unit
                 // to a different field.
-                q(runtime, app, 123.0, content,
+                q(runtime, app, 124.0, content,
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     unit,
