@@ -335,6 +335,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStartAttributeUnchecked("name");
             output.WriteStringUnchecked(((0 >= ProjectName.Count) ? "" : ProjectName[0].Value));
             output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("version");
+            output.WriteStringUnchecked("1.1");
+            output.WriteEndAttributeUnchecked();
             Options(runtime, node, AppDev);
             
             // Blocks: s:setFunction, s:setAssociatedRoom and s:appendElement for each block in use.

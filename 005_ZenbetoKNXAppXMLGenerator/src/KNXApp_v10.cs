@@ -1991,6 +1991,12 @@ namespace Zenbeto.KNXApp.Configuration {
         
         /// <remarks/>
         InterComAux2,
+        
+        /// <remarks/>
+        AlarmSensor,
+        
+        /// <remarks/>
+        WindowContact,
     }
     
     /// <remarks/>
@@ -2056,6 +2062,14 @@ namespace Zenbeto.KNXApp.Configuration {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("incdec-step")]
         incdecstep,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("alarm-area")]
+        alarmarea,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("alarm-sector")]
+        alarmsector,
     }
     
     /// <remarks/>
