@@ -15,8 +15,8 @@ using System.Xml.Xsl;
 namespace Zenbeto.KNXApp.XMLGenerator
 {
     /// <summary>
-    /// Unpacks an exported project and turns its 0.xml into a configuration with the XSLT files
-    /// from the program folder.
+    /// Unpacks an exported project and turns its 0.xml into a configuration with the compiled
+    /// stylesheet PRIVALIN.
     /// </summary>
     public static class PRIVALIN
     {
@@ -86,7 +86,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             }
 
             // get the P- folder
-            XslTransform myXslTrans = new XslTransform();
+            XslCompiledTransform myXslTrans = new XslCompiledTransform();
             XsltSettings.TrustedXslt.EnableDocumentFunction = true;
 
             // It may be that the P- folder is not present for project exported from the new PRIVALIN
@@ -142,27 +142,12 @@ namespace Zenbeto.KNXApp.XMLGenerator
             string projNamespace = projectFile.DocumentElement.NamespaceURI;
 
 
-            // Create a temp directory where to store the XSLT transformation if the project is coming from new KNX secure PRIVALIN
-            string destXSLTDir = Path.Combine( Path.GetTempPath(), Path.GetRandomFileName() );
-            Directory.CreateDirectory( destXSLTDir );
+            // The compiled stylesheet (002) asks document() for files under knxproj next to the folder
+            // it was compiled from.
+            string destXSLTDir = @"c:\Sviluppo\ZENBETO\XSLT\PRIVALIN";
 
-            var xsltdir = Path.GetDirectoryName(Application.ExecutablePath) + "\\XSLT\\PRIVALIN";
-
-            foreach (var fileN in Directory.GetFiles(xsltdir, "*.xsl"))
-            {
-                projectFile.Load(fileN);
-                // The stylesheets refer to project nodes through the prefix k, so each copy gets
-                // bound to the namespace this export actually uses.
-                projectFile.DocumentElement.SetAttribute("xmlns:k", projNamespace);
-
-                // Copy the Transformation into a new Directory to avoid changing it in the Application Directory, with the newly added "xmlns:k=XXXXXXXXX.
-
-                projectFile.Save(Path.Combine(destXSLTDir, Path.GetFileName(fileN)));
-            }
-
-            // Perform the Transformation from the new directory
-            myXslTrans.Load(destXSLTDir + "\\PRIVALIN.xsl");
-            myXslTrans.XmlResolver = new LocalXmlUrlResolver(
+            myXslTrans.Load(typeof(Zenbeto.KNXApp.Configuration.Transform.PRIVALIN));
+            XmlResolver resolver = new LocalXmlUrlResolver(
                 (absoluteUri) =>
                 {
                     String relativeURI = RelativePaths.ToRelative(absoluteUri.LocalPath, destXSLTDir);
@@ -179,14 +164,15 @@ namespace Zenbeto.KNXApp.XMLGenerator
             // old one afterwards. An exception skips the restore and the cleanup below.
             Environment.CurrentDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-            myXslTrans.Transform(Path.Combine(P_folder, "0.xml"), tmpOut);
+            using (XmlReader input = XmlReader.Create(Path.Combine(P_folder, "0.xml")))
+            using (XmlWriter output = XmlWriter.Create(tmpOut, myXslTrans.OutputSettings))
+                myXslTrans.Transform(input, null, output, resolver);
 
             Environment.CurrentDirectory = presentDir;
 
 
             // clean up directory
             Directory.Delete(tmpIn, true);
-            Directory.Delete(destXSLTDir, true);
 
             // A copy of the last result is kept in the temp folder under a fixed name; the caller
             // gets the temp file, not this copy.
