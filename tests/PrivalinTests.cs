@@ -48,6 +48,10 @@ public class PrivalinTests
         Assert.Equal(comobjtype.OnOff, dimmer.comobj[0].name);
         Assert.Equal(new ushort[] { 2076 }, dimmer.comobj[0].groupaddress);
         Assert.Equal(new[] { elementtype.RollingShutter, elementtype.GenericInput }, ground.rooms[1].elements.Select(e => e.type).ToArray());
+        // The shutter's UpDown has both a factor attribute and a meta child.
+        var upDown = ground.rooms[1].elements[0].comobj[0];
+        Assert.Equal("duration", upDown.factor);
+        Assert.Equal(metadata.@default, upDown.meta.Single().name);
         Assert.Equal(elementtype.HVACMaster, conf.zones.Single(z => z.id == "2").rooms[0].elements.Single().type);
 
         // The alarm sensor (block 5, installation sector 5) lands in area 2, sector 2.
