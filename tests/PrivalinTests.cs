@@ -61,6 +61,10 @@ public class PrivalinTests
         Assert.Equal("Door open", conf.notifications.Single().displaytext);
         Assert.Equal("Evening\n", conf.scenes.Single().name);
         Assert.Equal(new[] { "1", "257", "513" }, conf.energy.Select(c => c.id));
+        // Every object of the meter (16 from object 59) and of the water and gas counters has its own group address.
+        var addresses = conf.energy.SelectMany(c => c.comobj).Select(c => c.groupaddress.Single()).ToList();
+        Assert.Equal(addresses.Count, addresses.Distinct().Count());
+        Assert.Equal(new[] { countertype.Monophase, countertype.Water, countertype.Gas }, conf.energy.Select(c => c.type).ToArray());
         Assert.Equal("5", XslExchanger.SharedData.Get("processed-elements"));
     }
 
