@@ -1,11 +1,26 @@
+using System;
 using System.Windows.Forms;
 
 namespace Zenbeto.KNXApp.XMLGenerator
 {
-    // Stand-in until issue 8 brings the program's own Program (Main, MainForm, IsHH20); on
-    // merge, issue 8's file replaces this one. TaskDialogs reads MainForm as the owner window.
-    static class Program
+    public static class Program
     {
-        public static Form MainForm;
+        /// <summary>
+        /// The main window, set before anything else runs, so the forms that read it find it.
+        /// </summary>
+        public static Form MainForm { get; set; }
+
+        public static bool IsHH20 => Properties.Settings.Default.HH20Mode;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            MainForm = new frmMain();
+            // TODO(lead, once issue 10 brings frmAddCameraWizard into the build): uncomment.
+            // frmAddCameraWizard.BeginEnumSSDPDevices();
+            Application.Run(MainForm);
+        }
     }
 }
