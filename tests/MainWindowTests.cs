@@ -199,4 +199,78 @@ public class MainWindowTests : IDisposable
         }
         Assert.False(File.Exists(export));
     }
+
+    /// <summary>
+    /// Works in the group address dialog once it is open (it is modal), then closes it.
+    /// </summary>
+    static void WhenEditorOpens(Action<frmEditGroupAddresses, DataGridView> act)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            var dlg = Application.OpenForms.OfType<frmEditGroupAddresses>().FirstOrDefault();
+            if (dlg == null || !dlg.Visible) return;
+            timer.Dispose();
+            act(dlg, Find<DataGridView>(dlg, "dgvComobjs"));
+        };
+        timer.Start();
+    }
+
+    static void TypeAddresses(DataGridView grid, int row, string text)
+    {
+        grid.CurrentCell = grid.Rows[row].Cells["colAddresses"];
+        grid.BeginEdit(false);
+        grid.EditingControl.Text = text;
+        grid.EndEdit();
+    }
+
+    [Fact]
+    public void GroupAddressEditorAppliesEditsAndAddsStatusObjects()
+    {
+        var thermostat = (knxinstallationZoneRoomElement)Node(t => t is knxinstallationZoneRoomElement e && e.type == elementtype.HVACMaster).Tag;
+        List<string> rows = null;
+        WhenEditorOpens((dlg, grid) =>
+        {
+            TypeAddresses(grid, 0, "2/0/5, 2/0/6");
+            Find<Button>(dlg, "cmdAddHVACStatus").PerformClick();
+            ((ToolStripMenuItem)typeof(frmEditGroupAddresses).GetField("ctxmnuHeatState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg)).PerformClick();
+            rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[4].Value).ToList();
+            Find<Button>(dlg, "cmdApply").PerformClick();
+        });
+
+        main.EditGroupAddresses(thermostat);
+
+        Assert.Equal(new[] { "1 HVACMode 2/0/5, 2/0/6", "2 Temperature 2/0/2", "3 HVACHeatValveState 0/0/0" }, rows);
+        Assert.Equal(new ushort[] { 4101, 4102 }, thermostat.comobj[0].groupaddress);
+        Assert.Equal(new[] { comobjtype.HVACMode, comobjtype.Temperature, comobjtype.HVACHeatValveState }, thermostat.comobj.Select(c => c.name).ToArray());
+        Assert.True(thermostat.comobj[2].isfeedback);
+        Assert.True(main.Modified);
+    }
+
+    [Fact]
+    public void GroupAddressEditorRefusesInvalidAddressesAndCancelKeepsTheObjects()
+    {
+        var light = (knxinstallationZoneRoomElement)Node(t => t is knxinstallationZoneRoomElement).Tag;
+        string shown = null;
+        bool applyEnabled = true;
+        WhenEditorOpens((dlg, grid) =>
+        {
+            // 40 is past the last main group (31), "x" no address at all: the cell goes back.
+            TypeAddresses(grid, 0, "40/1/1, x");
+            shown = (string)grid.Rows[0].Cells["colAddresses"].Value;
+            applyEnabled = Find<Button>(dlg, "cmdApply").Enabled;
+            // A valid edit, then Cancel: nothing is written.
+            TypeAddresses(grid, 1, "1/0/9");
+            Find<Button>(dlg, "cmdCancel").PerformClick();
+        });
+
+        main.EditGroupAddresses(light);
+
+        Assert.Equal("1/0/1", shown);
+        Assert.False(applyEnabled);
+        Assert.Equal(new ushort[] { 2049 }, light.comobj[0].groupaddress);
+        Assert.Equal(new ushort[] { 2050 }, light.comobj[1].groupaddress);
+        Assert.Equal(2, light.comobj.Length);
+        Assert.False(main.Modified);
+    }
 }

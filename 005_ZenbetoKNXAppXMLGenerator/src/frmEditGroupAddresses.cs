@@ -165,7 +165,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			cmdAddHVACStatus.Enabled = ctxmenuHvacValve.Items.Cast<ToolStripMenuItem>().Any(x => x.Enabled);
 
 			// Add new row
-			var j = dgvComobjs.Rows.Count - 1;
+			var j = dgvComobjs.Rows.Count;
 			AppendRow(ref j, o);
 
 			// Show new row

@@ -16,7 +16,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
     /// Main window: the open configuration as a tree, the panel of the selected node beside it, and
     /// the commands of the File and Tools menus.
     /// </summary>
-    public partial class frmMain : Form
+    public class frmMain : Form
     {
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(knxinstallation));
 
@@ -189,10 +189,17 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
 
         /// <summary>
-        /// The group address editor of an element (frmMain.GroupAddresses.cs, in the build with
-        /// KNXUtil).
+        /// Opens the group address editor on the element's communication objects; the objects it
+        /// adds are appended to them.
         /// </summary>
-        partial void EditGroupAddressesOf(knxinstallationZoneRoomElement element);
+        public void EditGroupAddresses(knxinstallationZoneRoomElement element)
+        {
+            bool changed;
+            var added = frmEditGroupAddresses.ShowEditDialog(element.comobj, out changed, element.type == elementtype.HVACMaster);
+            if (added.Count > 0)
+                element.comobj = element.comobj.Concat(added).ToArray();
+            Util.SetModified(changed || added.Count > 0);
+        }
 
         public void AddCamera(knxinstallationCamera camera)
         {
@@ -489,7 +496,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private void mnuEditGroupAddresses_Click(object sender, EventArgs e)
         {
             if (tvConfig.SelectedNode?.Tag is knxinstallationZoneRoomElement element)
-                Run(mnuEditGroupAddresses, () => EditGroupAddressesOf(element));
+                Run(mnuEditGroupAddresses, () => EditGroupAddresses(element));
         }
 
         private void mnuAddCamera_Click(object sender, EventArgs e)
