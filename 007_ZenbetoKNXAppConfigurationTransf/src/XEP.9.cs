@@ -9,7 +9,6 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     using System.Collections.Generic;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
     public static partial class XEP {
         
         // Function Shutter

@@ -2,7 +2,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
-    public static class XEP {
+    public static partial class XEP {
         
         /// <summary>This is a helper function for the query function</summary>
         private static System.Xml.XPath.XPathNavigator SyncToNavigator(System.Xml.XPath.XPathNavigator current, System.Xml.XPath.XPathNavigator target) {
