@@ -315,7 +315,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             h(cx, cy, cz, da, db, dc, dd, de, df, dg, dh, di, dq, dr, cb);
             // ap is called with k and j in the reverse order from ao's own parameters, so its
             // first navigator is k.
-            ap(i, k, j, channelindex, app);
+            AP(i, k, j, channelindex, app);
         }
     }
 }

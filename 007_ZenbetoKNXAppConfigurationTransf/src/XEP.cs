@@ -14,14 +14,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         private static void Execute(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
-            ax(runtime);
+            ScriptInit(runtime);
             Root(runtime);
         }
 
         private static void Root(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             output.WriteStartRoot();
-            aw(runtime, runtime.ExternalContext.DefaultDataSource);
+            Root(runtime, runtime.ExternalContext.DefaultDataSource);
             output.WriteEndRoot();
         }
 
