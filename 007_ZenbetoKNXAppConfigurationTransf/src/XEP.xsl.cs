@@ -1,0 +1,311 @@
+namespace Zenbeto.KNXApp.Configuration.Transform {
+    using System.Collections.Generic;
+    using System.Xml.XPath;
+    using System.Xml.Xsl.Runtime;
+    
+    
+    public static partial class XEP {
+        
+        // Template match="/" (XEP.xsl): the installation. Zones and rooms are the ones the project
+        // declares (Project/Zones/Zone, Project/Rooms/Room, numbered up to MAX_ZONES and
+        // MAX_ROOMS); an element is the application channel its number + 1 names (up to
+        // MAX_ELEMENTS) placed in that room, written by the template of its function. Then the
+        // burglar alarm, notifications, scenes and the energy channels.
+        private static void ElementRoot(XmlQueryRuntime runtime, XPathNavigator current) {
+            const string baseUri = "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/XEP.xsl";
+            const string outNs = "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd";
+            XmlQueryOutput output = runtime.Output;
+            IList<XPathNavigator> app = AppDev(runtime);
+            ElementContentIterator rootIter = default(ElementContentIterator);
+            ElementContentIterator projectIter = default(ElementContentIterator);
+            ElementContentIterator zonesIter = default(ElementContentIterator);
+            ElementContentIterator zoneIter = default(ElementContentIterator);
+            ElementContentIterator roomsIter = default(ElementContentIterator);
+            ElementContentIterator roomIter = default(ElementContentIterator);
+            ElementContentIterator zoneItemIter = default(ElementContentIterator);
+            ElementContentIterator roomItemIter = default(ElementContentIterator);
+            ElementContentIterator elementItemIter = default(ElementContentIterator);
+            ElementContentIterator itemIter = default(ElementContentIterator);
+            ElementContentIterator channelIter = default(ElementContentIterator);
+            XPathNavigator attrNav = default(XPathNavigator);
+            XmlQueryNodeSequence project = XmlQueryNodeSequence.CreateOrReuse(null);
+            // /XEP/Project
+            rootIter.Create(current, runtime.GetAtomizedName(0), runtime.GetAtomizedName(1));
+            while (rootIter.MoveNext()) {
+                projectIter.Create(rootIter.Current, runtime.GetAtomizedName(2), runtime.GetAtomizedName(1));
+                while (projectIter.MoveNext()) {
+                    project.AddClone(projectIter.Current);
+                }
+            }
+            output.WriteStartElement("", "knxinstallation", outNs);
+            output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
+            output.WriteNamespaceDeclaration("fn", "urn:my-scripts");
+            output.WriteStartAttributeUnchecked("name");
+            for (int projectIdx = 0; projectIdx < project.Count; projectIdx++) {
+                attrNav = SyncToNavigator(attrNav, project[projectIdx]);
+                if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(8))) {
+                    output.WriteStringUnchecked(attrNav.Value);
+                }
+            }
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartAttributeUnchecked("version");
+            output.WriteStringUnchecked("1.1");
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartElement("", "options", outNs);
+            output.WriteStartElement("", "password", outNs);
+            output.WriteEndElement();
+            output.WriteStartElement("", "burglar-alarm-password", outNs);
+            output.WriteEndElement();
+            output.WriteStartElement("", "knx-ip-server", outNs);
+            output.WriteEndElement();
+            output.WriteEndElement();
+            // zones: for-each $ZONEWO/item
+            output.WriteStartElement("", "zones", outNs);
+            zoneItemIter.Create(ZONEWO(runtime), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            while (zoneItemIter.MoveNext()) {
+                XPathNavigator zoneNumber = zoneItemIter.Current.Clone();
+                zoneNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                XmlQueryNodeSequence i = XmlQueryNodeSequence.CreateOrReuse(null, zoneNumber);
+                for (int projectIdx = 0; projectIdx < project.Count; projectIdx++) {
+                    // Project/Zones/Zone[@Number = $i]
+                    zonesIter.Create(project[projectIdx], runtime.GetAtomizedName(18), runtime.GetAtomizedName(1));
+                    while (zonesIter.MoveNext()) {
+                        zoneIter.Create(zonesIter.Current, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                        while (zoneIter.MoveNext()) {
+                            attrNav = SyncToNavigator(attrNav, zoneIter.Current);
+                            if (!(attrNav.MoveToAttribute(runtime.GetAtomizedName(7), runtime.GetAtomizedName(8)) && (XsltConvert.ToDouble(attrNav.Value) == XsltConvert.ToDouble(zoneNumber.Value)))) {
+                                continue;
+                            }
+                            output.WriteStartElement("", "zone", outNs);
+                            output.WriteStartAttributeUnchecked("id");
+                            output.WriteStringUnchecked(zoneNumber.Value);
+                            output.WriteEndAttributeUnchecked();
+                            attrNav = SyncToNavigator(attrNav, zoneIter.Current);
+                            if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(8))) {
+                                output.WriteStartAttributeUnchecked("name");
+                                output.WriteStringUnchecked(attrNav.Value);
+                                output.WriteEndAttributeUnchecked();
+                            }
+                            output.WriteStartElement("", "rooms", outNs);
+                            // for-each $WOROOM/item: Project/Rooms/Room[@Number = $j][@Zone = $i]
+                            roomItemIter.Create(WOROOM(runtime), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+                            while (roomItemIter.MoveNext()) {
+                                XPathNavigator roomNumber = roomItemIter.Current.Clone();
+                                roomNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                                XmlQueryNodeSequence j = XmlQueryNodeSequence.CreateOrReuse(null, roomNumber);
+                                roomsIter.Create(project[projectIdx], runtime.GetAtomizedName(19), runtime.GetAtomizedName(1));
+                                while (roomsIter.MoveNext()) {
+                                    roomIter.Create(roomsIter.Current, runtime.GetAtomizedName(17), runtime.GetAtomizedName(1));
+                                    while (roomIter.MoveNext()) {
+                                        attrNav = SyncToNavigator(attrNav, roomIter.Current);
+                                        if (!(attrNav.MoveToAttribute(runtime.GetAtomizedName(7), runtime.GetAtomizedName(8)) && (XsltConvert.ToDouble(attrNav.Value) == XsltConvert.ToDouble(roomNumber.Value)))) {
+                                            continue;
+                                        }
+                                        attrNav = SyncToNavigator(attrNav, roomIter.Current);
+                                        if (!(attrNav.MoveToAttribute(runtime.GetAtomizedName(16), runtime.GetAtomizedName(8)) && (XsltConvert.ToDouble(attrNav.Value) == XsltConvert.ToDouble(zoneNumber.Value)))) {
+                                            continue;
+                                        }
+                                        output.WriteStartElement("", "room", outNs);
+                                        output.WriteStartAttributeUnchecked("id");
+                                        output.WriteStringUnchecked(roomNumber.Value);
+                                        output.WriteEndAttributeUnchecked();
+                                        attrNav = SyncToNavigator(attrNav, roomIter.Current);
+                                        if (attrNav.MoveToAttribute(runtime.GetAtomizedName(12), runtime.GetAtomizedName(8))) {
+                                            output.WriteStartAttributeUnchecked("name");
+                                            output.WriteStringUnchecked(attrNav.Value);
+                                            output.WriteEndAttributeUnchecked();
+                                        }
+                                        output.WriteStartElement("", "elements", outNs);
+                                        // for-each $WOELEMENT/item: $AppDev/Channel[@Number = $k + 1][@Room = $j]
+                                        elementItemIter.Create(WOELEMENT(runtime), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+                                        while (elementItemIter.MoveNext()) {
+                                            XPathNavigator elementNumber = elementItemIter.Current.Clone();
+                                            elementNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                                            XmlQueryNodeSequence k = XmlQueryNodeSequence.CreateOrReuse(null, elementNumber);
+                                            for (int appIdx = 0; appIdx < app.Count; appIdx++) {
+                                                channelIter.Create(app[appIdx], runtime.GetAtomizedName(6), runtime.GetAtomizedName(1));
+                                                while (channelIter.MoveNext()) {
+                                                    attrNav = SyncToNavigator(attrNav, channelIter.Current);
+                                                    if (!(attrNav.MoveToAttribute(runtime.GetAtomizedName(7), runtime.GetAtomizedName(8)) && (XsltConvert.ToDouble(attrNav.Value) == (XsltConvert.ToDouble(elementNumber.Value) + 1)))) {
+                                                        continue;
+                                                    }
+                                                    attrNav = SyncToNavigator(attrNav, channelIter.Current);
+                                                    if (!(attrNav.MoveToAttribute(runtime.GetAtomizedName(17), runtime.GetAtomizedName(8)) && (XsltConvert.ToDouble(attrNav.Value) == XsltConvert.ToDouble(roomNumber.Value)))) {
+                                                        continue;
+                                                    }
+                                                    attrNav = SyncToNavigator(attrNav, channelIter.Current);
+                                                    string function = attrNav.MoveToAttribute(runtime.GetAtomizedName(13), runtime.GetAtomizedName(8)) ? attrNav.Value : "";
+                                                    output.WriteStartElement("", "element", outNs);
+                                                    // xsl:choose on the channel's function
+                                                    if (function == "LightOnOff") {
+                                                        s(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "Relay") {
+                                                        t(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "Dimmer") {
+                                                        u(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "AbsDimmer") {
+                                                        v(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "RGBDimmer") {
+                                                        w(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "Shutter") {
+                                                        Shutter(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "Venetian") {
+                                                        y(runtime, app, i, j, k);
+                                                    }
+                                                    else if (function == "Thermo_HVAC") {
+                                                        z(runtime, channelIter.Current, app, i, j, k);
+                                                    }
+                                                    else if (function == "Thermo_SetPoint") {
+                                                        aa(runtime, channelIter.Current, app, i, j, k);
+                                                    }
+                                                    else if (function == "IndipendentInput") {
+                                                        ab(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), runtime.TextRtfConstruction("Input_App", baseUri));
+                                                    }
+                                                    else if (function == "IndipendentOutput") {
+                                                        ac(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Output_App", baseUri)));
+                                                    }
+                                                    else if (function == "IndipendentInputOutput") {
+                                                        ad(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, "", "", runtime.TextRtfConstruction("Input_App", baseUri), runtime.TextRtfConstruction("Output_App", baseUri));
+                                                    }
+                                                    output.WriteEndElement();
+                                                }
+                                            }
+                                        }
+                                        output.WriteEndElement();
+                                        output.WriteEndElement();
+                                    }
+                                }
+                            }
+                            output.WriteEndElement();
+                            output.WriteEndElement();
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteStartElement("", "burglar-alarm", outNs);
+            l(runtime, app);
+            output.WriteEndElement();
+            // notifications: for-each item of MAX_NOTIFICATIONS
+            output.WriteStartElement("", "notifications", outNs);
+            runtime.StartRtfConstruction(baseUri, out output);
+            c(runtime, MAX_NOTIFICATIONS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            XPathNavigator notifications = runtime.EndRtfConstruction(out output);
+            itemIter.Create(notifications, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            while (itemIter.MoveNext()) {
+                attrNav = itemIter.Current.Clone();
+                attrNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                r(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, attrNav));
+            }
+            output.WriteEndElement();
+            // scenes: for-each item of MAX_SCENES
+            output.WriteStartElement("", "scenes", outNs);
+            runtime.StartRtfConstruction(baseUri, out output);
+            c(runtime, MAX_SCENES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            XPathNavigator scenes = runtime.EndRtfConstruction(out output);
+            itemIter.Create(scenes, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            while (itemIter.MoveNext()) {
+                attrNav = itemIter.Current.Clone();
+                attrNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                q(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, attrNav));
+            }
+            output.WriteEndElement();
+            // energy: for-each $AppDev/Channel, by function
+            output.WriteStartElement("", "energy", outNs);
+            for (int appIdx = 0; appIdx < app.Count; appIdx++) {
+                channelIter.Create(app[appIdx], runtime.GetAtomizedName(6), runtime.GetAtomizedName(1));
+                while (channelIter.MoveNext()) {
+                    attrNav = SyncToNavigator(attrNav, channelIter.Current);
+                    double channelindex = attrNav.MoveToAttribute(runtime.GetAtomizedName(7), runtime.GetAtomizedName(8)) ? XsltConvert.ToDouble(attrNav.Value) : double.NaN;
+                    attrNav = SyncToNavigator(attrNav, channelIter.Current);
+                    string function = attrNav.MoveToAttribute(runtime.GetAtomizedName(13), runtime.GetAtomizedName(8)) ? attrNav.Value : "";
+                    if (function == "EnergyMonophase") {
+                        o(runtime, channelIter.Current, app, channelindex);
+                    }
+                    else if (function == "EnergyThreephase") {
+                        m(runtime, channelIter.Current, app, channelindex);
+                    }
+                    else if (function == "GasWater") {
+                        p(runtime, app, channelindex);
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElement();
+        }
+        
+        // Template aq (libXEP_BurglarAlarms.xsl): one area per item of "areas" while the alarm
+        // channel is in use. Its sectors are the channels after the alarm enable channel 46,
+        // MAX_ALARM_SECTORS_PER_AREA to an area; a sector in use gets its alarm state and, when its
+        // parameter 1 names a room, a sensor in that room with the open state.
+        private static void aq(XmlQueryRuntime runtime, XPathNavigator areas, XPathNavigator alarmChannel, XPathNavigator alarmEnabled, IList<XPathNavigator> app) {
+            const string baseUri = "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl";
+            const string outNs = "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd";
+            XmlQueryOutput output = runtime.Output;
+            ElementContentIterator areaIter = default(ElementContentIterator);
+            ElementContentIterator sectorIter = default(ElementContentIterator);
+            if (!((alarmChannel.Value.Length > 0) || XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime)))) {
+                return;
+            }
+            areaIter.Create(areas, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            while (areaIter.MoveNext()) {
+                XPathNavigator areaNumber = areaIter.Current.Clone();
+                areaNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                output.WriteStartElement("", "area", outNs);
+                output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
+                output.WriteStartAttributeUnchecked("id");
+                output.WriteStringUnchecked(areaNumber.Value);
+                output.WriteEndAttributeUnchecked();
+                output.WriteStartAttributeUnchecked("name");
+                d(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(46, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(areaNumber.Value), 1, runtime)));
+                output.WriteEndAttributeUnchecked();
+                runtime.StartRtfConstruction(baseUri, out output);
+                c(runtime, MAX_ALARM_SECTORS_PER_AREA(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+                XPathNavigator sectors = runtime.EndRtfConstruction(out output);
+                sectorIter.Create(sectors, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+                while (sectorIter.MoveNext()) {
+                    XPathNavigator sectorNumber = sectorIter.Current.Clone();
+                    sectorNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
+                    double sectorChannel = 46 + (XsltConvert.ToDouble(areaNumber.Value) - 1) * XsltConvert.ToDouble(MAX_ALARM_SECTORS_PER_AREA(runtime)) + XsltConvert.ToDouble(sectorNumber.Value);
+                    runtime.StartRtfConstruction(baseUri, out output);
+                    g(runtime, app, sectorChannel);
+                    XPathNavigator sectorUsed = runtime.EndRtfConstruction(out output);
+                    if (!((sectorUsed.Value.Length > 0) || XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime)))) {
+                        continue;
+                    }
+                    output.WriteStartElement("", "sector", outNs);
+                    output.WriteStartAttributeUnchecked("id");
+                    output.WriteStringUnchecked(sectorNumber.Value);
+                    output.WriteEndAttributeUnchecked();
+                    output.WriteStartAttributeUnchecked("name");
+                    d(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sectorChannel, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                    output.WriteStringUnchecked("\n");
+                    d(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sectorChannel, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime)));
+                    output.WriteEndAttributeUnchecked();
+                    h(runtime, app, sectorChannel, runtime.TextRtfConstruction("Alarm", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Info Alarm_App", baseUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", baseUri)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                    runtime.StartRtfConstruction(baseUri, out output);
+                    e(runtime, app, sectorChannel, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                    XPathNavigator sensorRoom = runtime.EndRtfConstruction(out output);
+                    if (sensorRoom.Value.Length > 0) {
+                        output.WriteStartElement("", "sensors", outNs);
+                        output.WriteStartElement("", "sensor", outNs);
+                        output.WriteStartAttributeUnchecked("associated-room-id");
+                        output.WriteStringUnchecked(sensorRoom.Value);
+                        output.WriteEndAttributeUnchecked();
+                        h(runtime, app, sectorChannel, runtime.TextRtfConstruction("Open", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Info Open_App", baseUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", baseUri)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                        output.WriteEndElement();
+                        output.WriteEndElement();
+                    }
+                    output.WriteEndElement();
+                }
+                output.WriteEndElement();
+            }
+        }
+    }
+}
