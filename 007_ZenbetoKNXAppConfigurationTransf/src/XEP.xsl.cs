@@ -61,7 +61,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndElement();
             // zones: for-each $ZONEWO/item
             output.WriteStartElement("", "zones", outNs);
-            zoneItemIter.Create(ZONEWO(runtime), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            zoneItemIter.Create(XsltConvert.ToNode(ZONEWO(runtime)), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
             while (zoneItemIter.MoveNext()) {
                 XPathNavigator zoneNumber = zoneItemIter.Current.Clone();
                 zoneNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
@@ -88,7 +88,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             }
                             output.WriteStartElement("", "rooms", outNs);
                             // for-each $WOROOM/item: Project/Rooms/Room[@Number = $j][@Zone = $i]
-                            roomItemIter.Create(WOROOM(runtime), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+                            roomItemIter.Create(XsltConvert.ToNode(WOROOM(runtime)), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
                             while (roomItemIter.MoveNext()) {
                                 XPathNavigator roomNumber = roomItemIter.Current.Clone();
                                 roomNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
@@ -117,7 +117,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                         }
                                         output.WriteStartElement("", "elements", outNs);
                                         // for-each $WOELEMENT/item: $AppDev/Channel[@Number = $k + 1][@Room = $j]
-                                        elementItemIter.Create(WOELEMENT(runtime), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+                                        elementItemIter.Create(XsltConvert.ToNode(WOELEMENT(runtime)), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
                                         while (elementItemIter.MoveNext()) {
                                             XPathNavigator elementNumber = elementItemIter.Current.Clone();
                                             elementNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
@@ -197,7 +197,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction(baseUri, out output);
             c(runtime, MAX_NOTIFICATIONS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             XPathNavigator notifications = runtime.EndRtfConstruction(out output);
-            itemIter.Create(notifications, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            itemIter.Create(XsltConvert.ToNode(notifications), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
             while (itemIter.MoveNext()) {
                 attrNav = itemIter.Current.Clone();
                 attrNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
@@ -209,7 +209,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction(baseUri, out output);
             c(runtime, MAX_SCENES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             XPathNavigator scenes = runtime.EndRtfConstruction(out output);
-            itemIter.Create(scenes, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            itemIter.Create(XsltConvert.ToNode(scenes), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
             while (itemIter.MoveNext()) {
                 attrNav = itemIter.Current.Clone();
                 attrNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
@@ -253,7 +253,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             if (!((alarmChannel.Value.Length > 0) || XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime)))) {
                 return;
             }
-            areaIter.Create(areas, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+            areaIter.Create(XsltConvert.ToNode(areas), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
             while (areaIter.MoveNext()) {
                 XPathNavigator areaNumber = areaIter.Current.Clone();
                 areaNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
@@ -268,7 +268,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 runtime.StartRtfConstruction(baseUri, out output);
                 c(runtime, MAX_ALARM_SECTORS_PER_AREA(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
                 XPathNavigator sectors = runtime.EndRtfConstruction(out output);
-                sectorIter.Create(sectors, runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
+                sectorIter.Create(XsltConvert.ToNode(sectors), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
                 while (sectorIter.MoveNext()) {
                     XPathNavigator sectorNumber = sectorIter.Current.Clone();
                     sectorNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
