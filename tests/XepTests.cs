@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using Xunit;
+using Zenbeto.KNXApp.Configuration;
+
+public class XepTests
+{
+    static string OutDir => System.AppDomain.CurrentDomain.BaseDirectory;
+
+    static knxinstallation ImportValid(string project, out List<string> errors)
+    {
+        string file = Zenbeto.KNXApp.XMLGenerator.XEP.Import(Path.Combine(OutDir, "data", "xep", project));
+        var settings = new XmlReaderSettings { ValidationType = ValidationType.Schema };
+        settings.Schemas.Add(null, Path.Combine(OutDir, "XSD", "KNXApp_v10.xsd"));
+        var found = new List<string>();
+        settings.ValidationEventHandler += (s, e) => found.Add(e.Message);
+        using (var reader = XmlReader.Create(file, settings))
+            while (reader.Read()) { }
+        errors = found;
+        using (var stream = File.OpenRead(file))
+            return (knxinstallation)new XmlSerializer(typeof(knxinstallation)).Deserialize(stream);
+    }
+
+    [Fact]
+    public void Import_GivesAValidConfigurationWithTheProjectsFunctions()
+    {
+        knxinstallation inst = ImportValid("demo.xep", out var errors);
+
+        Assert.Empty(errors);
+        Assert.Equal("Demo house", inst.name);
+        var zone = Assert.Single(inst.zones);
+        Assert.Equal("Ground floor", zone.name);
+        Assert.Equal(new[] { "Living room", "Kitchen" }, zone.rooms.Select(r => r.name));
+        // Only the device whose AppId is the appid parameter's default (58128) is read: the other
+        // device's light on channel 2 adds nothing.
+        var elements = zone.rooms.SelectMany(r => r.elements).ToArray();
+        Assert.Equal(new[] { elementtype.Light, elementtype.Dimmer, elementtype.RollingShutter, elementtype.HVACMaster }, elements.Select(e => e.type).ToArray());
+        Assert.Equal(new[] { "1", "2", "3", "4" }, elements.Select(e => e.id));
+        // Names are the channel's two hex text lines; a zero code ends a line.
+        Assert.Equal("Ceiling\nlight", elements[0].name);
+
+        // Objects without a group address in the project are left out.
+        var light = elements[0].comobj;
+        Assert.Equal(new[] { comobjtype.OnOff, comobjtype.OnOff }, light.Select(c => c.name).ToArray());
+        Assert.Equal(new ushort[] { 2049 }, light[0].groupaddress);
+        Assert.False(light[0].isfeedback);
+        Assert.True(light[1].isfeedback);
+        Assert.Equal(comobjtype.OnOff, light[1].associatedcommand);
+
+        // Mode parameter 1 makes on/off the dimmer's default object.
+        var dimmer = elements[1].comobj;
+        Assert.Equal(new[] { comobjtype.OnOff, comobjtype.DimValue, comobjtype.DimValue }, dimmer.Select(c => c.name).ToArray());
+        Assert.Equal(metadata.@default, Assert.Single(dimmer[0].meta).name);
+        Assert.Equal(datatype.normalized100, dimmer[1].type);
+        Assert.True(dimmer[2].isfeedback);
+
+        Assert.Equal(new[] { comobjtype.UpDown, comobjtype.StopMove }, elements[2].comobj.Select(c => c.name).ToArray());
+        Assert.Equal(new ushort[] { 2305 }, elements[2].comobj[0].groupaddress);
+
+        var temperature = elements[3].comobj[0];
+        Assert.Equal(comobjtype.Temperature, temperature.name);
+        Assert.Equal("°C", temperature.unit);
+
+        var counter = Assert.Single(inst.energy);
+        Assert.Equal(countertype.Monophase, counter.type);
+        Assert.Equal("70", counter.id);
+        Assert.Equal(new[] { comobjtype.ConsumedEnergy, comobjtype.AbsolutePower }, counter.comobj.Select(c => c.name).ToArray());
+        Assert.Equal("kWh", counter.comobj[0].unit);
+        Assert.Equal("W", counter.comobj[1].unit);
+    }
+}
