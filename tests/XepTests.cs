@@ -72,4 +72,32 @@ public class XepTests
         Assert.Equal("kWh", counter.comobj[0].unit);
         Assert.Equal("W", counter.comobj[1].unit);
     }
+
+    [Fact]
+    public void Import_WritesTheAlarmNotificationsAndScenesOfTheirChannels()
+    {
+        knxinstallation inst = ImportValid("demo.xep", out var errors);
+
+        Assert.Empty(errors);
+        // Alarm enable channel 46: its parameter 0 set to 1 marks writing 0 as enabled.
+        Assert.Equal(new[] { comobjtype.EnableAlarm, comobjtype.EnableAlarm }, inst.burglaralarm.general.Select(c => c.name).ToArray());
+        Assert.Equal("true", inst.burglaralarm.general[0].meta.Single(m => m.name == metadata.write0enabled).value);
+        var area = Assert.Single(inst.burglaralarm.area);
+        Assert.Equal("House", area.name);
+        // Sector 1 is channel 47; its parameter 1 places the sensor in room 2.
+        var sector = Assert.Single(area.sector);
+        Assert.Equal(comobjtype.Alarm, Assert.Single(sector.comobj).name);
+        var sensor = Assert.Single(sector.sensors);
+        Assert.Equal("2", sensor.associatedroomid);
+        Assert.Equal(new ushort[] { 3332 }, Assert.Single(sensor.comobj).groupaddress);
+
+        // Notification 1 is channel 59, edge code 0 (rising); scene 1 is channel 38, index from
+        // its parameter 2.
+        var notification = Assert.Single(inst.notifications);
+        Assert.Equal("Door open", notification.displaytext);
+        Assert.Equal(notificationedge.Item01, notification.edge);
+        var scene = Assert.Single(inst.scenes);
+        Assert.Equal(5, scene.index);
+        Assert.Equal(new ushort[] { 3073 }, Assert.Single(scene.comobj).groupaddress);
+    }
 }
