@@ -114,13 +114,12 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
 
         /// <summary>
-        /// XEP import (issue 6): transforms the XEP project with the compiled stylesheet XEP (007)
-        /// and gives the path of the configuration file written, or null.
+        /// XEP import: transforms the XEP project with the compiled stylesheet XEP (007) and gives
+        /// the path of the configuration file written.
         /// </summary>
         private string TransformXEPProject(string xep)
         {
-            // TODO(issue 6): call the XEP import here and return the path of its output file.
-            throw new NotImplementedException("The XEP import is not joined yet.");
+            return XEP.Import(xep);
         }
 
         /// <summary>
