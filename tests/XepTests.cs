@@ -61,9 +61,11 @@ public class XepTests
         Assert.Equal(new[] { comobjtype.UpDown, comobjtype.StopMove }, elements[2].comobj.Select(c => c.name).ToArray());
         Assert.Equal(new ushort[] { 2305 }, elements[2].comobj[0].groupaddress);
 
-        var temperature = elements[3].comobj[0];
-        Assert.Equal(comobjtype.Temperature, temperature.name);
-        Assert.Equal("°C", temperature.unit);
+        // The thermostat's auto mode parameter (4, set to 1) enables the preset's automatic mode; the
+        // temperature unit is the channel's own.
+        var thermostat = elements[3].comobj;
+        Assert.Equal("true", thermostat.Single(c => c.name == comobjtype.HVACPreset).meta.Single(m => m.name == metadata.hvacenableauto).value);
+        Assert.Equal("°C", thermostat.Single(c => c.name == comobjtype.Temperature).unit);
 
         var counter = Assert.Single(inst.energy);
         Assert.Equal(countertype.Monophase, counter.type);
