@@ -22,8 +22,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			// every call below.
 			double textIndex = XsltConvert.ToDouble(indexPos >= index.Count ? "" : index[indexPos].Value) - 1d + 59d;
 			// The edge code is built as a separate text fragment, so it can be compared as a
-			// string several times below. "2" is passed to e as the default value when the entry
-			// sets none.
+			// string several times below. "2" is the number of the entry's parameter that holds
+			// the code.
 			runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Notifications.xsl", out output);
 			XmlQueryRuntime edgeRuntime = runtime;
 			IList<XPathNavigator> edgeApp = app;
