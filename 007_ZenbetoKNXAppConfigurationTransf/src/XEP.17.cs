@@ -329,7 +329,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence phaseNumKeyT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"phase-num", energyUri));
             XmlQueryNodeSequence phaseNumT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"3", energyUri));
             XmlQueryNodeSequence phaseNameKeyT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"phase-name", energyUri));
-            // StartRtfConstruction redirects seqOut to a new fragment. The two ChannelTmpl calls
+            // StartRtfConstruction redirects seqOut to a new fragment. The two d calls
             // must fall between this call and EndRtfConstruction, or their output would go to the
             // main output instead of channelsT3.
             runtime.StartRtfConstruction(energyUri, out seqOut);
@@ -339,7 +339,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             seqOut.WriteStringUnchecked("\n");
             XmlQueryItemSequence channelT3b = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime))));
             d(runtime, app, channelT3b, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"7", energyUri)));
-            // EndRtfConstruction restores seqOut to the enclosing output. SignAppTmpl therefore
+            // EndRtfConstruction restores seqOut to the enclosing output. h therefore
             // writes to the main output, not to the fragment.
             XmlQueryNodeSequence channelsT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out seqOut));
             XmlQueryItemSequence maxT3 = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime))));

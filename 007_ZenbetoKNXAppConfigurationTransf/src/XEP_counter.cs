@@ -25,7 +25,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // and reused as an attribute value; k must be taken again from EndRtfConstruction
             // before any element is written.
             i.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl", out k);
-            // Index 0 and index 1 are produced by separate fn_wrt calls for the same channel, and
+            // Index 0 and index 1 are produced by separate d calls for the same channel, and
             // the newline written between them becomes part of the captured name. Reordering these
             // three steps changes the name text and the test below, which compares against a lone
             // newline.
@@ -57,7 +57,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     varMaskEnergy_null4 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             // The counter element is written only when the name built above is not exactly a
             // single newline, or when DEBUG_COMOBJ converts to true. The name is the output of two
-            // fn_wrt calls joined by a newline, so it equals "\n" only when both calls emit
+            // d calls joined by a newline, so it equals "\n" only when both calls emit
             // nothing; in that case the channel has no name and no counter is written.
             if (((xEP_EnergyName.Value != "\n") 
                         || System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(i)))) {
