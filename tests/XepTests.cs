@@ -67,12 +67,18 @@ public class XepTests
         Assert.Equal("true", thermostat.Single(c => c.name == comobjtype.HVACPreset).meta.Single(m => m.name == metadata.hvacenableauto).value);
         Assert.Equal("°C", thermostat.Single(c => c.name == comobjtype.Temperature).unit);
 
-        var counter = Assert.Single(inst.energy);
+        Assert.Equal(new[] { "70", "71" }, inst.energy.Select(c => c.id).ToArray());
+        var counter = inst.energy[0];
         Assert.Equal(countertype.Monophase, counter.type);
         Assert.Equal("70", counter.id);
         Assert.Equal(new[] { comobjtype.ConsumedEnergy, comobjtype.AbsolutePower }, counter.comobj.Select(c => c.name).ToArray());
         Assert.Equal("kWh", counter.comobj[0].unit);
         Assert.Equal("W", counter.comobj[1].unit);
+        // Each phase of a three-phase meter reads its own consumed-energy object.
+        var phases = inst.energy[1].comobj.Where(c => c.name == comobjtype.ConsumedEnergy).ToArray();
+        Assert.Equal(new[] { "1", "2" }, phases.Select(c => c.meta.Single(m => m.name == metadata.phasenum).value).ToArray());
+        Assert.Equal(new ushort[] { 2833 }, phases[0].groupaddress);
+        Assert.Equal(new ushort[] { 2834 }, phases[1].groupaddress);
     }
 
     [Fact]

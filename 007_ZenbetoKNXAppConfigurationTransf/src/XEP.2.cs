@@ -104,7 +104,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 h(_iter, app, channelindex, _temp6, _temp7, _temp8, _temp9, _temp10, _temp11, _temp12, _temp13, _temp14, _temp30, _temp37, _temp17);
 
                 System.Xml.XPath.XPathNavigator _temp15 = _iter.TextRtfConstruction("ConsumedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl");
-                XmlQueryNodeSequence _temp16 = XmlQueryNodeSequence.CreateOrReuse(null, _iter.TextRtfConstruction("Energy_Consumed_T1_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"));
+                XmlQueryNodeSequence _temp16 = XmlQueryNodeSequence.CreateOrReuse(null, _iter.TextRtfConstruction("Energy_Consumed_T2_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"));
                 XmlQueryNodeSequence _temp18 = XmlQueryNodeSequence.CreateOrReuse(null, _iter.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"));
                 XmlQueryNodeSequence _temp19 = XmlQueryNodeSequence.CreateOrReuse(null, _iter.TextRtfConstruction("signed", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"));
                 XmlQueryItemSequence _temp20 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, _iter));
