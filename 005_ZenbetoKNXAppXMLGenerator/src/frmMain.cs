@@ -294,6 +294,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private TreeNode AddNode(TreeNodeCollection nodes, string text, object tag, string icon)
         {
             var node = new TreeNode(text) { Tag = tag };
+            ShowNodeIcon(node, icon);
+            nodes.Add(node);
+            return node;
+        }
+
+        private void ShowNodeIcon(TreeNode node, string icon)
+        {
             if (icon != null && File.Exists(icon))
             {
                 imlTree.Images.Add(IconUtil.CreateTreeviewIcon(IconUtil.LoadPicture(icon, 16, 16)));
@@ -303,8 +310,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
             {
                 node.ImageKey = node.SelectedImageKey = "no_icon";
             }
-            nodes.Add(node);
-            return node;
         }
 
         /// <summary>
@@ -319,7 +324,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 case knxinstallationZoneRoomElement _:
                     return new ctlChooseImage();
                 // Connection profiles (issue 9) and cameras (issue 10): one line each, here.
-                // case serverconnectionProfile _: return new ctlConnectionProfile();
+                case serverconnectionProfile _: return new ctlConnectionProfile();
                 // case knxinstallationCamera _: return new ctlCamera();
                 default:
                     return null;
@@ -351,9 +356,16 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private void RemovePanel()
         {
             if (currentPanel == null) return;
+            var node = currentPanel.AssociatedTreeNode;
             splMain.Panel2.Controls.Remove(currentPanel);
             currentPanel.Dispose();
             currentPanel = null;
+            // Mono's DataGridView selects its first cell again when its parent changes, and the
+            // icon chooser then previews that icon on the node: show the node's saved icon again.
+            if (node?.Tag is knxinstallationZoneRoomElement element)
+                ShowNodeIcon(node, element.icon);
+            else if (node?.Tag is knxinstallationCamera camera)
+                ShowNodeIcon(node, camera.icon);
         }
 
         private void UpdateTitle()
