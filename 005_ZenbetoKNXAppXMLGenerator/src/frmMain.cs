@@ -300,7 +300,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// </summary>
         private TreeNode AddNode(TreeNodeCollection nodes, string text, object tag, string icon)
         {
-            var node = new TreeNode(text) { Tag = tag };
+            // Imported names may hold line breaks; a tree node shows one line.
+            var node = new TreeNode(text?.Replace('\n', ' ')) { Tag = tag };
             ShowNodeIcon(node, icon);
             nodes.Add(node);
             return node;
