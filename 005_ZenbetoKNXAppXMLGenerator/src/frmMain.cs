@@ -16,7 +16,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
     /// Main window: the open configuration as a tree, the panel of the selected node beside it, and
     /// the commands of the File and Tools menus.
     /// </summary>
-    public partial class frmMain : Form
+    public class frmMain : Form
     {
         private static readonly XmlSerializer serializer = new XmlSerializer(typeof(knxinstallation));
 
@@ -114,13 +114,12 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
 
         /// <summary>
-        /// XEP import (issue 6): transforms the XEP project with the compiled stylesheet XEP (007)
-        /// and gives the path of the configuration file written, or null.
+        /// XEP import: transforms the XEP project with the compiled stylesheet XEP (007) and gives
+        /// the path of the configuration file written.
         /// </summary>
         private string TransformXEPProject(string xep)
         {
-            // TODO(issue 6): call the XEP import here and return the path of its output file.
-            throw new NotImplementedException("The XEP import is not joined yet.");
+            return XEP.Import(xep);
         }
 
         /// <summary>
@@ -188,10 +187,17 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
 
         /// <summary>
-        /// The group address editor of an element (frmMain.GroupAddresses.cs, in the build with
-        /// KNXUtil).
+        /// Opens the group address editor on the element's communication objects; the objects it
+        /// adds are appended to them.
         /// </summary>
-        partial void EditGroupAddressesOf(knxinstallationZoneRoomElement element);
+        public void EditGroupAddresses(knxinstallationZoneRoomElement element)
+        {
+            bool changed;
+            var added = frmEditGroupAddresses.ShowEditDialog(element.comobj, out changed, element.type == elementtype.HVACMaster);
+            if (added.Count > 0)
+                element.comobj = element.comobj.Concat(added).ToArray();
+            Util.SetModified(changed || added.Count > 0);
+        }
 
         public void AddCamera(knxinstallationCamera camera)
         {
@@ -293,7 +299,15 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// </summary>
         private TreeNode AddNode(TreeNodeCollection nodes, string text, object tag, string icon)
         {
-            var node = new TreeNode(text) { Tag = tag };
+            // Imported names may hold line breaks; a tree node shows one line.
+            var node = new TreeNode(text?.Replace('\n', ' ')) { Tag = tag };
+            ShowNodeIcon(node, icon);
+            nodes.Add(node);
+            return node;
+        }
+
+        private void ShowNodeIcon(TreeNode node, string icon)
+        {
             if (icon != null && File.Exists(icon))
             {
                 imlTree.Images.Add(IconUtil.CreateTreeviewIcon(IconUtil.LoadPicture(icon, 16, 16)));
@@ -303,8 +317,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
             {
                 node.ImageKey = node.SelectedImageKey = "no_icon";
             }
-            nodes.Add(node);
-            return node;
         }
 
         /// <summary>
@@ -318,8 +330,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     return new ctlInstallationOptions();
                 case knxinstallationZoneRoomElement _:
                     return new ctlChooseImage();
-                // Connection profiles (issue 9): one line, here.
-                // case serverconnectionProfile _: return new ctlConnectionProfile();
+                case serverconnectionProfile _: return new ctlConnectionProfile();
                 case knxinstallationCamera _:
                     return new ctlCamera();
                 default:
@@ -352,9 +363,16 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private void RemovePanel()
         {
             if (currentPanel == null) return;
+            var node = currentPanel.AssociatedTreeNode;
             splMain.Panel2.Controls.Remove(currentPanel);
             currentPanel.Dispose();
             currentPanel = null;
+            // Mono's DataGridView selects its first cell again when its parent changes, and the
+            // icon chooser then previews that icon on the node: show the node's saved icon again.
+            if (node?.Tag is knxinstallationZoneRoomElement element)
+                ShowNodeIcon(node, element.icon);
+            else if (node?.Tag is knxinstallationCamera camera)
+                ShowNodeIcon(node, camera.icon);
         }
 
         private void UpdateTitle()
@@ -477,7 +495,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
         private void mnuEditGroupAddresses_Click(object sender, EventArgs e)
         {
             if (tvConfig.SelectedNode?.Tag is knxinstallationZoneRoomElement element)
-                Run(mnuEditGroupAddresses, () => EditGroupAddressesOf(element));
+                Run(mnuEditGroupAddresses, () => EditGroupAddresses(element));
         }
 
         private void mnuAddCamera_Click(object sender, EventArgs e)
