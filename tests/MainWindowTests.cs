@@ -171,7 +171,13 @@ public class MainWindowTests : IDisposable
         element.icon = Path.Combine(Output, "icons", "Light", "light_on.png");
         var export = Temp();
 
-        Assert.True(main.ExportConfiguration(export));
+        // Export shows the port forwarding summary in check mode (no conflict here): closed as it opens.
+        using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            closer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<frmPortForwardSummary>().ToList()) f.Close(); };
+            closer.Start();
+            Assert.True(main.ExportConfiguration(export));
+        }
 
         var conf = (knxinstallation)new XmlSerializer(typeof(knxinstallation)).Deserialize(File.OpenRead(export));
         Assert.Equal(new[] { "Living room" }, conf.zones[0].rooms.Select(r => r.name));
