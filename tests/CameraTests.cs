@@ -323,6 +323,31 @@ public class CameraTests
     }
 
     [Fact]
+    public void CameraPanelListsTheProfilesOfItsOnvifHost()
+    {
+        using (var cam = new StandInCamera("admin secret"))
+        {
+            var camera = new knxinstallationCamera { name = "Garden", login = "admin", password = "secret", onvifhost = new knxinstallationCameraOnvifhost { Value = "127.0.0.1:" + cam.Port } };
+            OnUiThread(() =>
+            {
+                using (var form = new Form())
+                {
+                    var panel = new ctlCamera { Configuration = new knxinstallation { cameras = new[] { camera } }, SelectedObject = camera, AssociatedTreeNode = new TreeNode(camera.name) };
+                    form.Controls.Add(panel);
+                    form.Show();
+                    panel.Populate();
+                    Assert.Null(camera.stream);
+                    // Opening the list asks the camera (with the panel's login) for its profiles.
+                    var cmb = F<ComboBox>(panel, "cmbProfileNameHighRes");
+                    typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cmb, new object[] { EventArgs.Empty });
+                    PumpUntil(() => cmb.Items.Count == 2);
+                    Assert.Equal(new object[] { "Profile_1", "Profile_2" }, cmb.Items.Cast<object>());
+                }
+            });
+        }
+    }
+
+    [Fact]
     public void CameraPanelPopulatesWithoutAddingStreamsAndSavesThePort()
     {
         var cam = new knxinstallationCamera { name = "Porch", stream = new[]
