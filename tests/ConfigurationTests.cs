@@ -21,11 +21,8 @@ public class ConfigurationTests
         // ValidateXML reads the schema from the XSD folder next to the running executable, which
         // under the test run is the test host's; the build ships it next to the tests.
         var xsd = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "XSD", "KNXApp_v10.xsd");
-        if (!File.Exists(xsd))
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(xsd));
-            File.Copy(Path.Combine(Output, "XSD", "KNXApp_v10.xsd"), xsd);
-        }
+        Directory.CreateDirectory(Path.GetDirectoryName(xsd));
+        File.Copy(Path.Combine(Output, "XSD", "KNXApp_v10.xsd"), xsd, true);
     }
 
     static knxinstallation Load(string name)
