@@ -109,3 +109,28 @@ public class XepTests
         Assert.Equal(new ushort[] { 3073 }, Assert.Single(scene.comobj).groupaddress);
     }
 }
+
+/// <summary>
+/// The XEP import as the main window joins it (needs DISPLAY).
+/// </summary>
+[Collection("WinForms")]
+public class XepMainWindowTests
+{
+    [Fact]
+    public void ImportXEPProjectOpensAConfigurationThatPassesTheProgramsChecks()
+    {
+        // Puts the schema next to the test host, where the program looks for it.
+        System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(MainWindowTests).TypeHandle);
+        using (var main = new Zenbeto.KNXApp.XMLGenerator.frmMain())
+        {
+            main.Show();
+            main.ImportXEPProject(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "data", "xep", "demo.xep"));
+
+            Assert.True(main.Modified);
+            Assert.Equal("Demo house", main.Configuration.name);
+            Assert.Equal(4, main.Configuration.zones.Single().rooms.Sum(r => r.elements.Length));
+            Assert.Empty(main.ValidateConfiguration());
+            main.Close();
+        }
+    }
+}
