@@ -2,7 +2,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
-    public static class XEP {
+    public static partial class XEP {
         
         /// <summary>This is a helper function for the query function</summary>
         private static System.Xml.XPath.XPathNavigator SyncToNavigator(System.Xml.XPath.XPathNavigator current, System.Xml.XPath.XPathNavigator target) {
@@ -14,14 +14,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         private static void Execute(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
-            ax(runtime);
+            ScriptInit(runtime);
             Root(runtime);
         }
 
         private static void Root(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             output.WriteStartRoot();
-            aw(runtime, runtime.ExternalContext.DefaultDataSource);
+            Root(runtime, runtime.ExternalContext.DefaultDataSource);
             output.WriteEndRoot();
         }
 
@@ -266,5 +266,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             alarmEnabled, 
                             app);
         }
+        
+        static object staticData = new byte[] {0,233,253,0,0,0,0,1,2,13,10,1,1,2,32,32,0,0,0,1,0,0,0,0,0,1,1,8,116,101,120,116,47,120,109,108,0,0,0,1,1,0,0,0,0,23,0,0,0,3,88,69,80,23,117,114,110,58,115,99,104,101,109,97,115,45,120,101,112,45,112,114,111,106,101,99,116,7,80,114,111,106,101,99,116,7,68,101,118,105,99,101,115,6,68,101,118,105,99,101,5,65,112,112,73,100,7,67,104,97,110,110,101,108,6,78,117,109,98,101,114,0,4,84,101,120,116,9,80,97,114,97,109,101,116,101,114,9,67,111,109,79,98,106,101,99,116,4,78,97,109,101,8,70,117,110,99,116,105,111,110,4,105,116,101,109,1,110,4,90,111,110,101,4,82,111,111,109,5,90,111,110,101,115,5,82,111,111,109,115,10,69,110,101,114,103,121,85,110,105,116,9,80,111,119,101,114,85,110,105,116,15,84,101,109,112,101,114,97,116,117,114,101,85,110,105,116,2,0,0,0,2,0,0,0,0,0,3,120,115,108,36,104,116,116,112,58,47,47,119,119,119,46,119,51,46,111,114,103,47,49,57,57,57,47,88,83,76,47,84,114,97,110,115,102,111,114,109,1,0,0,0,3,120,115,108,36,104,116,116,112,58,47,47,119,119,119,46,119,51,46,111,114,103,47,49,57,57,57,47,88,83,76,47,84,114,97,110,115,102,111,114,109,0,0,0,0,3,0,0,0,2,0,0,1,0,7,0,16,1,0,12,1,0,0,0,0,15,0,0,0,12,68,69,66,85,71,95,67,79,77,79,66,74,17,77,65,88,95,78,79,84,73,70,73,67,65,84,73,79,78,83,15,77,65,88,95,65,76,65,82,77,95,65,82,69,65,83,26,77,65,88,95,65,76,65,82,77,95,83,69,67,84,79,82,83,95,80,69,82,95,65,82,69,65,10,77,65,88,95,83,67,69,78,69,83,9,77,65,88,95,90,79,78,69,83,9,77,65,88,95,82,79,79,77,83,18,78,85,77,95,71,69,78,69,82,73,67,95,83,87,73,84,67,72,12,77,65,88,95,69,76,69,77,69,78,84,83,5,97,112,112,105,100,42,123,117,114,110,58,115,99,104,101,109,97,115,45,109,105,99,114,111,115,111,102,116,45,99,111,109,58,120,115,108,116,45,100,101,98,117,103,125,105,110,105,116,6,65,112,112,68,101,118,6,90,79,78,69,87,79,6,87,79,82,79,79,77,9,87,79,69,76,69,77,69,78,84,1,0,0,0,14,117,114,110,58,109,121,45,115,99,114,105,112,116,115};
+        
+        private static System.Type[] ebTypes = new System.Type[] {
+                typeof(System.Xml.Xsl.CompiledQuery.Script1)};
     }
 }
