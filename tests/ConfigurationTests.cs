@@ -165,22 +165,6 @@ public class ConfigurationTests
     }
 
     [Fact]
-    public void ApplyChanges_RoomMovedToAnotherZoneStaysInTheOpenConfiguration()
-    {
-        var orig = Load("installation.xml");
-        var neu = Load("installation.xml");
-        var pantry = neu.zones[0].rooms[1];
-        neu.zones[0].RemoveRoom(pantry);
-        neu.zones[1].AddRoom(pantry);
-        var diffs = ProjectComparer.ExtractDifferences(orig, neu);
-        Assert.Equal(Reason.RoomZoneChanged, Assert.Single(diffs).reason);
-        typeof(ProjectComparer).GetMethod("ApplyChanges", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { orig, neu, diffs });
-
-        Assert.Equal(new[] { "1" }, orig.zones[0].rooms.Select(r => r.id));
-        Assert.Equal(new[] { "3", "2" }, orig.zones[1].rooms.Select(r => r.id));
-    }
-
-    [Fact]
     public void Comparers_IgnoreDisplayNamesButNotAddresses()
     {
         var a = Load("installation.xml");

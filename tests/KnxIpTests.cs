@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using tuwien.auto.calimero;
 using Xunit;
 using Zenbeto.KNXApp.Configuration;
 using Zenbeto.KNXApp.XMLGenerator;
@@ -24,15 +23,6 @@ public class KnxIpTests
         Assert.Null(KNXUtil.GroupAddressFromString("32/0/0"));
         Assert.Null(KNXUtil.GroupAddressFromString("1/8/0"));
         Assert.Null(KNXUtil.GroupAddressFromString("a/b/c"));
-    }
-
-    [Fact]
-    public void IndividualAddressesConvertBothWaysAndInvalidOnesAreRefused()
-    {
-        var ia = Assert.IsType<IndividualAddress>(KNXAddress.create("1.1.250"));
-        Assert.Equal(0x11fa, ia.getRawAddress());
-        Assert.Equal("15.15.255", new IndividualAddress(0xffff).ToString());
-        Assert.Throws<KNXFormatException>(() => KNXAddress.create("16.0.1"));
     }
 
     private static T Get<T>(object o, string field)

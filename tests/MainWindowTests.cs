@@ -37,9 +37,8 @@ public class MainWindowTests : IDisposable
         foreach (var file in new[] { "XSD", "icons" }.SelectMany(d => Directory.GetFiles(Path.Combine(Output, d), "*", SearchOption.AllDirectories)))
         {
             var target = Path.Combine(exeDir, file.Substring(Output.Length + 1));
-            if (File.Exists(target)) continue;
             Directory.CreateDirectory(Path.GetDirectoryName(target));
-            File.Copy(file, target);
+            File.Copy(file, target, true);
         }
     }
 

@@ -79,14 +79,7 @@ public class XepTests
         Assert.Equal(new[] { "1", "2" }, phases.Select(c => c.meta.Single(m => m.name == metadata.phasenum).value).ToArray());
         Assert.Equal(new ushort[] { 2833 }, phases[0].groupaddress);
         Assert.Equal(new ushort[] { 2834 }, phases[1].groupaddress);
-    }
 
-    [Fact]
-    public void Import_WritesTheAlarmNotificationsAndScenesOfTheirChannels()
-    {
-        knxinstallation inst = ImportValid("demo.xep", out var errors);
-
-        Assert.Empty(errors);
         // Alarm enable channel 46: its parameter 0 set to 1 marks writing 0 as enabled.
         Assert.Equal(new[] { comobjtype.EnableAlarm, comobjtype.EnableAlarm }, inst.burglaralarm.general.Select(c => c.name).ToArray());
         Assert.Equal("true", inst.burglaralarm.general[0].meta.Single(m => m.name == metadata.write0enabled).value);

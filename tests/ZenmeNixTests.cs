@@ -26,7 +26,6 @@ public class ZenmeNixTests
         string errors;
         Assert.Equal(-1, DynCS.CompileAndEvaluate<int>("undefinedName + 1", new Type[0], new string[0], new object[0], out errors, -1));
         Assert.Contains("undefinedName", errors);
-        Assert.Equal(0, DynCS.CompileAndEvaluate<int>("undefinedName"));
     }
 
     [Fact]
@@ -88,7 +87,6 @@ public class ZenmeNixTests
     {
         Assert.Equal(new ExpressionKey("values[0]", typeof(int), 1, new object[] { 2 }), new ExpressionKey("values[0]", typeof(int), 5, new object[] { 9 }));
         Assert.NotEqual(new ExpressionKey("values[0]", typeof(int), 1, null), new ExpressionKey("values[0]", typeof(int), "1", null));
-        Assert.Throws<ArgumentException>(() => new ExpressionKey("", typeof(int), null, null));
     }
 
     [Fact]

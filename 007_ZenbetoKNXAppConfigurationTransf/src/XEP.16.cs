@@ -189,7 +189,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// <summary>
         /// Writes the power-sign parameters "Power_Sign_T1_App" (phase "1", d codes "2" and "3")
         /// and "Power_Sign_T2_App" (phase "2", d codes "4" and "5") with a width of 8. It then
-        /// continues with ap, passing k before j.
+        /// continues with AP, passing k before j.
         /// </summary>
         private static void ao(XmlQueryRuntime i, IList<XPathNavigator> app, double channelindex, XPathNavigator j, XPathNavigator k) {
             System.Xml.Xsl.Runtime.XmlQueryOutput n = i.Output;
@@ -313,7 +313,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence cb = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             cb = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cb, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8d, 1, i))));
             h(cx, cy, cz, da, db, dc, dd, de, df, dg, dh, di, dq, dr, cb);
-            // ap is called with k and j in the reverse order from ao's own parameters, so its
+            // AP is called with k and j in the reverse order from ao's own parameters, so its
             // first navigator is k.
             AP(i, k, j, channelindex, app);
         }

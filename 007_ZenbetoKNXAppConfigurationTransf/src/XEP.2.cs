@@ -100,7 +100,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 string _temp37 = "";
                 XmlQueryItemSequence _temp17 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(32.0, 1, _iter));
                 // The first h call gets phase-num 1. Its other arguments match the second call
-                // except for the phase number and the name fragment.
+                // except for the energy object (T1), the phase number and the name fragment.
                 h(_iter, app, channelindex, _temp6, _temp7, _temp8, _temp9, _temp10, _temp11, _temp12, _temp13, _temp14, _temp30, _temp37, _temp17);
 
                 System.Xml.XPath.XPathNavigator _temp15 = _iter.TextRtfConstruction("ConsumedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl");

@@ -475,13 +475,10 @@ namespace Microsoft.JScript {
       return f != null ? f.GetValue(obj) : Missing.Value;
     }
 
-    /// <summary>Calls a public method: for a Type object, the type's static methods first, then those of Type itself.
+    /// <summary>Calls a public instance method.
     /// Arguments are converted as JScript passes them (null as null, script arrays as .NET arrays).</summary>
     private static object CallMethod(object obj, string name, object[] arguments) {
-      IEnumerable<MethodInfo> candidates = Enumerable.Empty<MethodInfo>();
-      Type t = obj as Type;
-      if (t != null) candidates = t.GetMethods(BindingFlags.Public | BindingFlags.Static).Where(m => m.Name == name);
-      candidates = candidates.Concat(obj.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name));
+      IEnumerable<MethodInfo> candidates = obj.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name);
       foreach (MethodInfo m in candidates) {
         ParameterInfo[] ps = m.GetParameters();
         if (ps.Length != arguments.Length) continue;
@@ -490,7 +487,7 @@ namespace Microsoft.JScript {
         for (int i = 0; i < ps.Length && ok; i++) ok = TryCoerce(arguments[i], ps[i].ParameterType, out converted[i]);
         if (!ok) continue;
         try {
-          return m.Invoke(m.IsStatic ? null : obj, converted);
+          return m.Invoke(obj, converted);
         } catch (TargetInvocationException e) {
           throw e.InnerException;
         }
@@ -515,14 +512,6 @@ namespace Microsoft.JScript {
           arr.SetValue(item, i);
         }
         result = arr;
-        return true;
-      }
-      if (type == typeof(string)) {
-        result = Convert.ToString(value, true);
-        return true;
-      }
-      if (Convert.IsPrimitive(value) && (type.IsPrimitive || type == typeof(decimal))) {
-        result = System.Convert.ChangeType(Convert.ToNumber(value), type, CultureInfo.InvariantCulture);
         return true;
       }
       return false;
