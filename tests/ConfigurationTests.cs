@@ -72,12 +72,9 @@ public class ConfigurationTests
         var fb = Assert.Single(objs, x => x.isfeedback);
         Assert.Equal("programmed", fb.meta.Single().value);
         Assert.Equal(new ushort[] { 2052 }, fb.groupaddress);
-    }
 
-    [Fact]
-    public void PostProcess_SetpointWithoutMeta()
-    {
-        var c = Load("installation.xml");
+        // A set point feedback without meta stays as it is.
+        c = Load("installation.xml");
         var e = Element(c, "3");
         e.comobj = e.comobj.Concat(new[] { new comobj { name = comobjtype.SetPoint, isfeedback = true, groupaddress = new ushort[] { 2057 }, size = 16 } }).ToArray();
         KNXInstallationChecks.PostProcessConfiguration(c);
