@@ -414,14 +414,13 @@ namespace Microsoft.JScript {
   }
 
   public static class Import {
-    /// <summary>Makes the namespace's names resolvable in the engine's scripts.</summary>
+    /// <summary>Nothing to record: the compiled scripts name their types in full, and no name is looked up through the engine.</summary>
     public static void JScriptImport(string name, VsaEngine engine) {
-      if (!engine.importedNamespaces.Contains(name)) engine.importedNamespaces.Add(name);
     }
   }
 
   public static class Package {
-    /// <summary>Registers a root package name so it resolves as a namespace in the engine's scripts.</summary>
+    /// <summary>As Import.</summary>
     public static void JScriptPackage(string rootName, VsaEngine engine) {
       Import.JScriptImport(rootName, engine);
     }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 namespace Microsoft.JScript.Vsa {
   public class VsaEngine {
     private readonly Stack<ScriptObject> scopes = new Stack<ScriptObject>();
-    internal readonly List<string> importedNamespaces = new List<string>();
 
     private VsaEngine() {
       scopes.Push(new GlobalScope(null, this));
