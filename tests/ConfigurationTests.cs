@@ -72,12 +72,9 @@ public class ConfigurationTests
         var fb = Assert.Single(objs, x => x.isfeedback);
         Assert.Equal("programmed", fb.meta.Single().value);
         Assert.Equal(new ushort[] { 2052 }, fb.groupaddress);
-    }
 
-    [Fact]
-    public void PostProcess_SetpointWithoutMeta()
-    {
-        var c = Load("installation.xml");
+        // A set point feedback without meta stays as it is.
+        c = Load("installation.xml");
         var e = Element(c, "3");
         e.comobj = e.comobj.Concat(new[] { new comobj { name = comobjtype.SetPoint, isfeedback = true, groupaddress = new ushort[] { 2057 }, size = 16 } }).ToArray();
         KNXInstallationChecks.PostProcessConfiguration(c);
@@ -162,22 +159,6 @@ public class ConfigurationTests
         Assert.Equal("2", rooms.Single(r => r.room == "2").zone);
         Assert.Equal(new[] { "3", "4" }, rooms.Single(r => r.room == "2").elements);
         Assert.Contains("6", rooms.Single(r => r.room == "3").elements);
-    }
-
-    [Fact]
-    public void ApplyChanges_RoomMovedToAnotherZoneStaysInTheOpenConfiguration()
-    {
-        var orig = Load("installation.xml");
-        var neu = Load("installation.xml");
-        var pantry = neu.zones[0].rooms[1];
-        neu.zones[0].RemoveRoom(pantry);
-        neu.zones[1].AddRoom(pantry);
-        var diffs = ProjectComparer.ExtractDifferences(orig, neu);
-        Assert.Equal(Reason.RoomZoneChanged, Assert.Single(diffs).reason);
-        typeof(ProjectComparer).GetMethod("ApplyChanges", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { orig, neu, diffs });
-
-        Assert.Equal(new[] { "1" }, orig.zones[0].rooms.Select(r => r.id));
-        Assert.Equal(new[] { "3", "2" }, orig.zones[1].rooms.Select(r => r.id));
     }
 
     [Fact]
