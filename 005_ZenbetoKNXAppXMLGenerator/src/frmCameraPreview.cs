@@ -40,7 +40,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			{
 				instance.Activate();
 			}
-			instance.Text = "Preview - " + new Uri(streamUri).GetComponents(UriComponents.SchemeAndServer | UriComponents.PathAndQuery, UriFormat.UriEscaped);
 			var wnd = instance;
 			MPlayer.Play(streamUri, wnd.pnlVideo.Handle, ref wnd.mplayer, stats => wnd.BeginInvoke(new Action(() => SetVideoSize(wnd, new Size(stats.Width, stats.Height)))));
 		}
@@ -53,10 +52,9 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			instance = null;
 		}
 
-		/// <summary>The size of the video area; a size of 0 (unknown resolution) leaves it as it is.</summary>
+		/// <summary>Sets the size of the video area; a size of 0 (unknown resolution) leaves it as it is.</summary>
 		public static Size VideoSize
 		{
-			get => instance == null || instance.IsDisposed ? Size.Empty : instance.pnlVideo.ClientSize;
 			set
 			{
 				if (instance != null)

@@ -108,18 +108,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
         public void ImportXEPProject(string xep)
         {
-            var xml = TransformXEPProject(xep);
-            if (xml != null)
-                ImportConfiguration(xml);
-        }
-
-        /// <summary>
-        /// XEP import: transforms the XEP project with the compiled stylesheet XEP (007) and gives
-        /// the path of the configuration file written.
-        /// </summary>
-        private string TransformXEPProject(string xep)
-        {
-            return XEP.Import(xep);
+            ImportConfiguration(XEP.Import(xep));
         }
 
         /// <summary>
@@ -330,7 +319,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     return new ctlInstallationOptions();
                 case knxinstallationZoneRoomElement _:
                     return new ctlChooseImage();
-                case serverconnectionProfile _: return new ctlConnectionProfile();
+                case serverconnectionProfile _:
+                    return new ctlConnectionProfile();
                 case knxinstallationCamera _:
                     return new ctlCamera();
                 default:

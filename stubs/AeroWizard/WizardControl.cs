@@ -115,7 +115,7 @@ namespace AeroWizard
 				return;
 			}
 			history.Push(page);
-			ShowPage(next, page);
+			ShowPage(next);
 		}
 
 		/// <summary>Goes back to the page shown before the current one.</summary>
@@ -123,7 +123,7 @@ namespace AeroWizard
 		{
 			if (history.Count == 0)
 				return;
-			ShowPage(history.Pop(), selectedPage);
+			ShowPage(history.Pop());
 		}
 
 		private void Cancel()
@@ -140,12 +140,12 @@ namespace AeroWizard
 		{
 			base.OnCreateControl();
 			if (selectedPage == null && Pages.Count > 0)
-				ShowPage(Pages[0], null);
+				ShowPage(Pages[0]);
 		}
 
-		private void ShowPage(WizardPage page, WizardPage previous)
+		private void ShowPage(WizardPage page)
 		{
-			page.InitializePage(previous);
+			page.InitializePage();
 			selectedPage = page;
 			foreach (var p in Pages)
 			{
@@ -181,12 +181,6 @@ namespace AeroWizard
 			content.Controls.Add(page);
 		}
 
-		internal void RemovePage(WizardPage page)
-		{
-			page.Owner = null;
-			content.Controls.Remove(page);
-		}
-
 		public class WizardPageCollection : Collection<WizardPage>
 		{
 			private readonly WizardControl owner;
@@ -200,12 +194,6 @@ namespace AeroWizard
 			{
 				base.InsertItem(index, item);
 				owner.AddPage(item);
-			}
-
-			protected override void RemoveItem(int index)
-			{
-				owner.RemovePage(this[index]);
-				base.RemoveItem(index);
 			}
 		}
 	}

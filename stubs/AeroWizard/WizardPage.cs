@@ -9,24 +9,12 @@ namespace AeroWizard
 	/// <summary>Raised when the user leaves a page with Next; setting Cancel keeps the wizard on it.</summary>
 	public class WizardPageConfirmEventArgs : EventArgs
 	{
-		public WizardPageConfirmEventArgs(WizardPage page)
-		{
-			Page = page;
-		}
-
 		public bool Cancel { get; set; }
-		public WizardPage Page { get; }
 	}
 
 	/// <summary>Raised when a page is about to be shown.</summary>
 	public class WizardPageInitEventArgs : WizardPageConfirmEventArgs
 	{
-		public WizardPageInitEventArgs(WizardPage page, WizardPage previousPage) : base(page)
-		{
-			PreviousPage = previousPage;
-		}
-
-		public WizardPage PreviousPage { get; }
 	}
 
 	[DesignTimeVisible(false)]
@@ -77,14 +65,14 @@ namespace AeroWizard
 		/// <summary>Raises Commit; returns false when a handler cancelled it.</summary>
 		internal bool CommitPage()
 		{
-			var e = new WizardPageConfirmEventArgs(this);
+			var e = new WizardPageConfirmEventArgs();
 			Commit?.Invoke(this, e);
 			return !e.Cancel;
 		}
 
-		internal void InitializePage(WizardPage previousPage)
+		internal void InitializePage()
 		{
-			Initialize?.Invoke(this, new WizardPageInitEventArgs(this, previousPage));
+			Initialize?.Invoke(this, new WizardPageInitEventArgs());
 		}
 	}
 }

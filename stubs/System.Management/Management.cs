@@ -64,8 +64,6 @@ namespace System.Management
 			this.items = items;
 		}
 
-		public int Count => items.Count;
-
 		public IEnumerator GetEnumerator() => items.GetEnumerator();
 	}
 
@@ -102,27 +100,20 @@ namespace System.Management
 
 			var props = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)
 			{
-				["Address"] = address,
-				["Timeout"] = (uint)timeout,
 				["ResponseTime"] = null,
-				["StatusCode"] = null,
 			};
 			try
 			{
 				using (var ping = new Ping())
 				{
 					var reply = ping.Send(address, timeout);
-					props["StatusCode"] = (uint)(reply.Status == IPStatus.Success ? 0 : (int)reply.Status);
 					if (reply.Status == IPStatus.Success)
-					{
 						props["ResponseTime"] = (uint)reply.RoundtripTime;
-						props["ProtocolAddress"] = reply.Address?.ToString();
-					}
 				}
 			}
 			catch (PingException)
 			{
-				// An address that can't be resolved gets no status, as WMI reports it.
+				// An address that can't be resolved gets no response time, as WMI reports it.
 			}
 			return new ManagementObjectCollection(new List<ManagementObject> { new ManagementObject(props) });
 		}
