@@ -13,8 +13,7 @@ namespace NativeWifi
 	{
 		public enum WlanGetAvailableNetworkFlags
 		{
-			IncludeAllAdhocProfiles = 0x00000001,
-			IncludeAllManualHiddenProfiles = 0x00000002
+			IncludeAllAdhocProfiles = 0x00000001
 		}
 
 		public struct Dot11Ssid
