@@ -42,8 +42,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
         public knxinstallation Configuration => conf;
 
-        public string FileName => fileName;
-
         public GenericConfigurationPanel CurrentPanel => currentPanel;
 
         public TreeView Tree => tvConfig;
