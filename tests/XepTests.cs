@@ -123,6 +123,17 @@ public class XepMainWindowTests
             Assert.Equal("Demo house", main.Configuration.name);
             Assert.Equal(4, main.Configuration.zones.Single().rooms.Sum(r => r.elements.Length));
             Assert.Empty(main.ValidateConfiguration());
+
+            // Export shows the port forwarding summary in check mode: closed as it opens.
+            var export = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid() + ".xml");
+            using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => { foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f != main).ToList()) f.Close(); };
+                closer.Start();
+                Assert.True(main.ExportConfiguration(export));
+            }
+            Assert.True(File.Exists(export));
+            File.Delete(export);
             main.Close();
         }
     }

@@ -495,9 +495,12 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
         private void mnuPortForwardSummary_Click(object sender, EventArgs e)
         {
-            currentPanel?.Save();
-            using (var summary = new frmPortForwardSummary(conf))
-                summary.ShowDialog(this);
+            Run(mnuPortForwardSummary, () =>
+            {
+                currentPanel?.Save();
+                using (var summary = new frmPortForwardSummary(conf))
+                    summary.ShowDialog(this);
+            });
         }
 
         private void tvConfig_AfterSelect(object sender, TreeViewEventArgs e)
