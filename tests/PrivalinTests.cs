@@ -60,6 +60,8 @@ public class PrivalinTests
         Assert.Equal(4, conf.burglaralarm.general.Length);
         Assert.Equal("Door open", conf.notifications.Single().displaytext);
         Assert.Equal("Evening\n", conf.scenes.Single().name);
+        // The scene's object is "1 Byte" (singular) in the project: 8 bits.
+        Assert.Equal(8, conf.scenes.Single().comobj.Single().size);
         Assert.Equal(new[] { "1", "257", "513" }, conf.energy.Select(c => c.id));
         // Every object of the meter (16 from object 59) and of the water and gas counters has its own group address.
         var addresses = conf.energy.SelectMany(c => c.comobj).Select(c => c.groupaddress.Single()).ToList();

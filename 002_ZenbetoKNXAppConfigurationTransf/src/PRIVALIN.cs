@@ -158,7 +158,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryOutput output = runtime.Output;
             String sizeText = ((size.Count > 0) ? size[0].Value : "");
             String bits;
-            if (XsltFunctions.Contains(sizeText, "Bytes")) {
+            if (XsltFunctions.Contains(sizeText, "Byte")) {
                 bits = XsltConvert.ToString((XsltConvert.ToDouble(XsltFunctions.SubstringBefore(sizeText, " ")) * 8d));
             }
             else {
