@@ -227,7 +227,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 WriteConfiguration(c, tmp);
                 IEnumerable<ValidationFailedElement> missingInSchema;
                 var errors = KNXInstallationChecks.GetValidationErrors(KNXInstallationChecks.ValidateXML(tmp), out missingInSchema)
-                    .Select(x => x.Exception != null ? $"({x.Exception.LineNumber},{x.Exception.LinePosition}) {x.Message}" : x.Message)
+                    .Select(x => x.Message)
                     .ToList();
                 errors.AddRange(KNXInstallationChecks.GetMissingMandatoryComObjs(c).Select(x => x.Message));
                 return errors;
@@ -514,14 +514,14 @@ namespace Zenbeto.KNXApp.XMLGenerator
         {
             mnuMain = new MenuStrip();
             mnuFile = new ToolStripMenuItem("&File");
-            mnuNew = new ToolStripMenuItem("&New", null, mnuNew_Click, Keys.Control | Keys.N);
-            mnuOpen = new ToolStripMenuItem("&Open...", null, mnuOpen_Click, Keys.Control | Keys.O);
-            mnuSave = new ToolStripMenuItem("&Save", null, mnuSave_Click, Keys.Control | Keys.S);
+            mnuNew = new ToolStripMenuItem("&New", null, mnuNew_Click) { ShortcutKeys = Keys.Control | Keys.N };
+            mnuOpen = new ToolStripMenuItem("&Open...", null, mnuOpen_Click) { ShortcutKeys = Keys.Control | Keys.O };
+            mnuSave = new ToolStripMenuItem("&Save", null, mnuSave_Click) { ShortcutKeys = Keys.Control | Keys.S };
             mnuSaveAs = new ToolStripMenuItem("Save &as...", null, mnuSaveAs_Click);
             mnuImportETS = new ToolStripMenuItem("Import &ETS project...", null, mnuImportETS_Click);
             mnuImportXEP = new ToolStripMenuItem("Import &XEP project...", null, mnuImportXEP_Click);
-            mnuValidate = new ToolStripMenuItem("&Validate", null, mnuValidate_Click, Keys.F5);
-            mnuExport = new ToolStripMenuItem("E&xport...", null, mnuExport_Click);
+            mnuValidate = new ToolStripMenuItem("&Validate", null, mnuValidate_Click) { ShortcutKeys = Keys.F5 };
+            mnuExport = new ToolStripMenuItem("Expo&rt...", null, mnuExport_Click);
             mnuExit = new ToolStripMenuItem("E&xit", null, (s, e) => Close());
             mnuFile.DropDownItems.AddRange(new ToolStripItem[] { mnuNew, mnuOpen, mnuSave, mnuSaveAs, new ToolStripSeparator(), mnuImportETS, mnuImportXEP, new ToolStripSeparator(), mnuValidate, mnuExport, new ToolStripSeparator(), mnuExit });
             mnuTools = new ToolStripMenuItem("&Tools");
