@@ -65,6 +65,9 @@ public class ZenmeNixTests
     {
         Assert.Equal((byte)0x07, new byte[] { 1, 2, 4 }.Or());
         Assert.Equal((byte)0x02, new byte[] { 3, 6 }.And(0xFF));
+        // Without a start value, And starts from all bits set.
+        Assert.Equal((byte)0x02, new byte[] { 3, 6 }.And());
+        Assert.Equal(0x2UL, new[] { 3, 6 }.And<int>());
         Assert.Equal(0x5u, new uint[] { 0xF, 0xA }.Xor());
         Assert.Equal(0x30UL, new[] { 0x10, 0x20 }.Or<int>());
     }

@@ -141,7 +141,7 @@ namespace ZenmeNix.Extensions
             return initial_value;
         }
 
-        public static byte And(this IEnumerable<byte> seq, byte initial_value = 0)
+        public static byte And(this IEnumerable<byte> seq, byte initial_value = byte.MaxValue)
         {
             foreach (byte x in seq) initial_value &= x;
             return initial_value;
@@ -159,7 +159,7 @@ namespace ZenmeNix.Extensions
             return initial_value;
         }
 
-        public static uint And(this IEnumerable<uint> seq, uint initial_value = 0)
+        public static uint And(this IEnumerable<uint> seq, uint initial_value = uint.MaxValue)
         {
             foreach (uint x in seq) initial_value &= x;
             return initial_value;
@@ -177,7 +177,7 @@ namespace ZenmeNix.Extensions
             return initial_value;
         }
 
-        public static ulong And(this IEnumerable<ulong> seq, ulong initial_value = 0)
+        public static ulong And(this IEnumerable<ulong> seq, ulong initial_value = ulong.MaxValue)
         {
             foreach (ulong x in seq) initial_value &= x;
             return initial_value;
@@ -206,7 +206,7 @@ namespace ZenmeNix.Extensions
 
         public static ulong And<T>(this IEnumerable<T> seq, System.Globalization.CultureInfo culture, T initial_value = default(T)) where T : IConvertible
         {
-            ulong result = initial_value.ToUInt64(culture);
+            ulong result = EqualityComparer<T>.Default.Equals(initial_value, default(T)) ? ulong.MaxValue : initial_value.ToUInt64(culture);
             foreach (T x in seq)
             {
                 result &= x.ToUInt64(culture);
