@@ -104,7 +104,7 @@ namespace ZenmeNix.Serialization
                     }
                     catch (Exception)
                     {
-                        if (TypeDescriptor.GetConverter(m_value) != null)
+                        if (TypeDescriptor.GetConverter(m_value).CanConvertFrom(typeof(string)) && TypeDescriptor.GetConverter(m_value).CanConvertTo(typeof(string)))
                         {
                             return new ConvertibleTypeWrapper(m_value);
                         }
