@@ -12,7 +12,7 @@ using XepScript = xepscript::System.Xml.Xsl.CompiledQuery.Script1;
 public class ScriptTests
 {
     [Fact]
-    public void StoreIncrementAndLoadallJoinIndexedValuesOnly()
+    public void StoreIncrementAndLoadallJoinEveryValue()
     {
         var s = new PrivalinScript();
         s.store(0.0, 1.0);
@@ -25,8 +25,8 @@ public class ScriptTests
         Assert.Equal(3.0, s.load("0"));
         // "9" is incremented as a number, not concatenated.
         Assert.Equal(10.0, s.load(2.0));
-        // join carries the array elements only; "named" is an expando property.
-        Assert.Equal("3,x,10", s.loadall());
+        // loadall carries every stored value, the one under "named" too.
+        Assert.Equal("3,x,10,v", s.loadall());
         // Incrementing a key never stored gives NaN.
         s.increment("absent");
         Assert.Equal(double.NaN, s.load("absent"));

@@ -55,7 +55,10 @@ namespace System.Xml.Xsl.CompiledQuery {
     /// </summary>
     public virtual Object loadall() {
       {global::Microsoft.JScript.LateBinding join = new global::Microsoft.JScript.LateBinding("join");
-join.obj = global::Microsoft.JScript.Convert.ToObject(storage, ((Microsoft.JScript.INeedEngine) (this)).GetEngine());
+System.Collections.IEnumerator keys = global::Microsoft.JScript.ForIn.JScriptGetEnumerator(global::Microsoft.JScript.Convert.ToForInObject(storage, ((Microsoft.JScript.INeedEngine) (this)).GetEngine()));
+ArrayList values = new ArrayList();
+while (keys.MoveNext()) {values.Add(global::Microsoft.JScript.LateBinding.CallValue(defaultThisObject(), storage, new object[] {global::Microsoft.JScript.Convert.ToString(keys.Current, true)}, false, true, ((Microsoft.JScript.INeedEngine) (this)).GetEngine()));}
+join.obj = global::Microsoft.JScript.Convert.ToObject(global::Microsoft.JScript.Globals.ConstructArrayLiteral(values.ToArray()), ((Microsoft.JScript.INeedEngine) (this)).GetEngine());
 return  join.Call(new object[] {}, false, false, ((Microsoft.JScript.INeedEngine) (this)).GetEngine());
 }
     }
