@@ -342,6 +342,13 @@ public class CameraTests
                     typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cmb, new object[] { EventArgs.Empty });
                     PumpUntil(() => cmb.Items.Count == 2);
                     Assert.Equal(new object[] { "Profile_1", "Profile_2" }, cmb.Items.Cast<object>());
+
+                    // A cleared host makes it a camera without ONVIF.
+                    var host = F<TextBox>(panel, "txtOnvifIP");
+                    host.Text = "";
+                    host.Modified = true;
+                    panel.Save();
+                    Assert.Null(camera.onvifhost);
                 }
             });
         }

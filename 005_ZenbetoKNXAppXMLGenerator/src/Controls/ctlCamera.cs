@@ -72,6 +72,10 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
                     ushort.TryParse(txtOnvifExternalPort.Text, out var externalPort);
                 Camera.onvifhost.externalport = externalPort;
             }
+            else
+            {
+                Camera.onvifhost = null;
+            }
 
             // A stream is written only when its source field is non-empty and it or a port box was
             // edited. Clearing a field never removes a stream already stored.
