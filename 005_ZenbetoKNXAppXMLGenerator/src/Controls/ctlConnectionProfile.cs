@@ -104,7 +104,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
 		{
 			// Computed before the Profile fields are overwritten, so the checkbox and host values
 			// are compared with the stored values.
-			Util.SetModified((!mHostModified && chkVPN.Checked == Profile.host.vpn && chkNAT.Checked == Profile.host.nat ? false : true) || (chkAskPassword.Checked == Profile.askpassword ? false : true));
+			Util.SetModified((!mHostModified && chkVPN.Checked == Profile.host.vpn && chkNAT.Checked == Profile.host.nat ? false : true) || (chkAskPassword.Checked == Profile.askpassword ? false : true) || (cmbSSID.Text == (Profile.ssid ?? "") ? false : true));
 			Profile.host.Value = cmbHost.Text;
 			Profile.host.vpn = chkVPN.Checked;
 			Profile.host.nat = chkNAT.Checked;
