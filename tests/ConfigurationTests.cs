@@ -134,6 +134,12 @@ public class ConfigurationTests
         var co = diffs.Single(d => d.reason == Reason.ComObjsChanged);
         Assert.True(co.groupAddressesChanged);
         Assert.True(co.settingsChanged);
+
+        // An element without objects on both sides has no object changes.
+        var before = Load("installation.xml");
+        var after = Load("installation.xml");
+        before.zones[0].rooms[0].elements[0].comobj = after.zones[0].rooms[0].elements[0].comobj = null;
+        Assert.DoesNotContain(ProjectComparer.ExtractDifferences(before, after), d => d.reason == Reason.ComObjsChanged);
     }
 
     [Fact]

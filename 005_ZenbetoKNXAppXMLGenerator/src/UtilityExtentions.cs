@@ -213,6 +213,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
         public static bool SequenceEqual(IEnumerable<comobj> a, IEnumerable<comobj> b) => Enumerable2.SequenceEqual<comobj>(a, b, ComObjUtils.Equals);
         public static bool SequenceEqual(IEnumerable<comobj> a, IEnumerable<comobj> b, out bool groupAddressesAreEqual)
         {
+            if (a == null && b == null)
+            {
+                groupAddressesAreEqual = true;
+                return true;
+            }
             // Null and empty differ here: a null sequence gives a null count, which never equals a
             // number.
             if (a?.Count() != b?.Count())
