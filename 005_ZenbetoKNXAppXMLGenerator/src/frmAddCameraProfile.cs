@@ -42,12 +42,19 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			try
 				{
 				GetVideoSourcesResponse vsr = await this.cli.Media.GetVideoSourcesAsync();
-				// ToDictionary throws on a duplicate token. The catch below then leaves the
-				// dictionary unset.
-				this.videoSources = vsr.VideoSources.ToDictionary(x => x.token);
+				// A duplicate token keeps the first source. If the query fails, the catch below reports
+				// it and leaves the dictionary unset.
+				this.videoSources = vsr.VideoSources.GroupBy(x => x.token).ToDictionary(g => g.Key, g => g.First());
+				}
+			catch (Exception ex)
+				{
+				PrettyMessageBox(this, String.Format(Properties.Resources.RemoteOperationFailed, ex.Message), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 
+			try
+				{
 				GetAudioSourcesResponse asr = await this.cli.Media.GetAudioSourcesAsync();
-				this.audioSources = asr.AudioSources.ToDictionary(x => x.token);
+				this.audioSources = asr.AudioSources.GroupBy(x => x.token).ToDictionary(g => g.Key, g => g.First());
 				}
 			catch (Exception)
 				{
@@ -57,7 +64,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			// usable.
 			try
 				{
-				this.cmbVideoSource.Items.AddRange(VideoSourceConfigurationWrapper.Wrap(
+				if (this.videoSources != null)
+					this.cmbVideoSource.Items.AddRange(VideoSourceConfigurationWrapper.Wrap(
 									this.videoSources, (await this.cli.Media.GetVideoSourceConfigurationsAsync()).Configurations
 				));
 				// Throws if there are no configurations; the catch absorbs it. The audio lists get
@@ -70,7 +78,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
 			try
 				{
-				this.cmbAudioSource.Items.AddRange(AudioSourceConfigurationWrapper.Wrap(
+				if (this.audioSources != null)
+					this.cmbAudioSource.Items.AddRange(AudioSourceConfigurationWrapper.Wrap(
 									this.audioSources, (await this.cli.Media.GetAudioSourceConfigurationsAsync()).Configurations
 				));
 				}
