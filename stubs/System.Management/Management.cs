@@ -111,9 +111,10 @@ namespace System.Management
 						props["ResponseTime"] = (uint)reply.RoundtripTime;
 				}
 			}
-			catch (PingException)
+			catch (Exception e) when (e is PingException || e is System.Net.Sockets.SocketException)
 			{
-				// An address that can't be resolved gets no response time, as WMI reports it.
+				// An address that can't be resolved (Mono throws SocketException) gets no response
+				// time, as WMI reports it.
 			}
 			return new ManagementObjectCollection(new List<ManagementObject> { new ManagementObject(props) });
 		}
