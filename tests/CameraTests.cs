@@ -134,6 +134,10 @@ public class CameraTests
                 var shown = ClosingMessageBoxes(() => cmdAddOnvif.PerformClick());
                 Assert.Contains(Strings.GetString("InvalidHostname"), shown.Single());
                 Assert.Empty(lv.Items);
+                // A host name with a hyphen is valid; this one answers no ping.
+                txtOnvifIP.Text = "no-such-camera";
+                shown = ClosingMessageBoxes(() => cmdAddOnvif.PerformClick());
+                Assert.Contains(Strings.GetString("UnableToPingCamera"), shown.Single());
 
                 // Pinged (Win32_PingStatus stand-in), then probed without a login: the camera
                 // answers its clock but not its device information.
@@ -177,6 +181,9 @@ public class CameraTests
                 camRunning = false;
                 shown = ClosingMessageBoxes(() => F<Button>(w, "cmdPlay").PerformClick());
                 Assert.Contains(Strings.GetString("UnableToPlayRecording").Substring(0, 20), shown.Single());
+                // So does a deletion that fails, after its confirmation.
+                shown = ClosingMessageBoxes(() => F<ContextMenuStrip>(w, "ctxMenuDeleteProfiles").Items[0].PerformClick(), 2);
+                Assert.Equal(2, shown.Count);
 
                 wc.NextPage();
                 F<TextBox>(w, "txtCameraName").Text = "Garden";

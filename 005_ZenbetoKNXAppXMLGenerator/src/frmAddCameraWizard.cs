@@ -258,6 +258,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 		}
 
 		private bool mAbortDiscover = false;
+		private int mDiscoRound = 0;
 		private Action discoAction;
 		private OnvifClient cli;
 		private ServiceDiscovery mdnsDisco;
@@ -266,8 +267,10 @@ namespace Zenbeto.KNXApp.XMLGenerator
 		{
 			// Stops discovery from restarting, because the continuation checks this flag before
 			// calling discoAction again. The loop below waits at most about 100 ms: Wait returns
-			// false on timeout, and that ends it.
+			// false on timeout, and that ends it. A round still running after that never restarts
+			// either, as its round number is no longer the current one.
 			mAbortDiscover = true;
+			mDiscoRound++;
 			Cursor = Cursors.WaitCursor;
 			while (!mDiscoCont.IsCompleted && mDiscoCont.Wait(100))
 				Application.DoEvents();
@@ -281,6 +284,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			{
 				rbOnvif.Checked = mIsOnvifCamera;
 				TerminateDiscovery();
+				var round = mDiscoRound;
 				// discoAction is stored so that the continuation of each FindCameras round can
 				// start the next round. This repeats while the form is visible, this page is shown
 				// and no abort is pending.
@@ -289,7 +293,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 					var st = DateTime.Now;
 					mDiscover = OnvifDisco.FindCameras((cam_uri, cam_manufacturer, cam_name) => BeginInvoke(new Action<Uri, string, string>(onCameraFound), cam_uri, cam_manufacturer, cam_name));
 					var et = DateTime.Now - st;
-					mDiscoCont = mDiscover.ContinueWith((result) => { if (Visible && wc.SelectedPage == wpSelectCamera && !mAbortDiscover) discoAction(); });
+					mDiscoCont = mDiscover.ContinueWith((result) => { if (Visible && wc.SelectedPage == wpSelectCamera && !mAbortDiscover && round == mDiscoRound) discoAction(); });
 
 					// The mDNS listener is created once per form. Later rounds only send a new
 					// query.
@@ -409,7 +413,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
 		private async Task<bool> ValidateHostAsync(string hostName)
 		{
-			if (!Regex.IsMatch(hostName, @"^[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}(:[0-9]{1,5}){0,1}$|^([a-zA-Z][0-9a-zA-Z]*\.{0,1})+(:[0-9]{1,5}){0,1}$"))
+			if (!Regex.IsMatch(hostName, @"^[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}(:[0-9]{1,5}){0,1}$|^[a-zA-Z][0-9a-zA-Z-]*(\.[a-zA-Z][0-9a-zA-Z-]*)*\.{0,1}(:[0-9]{1,5}){0,1}$"))
 			{
 				TaskDialogs.PrettyMessageBox(this, Properties.Resources.InvalidHostname, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
@@ -519,7 +523,16 @@ namespace Zenbeto.KNXApp.XMLGenerator
 					MessageBoxDefaultButton.Button2) == DialogResult.No)
 				return;
 
-			await cli.Media.DeleteProfileAsync(profile.token);				
+			try
+			{
+				await cli.Media.DeleteProfileAsync(profile.token);
+			}
+			catch (Exception ex)
+			{
+				Debug.Print($"Unexpected exception deleting profile: {ex}");
+				TaskDialogs.PrettyMessageBox(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+				return;
+			}
 			wpConfigProfiles_VisibleChanged(sender, e);
 		}
 
@@ -714,18 +727,24 @@ namespace Zenbeto.KNXApp.XMLGenerator
 					if (response != null)
 					{
 						var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
-						var doc = new XmlDocument();
-						doc.LoadXml(responseText);
-						var msm = new XmlNamespaceManager(doc.NameTable);
-						msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
-						var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
-						var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
-						errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+						try
+						{
+							var doc = new XmlDocument();
+							doc.LoadXml(responseText);
+							var msm = new XmlNamespaceManager(doc.NameTable);
+							msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
+							var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
+							var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
+							errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+						}
+						catch (XmlException)
+						{
+						}
 					}
 
 					TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToReadRTSPUrl, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
 						MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-					if (!mIsQueryingProfile)
+					if ((lst.SelectedItem as ProfileWrapper)?.p == profile)
 						lst.SelectedIndex = 0;
 				}
 				finally
@@ -909,13 +928,19 @@ namespace Zenbeto.KNXApp.XMLGenerator
 				if (response != null)
 				{
 					var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
-					var doc = new XmlDocument();
-					doc.LoadXml(responseText);
-					var msm = new XmlNamespaceManager(doc.NameTable);
-					msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
-					var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
-					var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
-					errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+					try
+					{
+						var doc = new XmlDocument();
+						doc.LoadXml(responseText);
+						var msm = new XmlNamespaceManager(doc.NameTable);
+						msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
+						var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
+						var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
+						errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+					}
+					catch (XmlException)
+					{
+					}
 				}
 
 				TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToCreateRecordingProfile, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
@@ -1053,13 +1078,19 @@ namespace Zenbeto.KNXApp.XMLGenerator
 				if (response != null)
 				{
 					var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
-					var doc = new XmlDocument();
-					doc.LoadXml(responseText);
-					var msm = new XmlNamespaceManager(doc.NameTable);
-					msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
-					var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
-					var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
-					errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+					try
+					{
+						var doc = new XmlDocument();
+						doc.LoadXml(responseText);
+						var msm = new XmlNamespaceManager(doc.NameTable);
+						msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
+						var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
+						var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
+						errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+					}
+					catch (XmlException)
+					{
+					}
 				}
 
 				TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToPlayRecording, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
@@ -1146,6 +1177,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 		private void frmAddCameraWizard_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			TerminateDiscovery();
+			mdnsDisco?.Dispose();
 		}
 
 		private void cmbDiscoveryInterface_SelectedIndexChanged(object sender, EventArgs e)
