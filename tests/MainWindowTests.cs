@@ -237,6 +237,9 @@ public class MainWindowTests : IDisposable
         WhenEditorOpens((dlg, grid) =>
         {
             TypeAddresses(grid, 0, "2/0/5, 2/0/6");
+            // An edit typed back to the old address changes nothing.
+            TypeAddresses(grid, 1, "2/0/9");
+            TypeAddresses(grid, 1, "2/0/2");
             Find<Button>(dlg, "cmdAddHVACStatus").PerformClick();
             ((ToolStripMenuItem)typeof(frmEditGroupAddresses).GetField("ctxmnuHeatState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg)).PerformClick();
             rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[4].Value).ToList();
@@ -247,6 +250,7 @@ public class MainWindowTests : IDisposable
 
         Assert.Equal(new[] { "1 HVACMode 2/0/5, 2/0/6", "2 Temperature 2/0/2", "3 HVACHeatValveState 0/0/0" }, rows);
         Assert.Equal(new ushort[] { 4101, 4102 }, thermostat.comobj[0].groupaddress);
+        Assert.Equal(new ushort[] { 4098 }, thermostat.comobj[1].groupaddress);
         Assert.Equal(new[] { comobjtype.HVACMode, comobjtype.Temperature, comobjtype.HVACHeatValveState }, thermostat.comobj.Select(c => c.name).ToArray());
         Assert.True(thermostat.comobj[2].isfeedback);
         Assert.True(main.Modified);

@@ -128,7 +128,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
 					mChangedAddresses.Add(new Tuple<comobj, ushort[]>(o, ga));
 					cmdApply.Enabled = true;
 				}
-				else ga = o.groupaddress;
+				else
+				{
+					ga = o.groupaddress;
+					mChangedAddresses.RemoveAll(x => ReferenceEquals(x.Item1, o));
+				}
 			}
 			catch (Exception)
 			{
