@@ -326,6 +326,12 @@ public class CameraTests
                 Assert.Equal(1, f.IssuesCount);
                 Assert.False(f.HasIssues);
             }
+            // Without an external profile the server keeps port 3671 and is no VPN.
+            var noExternal = PortConflictConfiguration(false);
+            noExternal.options.knxipserver = noExternal.options.knxipserver.Take(1).ToArray();
+            noExternal.cameras[0].stream[0].externalport = 3671;
+            using (var f = new frmPortForwardSummary(noExternal))
+                Assert.True(f.HasIssues);
         });
     }
 

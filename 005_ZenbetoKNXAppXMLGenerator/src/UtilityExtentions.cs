@@ -11,9 +11,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
     {
         public static bool IsExternalProfileVPN(this knxinstallation conf)
         {
-            // Throws if no server profile is named external, since First has no fallback; the host
-            // of that profile must be set.
-            return conf.options.knxipserver.Where(x => x.name == serverconnectionProfileName.external).First().host.vpn;
+            // A configuration without an external profile, or without its host, has no VPN.
+            return conf.options.knxipserver.Where(x => x.name == serverconnectionProfileName.external).FirstOrDefault()?.host?.vpn == true;
         }
         public struct RoomZone
         {

@@ -162,7 +162,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
             if (!Program.IsHH20)
             {
-                lblVPNSelectedWarning.Visible = externalIPServer.host.vpn;
+                lblVPNSelectedWarning.Visible = externalIPServer?.host?.vpn == true;
                 lblProjectHasIssues.Visible = false;
                 IssuesCount = 0;
                 UniqueIssuesCount = 0;
