@@ -160,6 +160,16 @@ public class MainWindowTests : IDisposable
             }, lines);
             // Renames start unchecked, the other changes checked.
             Assert.Equal(new[] { false, true, true }, tree.Nodes.Cast<TreeNode>().Select(n => n.Checked));
+
+            // Checking one change alone enables Apply; Select All checks every change.
+            var apply = Find<Button>(dlg, "cmdApplyChanges");
+            dlg.Show();
+            Find<Button>(dlg, "cmdDeselectAll").PerformClick();
+            Assert.False(apply.Enabled);
+            tree.Nodes[0].Nodes[0].Checked = true;
+            Assert.True(apply.Enabled);
+            Find<Button>(dlg, "cmdSelectAll").PerformClick();
+            Assert.All(tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), leaf => Assert.True(leaf.Checked));
         }
     }
 

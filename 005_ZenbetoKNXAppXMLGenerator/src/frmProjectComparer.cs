@@ -158,7 +158,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
             // button.
             populationInProgress = true;
             foreach(TreeNode node in tvDiff.Nodes)
+            {
                 node.Checked = true;
+                foreach (TreeNode child in node.Nodes)
+                    child.Checked = true;
+            }
             populationInProgress = false;
 
             tvDiff_AfterCheck(null, null);
@@ -168,7 +172,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
         {
             populationInProgress = true;
             foreach (TreeNode node in tvDiff.Nodes)
+            {
                 node.Checked = false;
+                foreach (TreeNode child in node.Nodes)
+                    child.Checked = false;
+            }
             populationInProgress = false;
 
             tvDiff_AfterCheck(null, null);
@@ -188,9 +196,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
             // Setting Checked below raises AfterCheck again; the flag stops that recursion.
             populationInProgress = true;
 
-            // Apply is enabled only while some top-level node is checked.
-            cmdApplyChanges.Enabled = (from TreeNode i in tvDiff.Nodes where i.Checked == true select i).FirstOrDefault() != null;
-
             e?.Node?.Nodes?.ForEach(x => x.Checked = e.Node.Checked);
 
             // For a leaf, the parent follows its children: checked if any is, cleared if none is.
@@ -205,6 +210,9 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 if (tmpUnchecked)
                     e.Node.Parent.Checked = false;
             }
+
+            // Apply is enabled only while some top-level node is checked.
+            cmdApplyChanges.Enabled = (from TreeNode i in tvDiff.Nodes where i.Checked == true select i).FirstOrDefault() != null;
 
             populationInProgress = false;
         }
