@@ -89,7 +89,7 @@ namespace OnvifNET
                         else
                         {
                             // "Hardware" found; let's figure out the manufacturer, if any
-                            manufacturer = Regex.Replace(discoName, "[ _]" + discoHardware + "$", "");
+                            manufacturer = Regex.Replace(discoName, "[ _]" + Regex.Escape(discoHardware) + "$", "");
                             name = discoHardware;
                         }
                     }
