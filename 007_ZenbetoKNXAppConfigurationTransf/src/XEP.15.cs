@@ -72,7 +72,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			firstHeadIndex = XmlQueryItemSequence.CreateOrReuse(firstHeadIndex, XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
 			XmlQueryItemSequence firstHeadIndexArg = firstHeadIndex;
 			XmlQueryNodeSequence firstHeadValue = default (XmlQueryNodeSequence);
-			firstHeadValue = XmlQueryNodeSequence.CreateOrReuse(firstHeadValue, runtime.TextRtfConstruction("7", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"));
+			firstHeadValue = XmlQueryNodeSequence.CreateOrReuse(firstHeadValue, runtime.TextRtfConstruction("6", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"));
 			d(firstHeadRuntime, firstHeadApp, firstHeadIndexArg, firstHeadValue);
 			// This newline separates the two d results inside the phase-name fragment. It goes
 			// into the fragment and not into the document, because output was redirected just
