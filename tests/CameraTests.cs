@@ -134,6 +134,10 @@ public class CameraTests
                 var shown = ClosingMessageBoxes(() => cmdAddOnvif.PerformClick());
                 Assert.Contains(Strings.GetString("InvalidHostname"), shown.Single());
                 Assert.Empty(lv.Items);
+                // A host name with a hyphen is valid; this one answers no ping.
+                txtOnvifIP.Text = "no-such-camera";
+                shown = ClosingMessageBoxes(() => cmdAddOnvif.PerformClick());
+                Assert.Contains(Strings.GetString("UnableToPingCamera"), shown.Single());
 
                 // Pinged (Win32_PingStatus stand-in), then probed without a login: the camera
                 // answers its clock but not its device information.
@@ -177,6 +181,9 @@ public class CameraTests
                 camRunning = false;
                 shown = ClosingMessageBoxes(() => F<Button>(w, "cmdPlay").PerformClick());
                 Assert.Contains(Strings.GetString("UnableToPlayRecording").Substring(0, 20), shown.Single());
+                // So does a deletion that fails, after its confirmation.
+                shown = ClosingMessageBoxes(() => F<ContextMenuStrip>(w, "ctxMenuDeleteProfiles").Items[0].PerformClick(), 2);
+                Assert.Equal(2, shown.Count);
 
                 wc.NextPage();
                 F<TextBox>(w, "txtCameraName").Text = "Garden";
@@ -319,6 +326,12 @@ public class CameraTests
                 Assert.Equal(1, f.IssuesCount);
                 Assert.False(f.HasIssues);
             }
+            // Without an external profile the server keeps port 3671 and is no VPN.
+            var noExternal = PortConflictConfiguration(false);
+            noExternal.options.knxipserver = noExternal.options.knxipserver.Take(1).ToArray();
+            noExternal.cameras[0].stream[0].externalport = 3671;
+            using (var f = new frmPortForwardSummary(noExternal))
+                Assert.True(f.HasIssues);
         });
     }
 
@@ -342,6 +355,13 @@ public class CameraTests
                     typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cmb, new object[] { EventArgs.Empty });
                     PumpUntil(() => cmb.Items.Count == 2);
                     Assert.Equal(new object[] { "Profile_1", "Profile_2" }, cmb.Items.Cast<object>());
+
+                    // A cleared host makes it a camera without ONVIF.
+                    var host = F<TextBox>(panel, "txtOnvifIP");
+                    host.Text = "";
+                    host.Modified = true;
+                    panel.Save();
+                    Assert.Null(camera.onvifhost);
                 }
             });
         }

@@ -160,6 +160,16 @@ public class MainWindowTests : IDisposable
             }, lines);
             // Renames start unchecked, the other changes checked.
             Assert.Equal(new[] { false, true, true }, tree.Nodes.Cast<TreeNode>().Select(n => n.Checked));
+
+            // Checking one change alone enables Apply; Select All checks every change.
+            var apply = Find<Button>(dlg, "cmdApplyChanges");
+            dlg.Show();
+            Find<Button>(dlg, "cmdDeselectAll").PerformClick();
+            Assert.False(apply.Enabled);
+            tree.Nodes[0].Nodes[0].Checked = true;
+            Assert.True(apply.Enabled);
+            Find<Button>(dlg, "cmdSelectAll").PerformClick();
+            Assert.All(tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()), leaf => Assert.True(leaf.Checked));
         }
     }
 
@@ -237,6 +247,9 @@ public class MainWindowTests : IDisposable
         WhenEditorOpens((dlg, grid) =>
         {
             TypeAddresses(grid, 0, "2/0/5, 2/0/6");
+            // An edit typed back to the old address changes nothing.
+            TypeAddresses(grid, 1, "2/0/9");
+            TypeAddresses(grid, 1, "2/0/2");
             Find<Button>(dlg, "cmdAddHVACStatus").PerformClick();
             ((ToolStripMenuItem)typeof(frmEditGroupAddresses).GetField("ctxmnuHeatState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dlg)).PerformClick();
             rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[4].Value).ToList();
@@ -247,6 +260,7 @@ public class MainWindowTests : IDisposable
 
         Assert.Equal(new[] { "1 HVACMode 2/0/5, 2/0/6", "2 Temperature 2/0/2", "3 HVACHeatValveState 0/0/0" }, rows);
         Assert.Equal(new ushort[] { 4101, 4102 }, thermostat.comobj[0].groupaddress);
+        Assert.Equal(new ushort[] { 4098 }, thermostat.comobj[1].groupaddress);
         Assert.Equal(new[] { comobjtype.HVACMode, comobjtype.Temperature, comobjtype.HVACHeatValveState }, thermostat.comobj.Select(c => c.name).ToArray());
         Assert.True(thermostat.comobj[2].isfeedback);
         Assert.True(main.Modified);

@@ -11,9 +11,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
     {
         public static bool IsExternalProfileVPN(this knxinstallation conf)
         {
-            // Throws if no server profile is named external, since First has no fallback; the host
-            // of that profile must be set.
-            return conf.options.knxipserver.Where(x => x.name == serverconnectionProfileName.external).First().host.vpn;
+            // A configuration without an external profile, or without its host, has no VPN.
+            return conf.options.knxipserver.Where(x => x.name == serverconnectionProfileName.external).FirstOrDefault()?.host?.vpn == true;
         }
         public struct RoomZone
         {
@@ -213,6 +212,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
         public static bool SequenceEqual(IEnumerable<comobj> a, IEnumerable<comobj> b) => Enumerable2.SequenceEqual<comobj>(a, b, ComObjUtils.Equals);
         public static bool SequenceEqual(IEnumerable<comobj> a, IEnumerable<comobj> b, out bool groupAddressesAreEqual)
         {
+            if (a == null && b == null)
+            {
+                groupAddressesAreEqual = true;
+                return true;
+            }
             // Null and empty differ here: a null sequence gives a null count, which never equals a
             // number.
             if (a?.Count() != b?.Count())
