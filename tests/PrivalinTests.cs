@@ -7,7 +7,7 @@ using Xunit;
 using Zenbeto.KNXApp.Configuration;
 using Zenbeto.KNXApp.XMLGenerator;
 
-// ETS project import through the compiled stylesheet PRIVALIN (002). The archives in
+// ETS project import through the compiled stylesheet PRIVALIN. The archives in
 // data/privalin hold one device of application M-0019_A-E310 with a dimmer, relay, shutter,
 // HVAC master and alarm sensor block, an electric meter, water and gas counters, a scene, a
 // notification and the burglar alarm; protected.knxproj has its project in P-0001.zip

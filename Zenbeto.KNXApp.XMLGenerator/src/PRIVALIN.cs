@@ -142,7 +142,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             string projNamespace = projectFile.DocumentElement.NamespaceURI;
 
 
-            // The compiled stylesheet (002) asks document() for files under knxproj next to the folder
+            // The compiled stylesheet PRIVALIN asks document() for files under knxproj next to the folder
             // it was compiled from.
             string destXSLTDir = @"c:\Sviluppo\ZENBETO\XSLT\PRIVALIN";
 

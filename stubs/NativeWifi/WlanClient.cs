@@ -1,4 +1,4 @@
-// Stand-in for NativeWifi's WlanClient and Wlan types (Windows WLAN API wrapper): the members 005
+// Stand-in for NativeWifi's WlanClient and Wlan types (Windows WLAN API wrapper): the members the program
 // calls. Interfaces are this machine's wireless interfaces (/sys/class/net/*/wireless); the networks
 // an interface sees are the last scan results the kernel holds, read with `iw dev <name> scan dump`.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for NullFX.Controls.IPAddressControl: an IPv4 address entry box with the members 005 calls
+// Stand-in for NullFX.Controls.IPAddressControl: an IPv4 address entry box with the members the program calls
 // (IPAddress, and Text/ReadOnly/TextChanged from its text box). Only digits and dots can be typed; an
 // empty or missing field reads as 0, a field above 255 as 255.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the java.net types of the converted Calimero library (InetAddress, InetSocketAddress,
-// NetworkInterface): only the members 005 calls, over System.Net.
+// NetworkInterface): only the members the program calls, over System.Net.
 using System.IO;
 using System.Linq;
 using System.Net;

@@ -1,5 +1,5 @@
 // Stand-in for the java.util types of the converted Calimero library (Enumeration, Iterator, List):
-// only the members 005 calls.
+// only the members the program calls.
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,5 +1,5 @@
 // Stand-in for Calimero's KNX addresses (tuwien.auto.calimero.KNXAddress, GroupAddress,
-// IndividualAddress) and its exceptions: only the members 005 calls. Conversions are real:
+// IndividualAddress) and its exceptions: only the members the program calls. Conversions are real:
 // group addresses main/middle/sub (5/3/8 bits) or main/sub (5/11 bits), individual addresses
 // area.line.device (4/4/8 bits), or a raw 16-bit number.
 using System;

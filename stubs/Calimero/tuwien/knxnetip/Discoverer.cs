@@ -1,5 +1,5 @@
 // Stand-in for Calimero's KNXnet/IP discovery (tuwien.auto.calimero.knxnetip.Discoverer,
-// servicetype.SearchResponse, util.HPAI, util.DeviceDIB): only the members 005 calls. A search is
+// servicetype.SearchResponse, util.HPAI, util.DeviceDIB): only the members the program calls. A search is
 // answered by the stand-in KNX IP device (StandInDevice) during the search's time window.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for Calimero's KNXnet/IP network link (tuwien.auto.calimero.link.KNXNetworkLinkIP,
-// KNXNetworkLink, medium.KNXMediumSettings, medium.TPSettings): only the members 005 calls. The link
+// KNXNetworkLink, medium.KNXMediumSettings, medium.TPSettings): only the members the program calls. The link
 // connects to the stand-in KNX IP device (StandInDevice) at the remote control endpoint.
 using java.net;
 using tuwien.auto.calimero.link.medium;

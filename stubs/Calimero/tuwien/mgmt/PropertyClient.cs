@@ -1,6 +1,6 @@
 // Stand-in for Calimero's property services (tuwien.auto.calimero.mgmt.PropertyClient,
 // PropertyAdapter, RemotePropertyServiceAdapter, PropertyAdapterListener, Description): only the
-// members 005 calls. Requests go over the link to the stand-in KNX IP device (StandInDevice) and are
+// members the program calls. Requests go over the link to the stand-in KNX IP device (StandInDevice) and are
 // answered only when the device has the remote individual address.
 using System.Collections.Generic;
 using tuwien.auto.calimero.link;
