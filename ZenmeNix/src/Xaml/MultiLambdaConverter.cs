@@ -8,7 +8,7 @@ using System.Windows.Markup;
 using ZenmeNix.Lambda;
 
 using Expr = System.Linq.Expressions.Expression;
-using DynamicExpression = System.Linq.Dynamic.Core.DynamicExpressionParser;
+using System.Linq.Dynamic.Core;
 
 namespace ZenmeNix.Xaml
 {
@@ -59,15 +59,13 @@ namespace ZenmeNix.Xaml
 					};
                 // A value of a different runtime type, including null, which is treated as object,
                 // compiles a separate cache entry.
-                var lambda = DynamicExpression.ParseLambda(plist, key.TargetType, key.Expression, key.Parameter, key.Value);
+                var lambda = DynamicExpressionParser.ParseLambda(plist, key.TargetType, key.Expression, key.Parameter, key.Value);
                 compiled = lambda.Compile();
                 CompiledCache.Add(key, compiled);
             }
 
             // Arguments go in plist order: the converter parameter first, then the bound values.
-            var result = compiled.DynamicInvoke(key.Parameter, key.Value);
-
-            return result;
+            return compiled.DynamicInvoke(key.Parameter, key.Value);
         }
 
         public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
