@@ -7,12 +7,11 @@ namespace System.Xml.Xsl.CompiledQuery {
     private Microsoft.JScript.Vsa.VsaEngine engine;
     static Script1() {
     }
-    private void __XSliceInitialize() {
+    private void InitializeInstance() {
     }
 
     public virtual string hexToString(object hex) {
       double i;
-      string result;
       Microsoft.JScript.LateBinding lengthBinding;
       Microsoft.JScript.Relational lessThan;
       Microsoft.JScript.LateBinding substrBinding;
@@ -42,22 +41,19 @@ namespace System.Xml.Xsl.CompiledQuery {
         s = Microsoft.JScript.Plus.DoOp(Microsoft.JScript.Convert.ToString(s, true), Microsoft.JScript.StringConstructor.fromCharCode(xchar));
         i = i + 2;
       }
-      result = ("" + Microsoft.JScript.Convert.ToString(s, true));
-      return result;
+      return ("" + Microsoft.JScript.Convert.ToString(s, true));
     }
     public virtual double hexToDec(object hex) {
-      double dec;
       // parseInt with radix 16 reads leading hex digits only: "ff" gives 255, "1g" gives 1, and no
       // digits gives NaN.
-      dec = Microsoft.JScript.GlobalObject.parseInt(hex, 16);
-      return dec;
+      return Microsoft.JScript.GlobalObject.parseInt(hex, 16);
     }
     public Script1() {
-      __XSliceInitialize();
+      InitializeInstance();
     }
     Microsoft.JScript.Vsa.VsaEngine Microsoft.JScript.INeedEngine.GetEngine() {
       // The engine is created on first use unless one was already supplied through SetEngine.
-      if (((Microsoft.JScript.Vsa.VsaEngine)(engine)) == null) {
+      if (engine == null) {
         engine = Microsoft.JScript.Vsa.VsaEngine.CreateEngineWithType(typeof(Script1).TypeHandle);
       }
       return engine;
