@@ -11,11 +11,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Adds four thermostat items in a fixed order: setpoint, preset, humidity, then heat/cool
-        /// mode. Each item is one call to h, so reordering the calls reorders what h receives.
+        /// mode. Each item is one call to WriteComObj, so reordering the calls reorders what WriteComObj receives.
         /// Every item reads its position from the same first entry of positions. The apps list is
-        /// handed to h unchanged each time.
+        /// handed to WriteComObj unchanged each time.
         /// </summary>
-        private static void af(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator autoMode, IList<XPathNavigator> positions, IList<XPathNavigator> secondList, IList<XPathNavigator> thirdList, IList<XPathNavigator> apps) {
+        private static void HvacMasterStatusComObjs(XmlQueryRuntime runtime, XPathNavigator current, XPathNavigator autoMode, IList<XPathNavigator> positions, IList<XPathNavigator> secondList, IList<XPathNavigator> thirdList, IList<XPathNavigator> apps) {
             XmlQueryOutput output = runtime.Output;
             XmlQueryRuntime setpointRuntime = runtime;
             IList<XPathNavigator> setpointApps = apps;
@@ -26,8 +26,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // gives the empty string, which converts to NaN, so the position becomes NaN rather
             // than an error.
             double setpointPosition = ((XsltConvert.ToDouble((((setpointIndex < positions.Count)) ? positions[setpointIndex].Value : "")) - 1) + 2);
-            // The names passed to h are built as text result-tree fragments, not plain strings, so
-            // h receives them as navigators.
+            // The names passed to WriteComObj are built as text result-tree fragments, not plain strings, so
+            // WriteComObj receives them as navigators.
             XPathNavigator setpointName = runtime.TextRtfConstruction("SetPoint", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_HVAC.xsl");
             XmlQueryNodeSequence setpointArg5Seq = default(XmlQueryNodeSequence);
             setpointArg5Seq = XmlQueryNodeSequence.CreateOrReuse(setpointArg5Seq, runtime.TextRtfConstruction("RoomTempSetpointValue_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_HVAC.xsl"));
@@ -43,7 +43,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence setpointArg8 = setpointArg8Seq;
             XmlQueryNodeSequence setpointArg9Seq = default(XmlQueryNodeSequence);
             // Starts as an empty sequence and is filled only by the loop below. If current has no
-            // matching children, h receives an empty sequence for this argument.
+            // matching children, WriteComObj receives an empty sequence for this argument.
             setpointArg9Seq = XmlQueryNodeSequence.CreateOrReuse(setpointArg9Seq);
             XmlQueryNodeSequence setpointArg9Target = setpointArg9Seq;
             ElementContentIterator setpointChildren = default(ElementContentIterator);
@@ -55,7 +55,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     break;
                 }
                 // Children are cloned into the sequence in document order. Duplicates are kept, so
-                // every matching child reaches h.
+                // every matching child reaches WriteComObj.
                 setpointArg9Target.AddClone(setpointChildren.Current);
                 setpointArg9Target = setpointArg9Seq;
             }
@@ -79,7 +79,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // The setpoint and humidity items pass 16 here; the preset passes 8 and the mode
             // passes 1. Keep each value paired with its own item when editing.
             setpointArg15 = XmlQueryItemSequence.CreateOrReuse(setpointArg15, ((XPathItem)XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime)));
-            h(setpointRuntime, setpointApps, setpointPosition, setpointName, setpointArg5, setpointArg6, setpointArg7, setpointArg8, setpointArg9, setpointArg10, setpointArg11, setpointArg12, setpointArg13, setpointArg14, setpointArg15);
+            WriteComObj(setpointRuntime, setpointApps, setpointPosition, setpointName, setpointArg5, setpointArg6, setpointArg7, setpointArg8, setpointArg9, setpointArg10, setpointArg11, setpointArg12, setpointArg13, setpointArg14, setpointArg15);
             XmlQueryRuntime presetRuntime = runtime;
             IList<XPathNavigator> presetApps = apps;
             int presetIndex = -1;
@@ -123,7 +123,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string presetArg14 = "";
             XmlQueryItemSequence presetArg15 = default(XmlQueryItemSequence);
             presetArg15 = XmlQueryItemSequence.CreateOrReuse(presetArg15, ((XPathItem)XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime)));
-            h(presetRuntime, presetApps, presetPosition, presetName, presetArg5, presetArg6, presetArg7, presetArg8, presetArg9, presetArg10, presetArg11, presetArg12, presetArg13, presetArg14, presetArg15);
+            WriteComObj(presetRuntime, presetApps, presetPosition, presetName, presetArg5, presetArg6, presetArg7, presetArg8, presetArg9, presetArg10, presetArg11, presetArg12, presetArg13, presetArg14, presetArg15);
             XmlQueryRuntime humidityRuntime = runtime;
             IList<XPathNavigator> humidityApps = apps;
             int humidityIndex = -1;
@@ -164,7 +164,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string humidityArg14 = "";
             XmlQueryItemSequence humidityArg15 = default(XmlQueryItemSequence);
             humidityArg15 = XmlQueryItemSequence.CreateOrReuse(humidityArg15, ((XPathItem)XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime)));
-            h(humidityRuntime, humidityApps, humidityPosition, humidityName, humidityArg5, humidityArg6, humidityArg7, humidityArg8, humidityArg9, humidityArg10, humidityArg11, humidityArg12, humidityArg13, humidityArg14, humidityArg15);
+            WriteComObj(humidityRuntime, humidityApps, humidityPosition, humidityName, humidityArg5, humidityArg6, humidityArg7, humidityArg8, humidityArg9, humidityArg10, humidityArg11, humidityArg12, humidityArg13, humidityArg14, humidityArg15);
             XmlQueryRuntime modeRuntime = runtime;
             IList<XPathNavigator> modeApps = apps;
             int modeIndex = -1;
@@ -203,14 +203,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence modeArg15 = default(XmlQueryItemSequence);
             // The mode item passes 1 here, unlike the 16 and 8 used by the items above.
             modeArg15 = XmlQueryItemSequence.CreateOrReuse(modeArg15, ((XPathItem)XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
-            h(modeRuntime, modeApps, modePosition, modeName, modeArg5, modeArg6, modeArg7, modeArg8, modeArg9, modeArg10, modeArg11, modeArg12, modeArg13, modeArg14, modeArg15);
+            WriteComObj(modeRuntime, modeApps, modePosition, modeName, modeArg5, modeArg6, modeArg7, modeArg8, modeArg9, modeArg10, modeArg11, modeArg12, modeArg13, modeArg14, modeArg15);
         }
         
         /// <summary>
         /// Adds the single forced-position item of a blind function. It uses the same position rule
-        /// and the same call shape into h as the thermostat items in af.
+        /// and the same call shape into WriteComObj as the thermostat items in HvacMasterStatusComObjs.
         /// </summary>
-        private static void ag(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathNavigator> positions, IList<XPathNavigator> secondList, IList<XPathNavigator> thirdList, IList<XPathNavigator> apps) {
+        private static void VenetianBlindPriorityComObj(XmlQueryRuntime runtime, XPathNavigator current, IList<XPathNavigator> positions, IList<XPathNavigator> secondList, IList<XPathNavigator> thirdList, IList<XPathNavigator> apps) {
             XmlQueryOutput output = runtime.Output;
             XmlQueryRuntime priorityRuntime = runtime;
             IList<XPathNavigator> priorityApps = apps;
@@ -255,7 +255,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence priorityArg15 = default(XmlQueryItemSequence);
             // The forced-position item passes 2 as its final argument.
             priorityArg15 = XmlQueryItemSequence.CreateOrReuse(priorityArg15, ((XPathItem)XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime)));
-            h(priorityRuntime, priorityApps, priorityPosition, priorityName, priorityArg5, priorityArg6, priorityArg7, priorityArg8, priorityArg9, priorityArg10, priorityArg11, priorityArg12, priorityArg13, priorityArg14, priorityArg15);
+            WriteComObj(priorityRuntime, priorityApps, priorityPosition, priorityName, priorityArg5, priorityArg6, priorityArg7, priorityArg8, priorityArg9, priorityArg10, priorityArg11, priorityArg12, priorityArg13, priorityArg14, priorityArg15);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// any child content is emitted, so the three attribute blocks have to stay ahead of the
         /// RTF and action blocks.
         /// </summary>
-        private static void y(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
+        private static void VenetianBlind(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             {
@@ -33,7 +33,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 XmlQueryItemSequence q5 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
                 // The second number here is 1 and the one at the next call is 2. Both calls write
                 // into the still-open name attribute, which makes up the two parts of the name.
-                XEP.d(q1, q2, q4, q5);
+                XEP.WriteChannelText(q1, q2, q4, q5);
             }
             // The newline goes inside the name attribute and is the only separator between its two
             // parts.
@@ -43,12 +43,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 IList<XPathNavigator> q8 = app;
                 XmlQueryItemSequence q10 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2, 1, runtime));
                 XmlQueryItemSequence q11 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime));
-                XEP.d(q7, q8, q10, q11);
+                XEP.WriteChannelText(q7, q8, q10, q11);
             }
             output.WriteEndAttribute();
             XPathNavigator q25;
             {
-                // StartRtfConstruction redirects output, so what e writes lands in the fragment
+                // StartRtfConstruction redirects output, so what WriteChannelParameter writes lands in the fragment
                 // q25 rather than in the result. EndRtfConstruction at 47 hands output back.
                 // Writing to the outer output between these calls would go to the wrong place.
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl", out output);
@@ -56,9 +56,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 IList<XPathNavigator> q21 = app;
                 double q23 = XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2;
                 XmlQueryItemSequence q24 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(3, 1, runtime));
-                XEP.e(q20, q21, q23, q24);
+                XEP.WriteChannelParameter(q20, q21, q23, q24);
                 // q25 is read twice below to decide the default and enabled flags. It is also
-                // passed on to ag at the end, so it must stay alive until then.
+                // passed on to VenetianBlindPriorityComObj at the end, so it must stay alive until then.
                 q25 = runtime.EndRtfConstruction(out output);
                 XmlQueryRuntime q26 = runtime;
                 IList<XPathNavigator> q27 = app;
@@ -99,7 +99,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // The argument order is fixed by position: runtime, app, index, action name,
                 // command text, four strings, two node sets, two strings, a string and a number.
                 // Keep the same order in all three calls.
-                XEP.h(q26, q27, q29, q31, q32, q33, q34, q35, q36, q37, q38, q53, q54, q56, q57);
+                XEP.WriteComObj(q26, q27, q29, q31, q32, q33, q34, q35, q36, q37, q38, q53, q54, q56, q57);
             }
             {
                 XmlQueryRuntime q58 = runtime;
@@ -121,7 +121,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 XmlQueryItemSequence q77 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
                 // These three calls run in a fixed order, and the actions are written in that
                 // order: up/down, stop, then louvre step.
-                XEP.h(q58, q59, q61, q63, q64, q65, q66, q67, q68, q69, q70, q71, q72, q76, q77);
+                XEP.WriteComObj(q58, q59, q61, q63, q64, q65, q66, q67, q68, q69, q70, q71, q72, q76, q77);
             }
             {
                 XmlQueryRuntime q78 = runtime;
@@ -139,11 +139,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 XmlQueryItemSequence q92 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 string q96 = "";
                 XmlQueryItemSequence q97 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
-                XEP.h(q78, q79, q81, q83, q84, q85, q86, q87, q88, q89, q90, q91, q92, q96, q97);
+                XEP.WriteComObj(q78, q79, q81, q83, q84, q85, q86, q87, q88, q89, q90, q91, q92, q96, q97);
             }
-            // ag runs last, after all actions are written. It receives q25 and the input lists in
+            // VenetianBlindPriorityComObj runs last, after all actions are written. It receives q25 and the input lists in
             // reverse order: k, j, i, app.
-            XEP.ag(runtime, q25, k, j, i, app);
+            XEP.VenetianBlindPriorityComObj(runtime, q25, k, j, i, app);
         }
     }
 }

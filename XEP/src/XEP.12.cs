@@ -11,10 +11,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Writes the attributes and channel children of a HVACSetPointMaster device into the
-        /// element already open on runtime.Output, then hands off to ae. Attributes must come
-        /// first, so the three h calls and ae must stay after the name attribute is closed.
+        /// element already open on runtime.Output, then hands off to HvacSetPointMasterExtraComObjs. Attributes must come
+        /// first, so the three WriteComObj calls and HvacSetPointMasterExtraComObjs must stay after the name attribute is closed.
         /// </summary>
-        private static void aa(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
+        private static void HvacSetPointMaster(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
@@ -27,8 +27,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStartAttributeLocalName("type");
             output.WriteStringUnchecked("HVACSetPointMaster");
             output.WriteEndAttribute();
-            // The name attribute is built from two calls to d separated by a newline, so whatever
-            // d writes lands inside this open attribute as text.
+            // The name attribute is built from two calls to WriteChannelText separated by a newline, so whatever
+            // WriteChannelText writes lands inside this open attribute as text.
             output.WriteStartAttributeLocalName("name");
             XmlQueryRuntime firstNameRuntime = runtime;
             IList<XPathNavigator> firstNameApp = app;
@@ -36,7 +36,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence firstNameIndexReuse = firstNameIndex;
             int firstNamePosition = -1;
             firstNamePosition++;
-            // The index passed to d is the number value of k's first item, minus 1, plus 2. For a
+            // The index passed to WriteChannelText is the number value of k's first item, minus 1, plus 2. For a
             // k value of "5" that is 6. An empty or non-numeric k gives NaN, and the NaN is passed
             // on unchanged.
             firstNameIndex = XmlQueryItemSequence.CreateOrReuse(firstNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((firstNamePosition >= k.Count ? "" : k[firstNamePosition].Value))-1)+2), 1, runtime) ));
@@ -45,7 +45,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // Part 1 selects the first half of the two-part name. The second call below passes 2
             // for the other half.
             firstNamePart = XmlQueryItemSequence.CreateOrReuse(firstNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime) ));
-            d(firstNameRuntime, firstNameApp, firstNameIndexArg, firstNamePart);
+            WriteChannelText(firstNameRuntime, firstNameApp, firstNameIndexArg, firstNamePart);
             // The newline is written between the two parts so they stay separable in one attribute
             // value.
             output.WriteStringUnchecked("\n");
@@ -59,8 +59,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence secondNameIndexArg = secondNameIndex;
             XmlQueryItemSequence secondNamePart = default(XmlQueryItemSequence);
             secondNamePart = XmlQueryItemSequence.CreateOrReuse(secondNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime) ));
-            d(secondNameRuntime, secondNameApp, secondNameIndexArg, secondNamePart);
-            // The attribute is closed only after both d calls, so neither call may start an
+            WriteChannelText(secondNameRuntime, secondNameApp, secondNameIndexArg, secondNamePart);
+            // The attribute is closed only after both WriteChannelText calls, so neither call may start an
             // element or another attribute.
             output.WriteEndAttribute();
             XmlQueryRuntime modeRuntime = runtime;
@@ -71,7 +71,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // all channels and the name refer to the same position. If one is changed, the others
             // must be changed with it.
             double modeIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((modePosition >= k.Count ? "" : k[modePosition].Value))-1)+2);
-            // The channel kind and the communication object name are passed to h as text
+            // The channel kind and the communication object name are passed to WriteComObj as text
             // result-tree fragments built from fixed strings. The second argument is only the base
             // URI recorded for that fragment.
             XPathNavigator modeKind = runtime.TextRtfConstruction("HVACMode", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl");
@@ -79,8 +79,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             modeObject = XmlQueryNodeSequence.CreateOrReuse(modeObject, runtime.TextRtfConstruction("HeatCool Mode_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl"));
             XmlQueryNodeSequence modeObjectArg = modeObject;
             XmlQueryItemSequence modeValue1 = default(XmlQueryItemSequence);
-            // The empty strings fill h's optional slots, so h receives them as present but empty.
-            // Keep their count and order matched to h's parameter list.
+            // The empty strings fill WriteComObj's optional slots, so WriteComObj receives them as present but empty.
+            // Keep their count and order matched to WriteComObj's parameter list.
             modeValue1 = XmlQueryItemSequence.CreateOrReuse(modeValue1, ( XPathItem ) ( XmlILStorageConverter.StringToAtomicValue("", 2, runtime) ));
             XmlQueryItemSequence modeArg1 = modeValue1;
             XmlQueryItemSequence modeValue2 = default(XmlQueryItemSequence);
@@ -111,7 +111,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             modeSize = XmlQueryItemSequence.CreateOrReuse(modeSize, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime) ));
             // Mode is written first, then setpoint, then temperature. Output order follows call
             // order.
-            h(modeRuntime, modeApp, modeIndex, modeKind, modeObjectArg, modeArg1, modeArg2, modeArg3, modeArg4, modeArg5, modeArg6, modeArg7, modeArg8, modeText, modeSize);
+            WriteComObj(modeRuntime, modeApp, modeIndex, modeKind, modeObjectArg, modeArg1, modeArg2, modeArg3, modeArg4, modeArg5, modeArg6, modeArg7, modeArg8, modeText, modeSize);
             XmlQueryRuntime setPointRuntime = runtime;
             IList<XPathNavigator> setPointApp = app;
             int setPointPosition = -1;
@@ -126,7 +126,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence setPointArg1 = setPointValue1;
             // For the setpoint channel the format "float" goes in the slot after the first empty
             // value. For temperature it comes after the flag. Slot positions differ per channel,
-            // so they must be checked against h when edited.
+            // so they must be checked against WriteComObj when edited.
             XmlQueryNodeSequence setPointFormat = default(XmlQueryNodeSequence);
             setPointFormat = XmlQueryNodeSequence.CreateOrReuse(setPointFormat, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl"));
             XmlQueryNodeSequence setPointFormatArg = setPointFormat;
@@ -138,7 +138,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence setPointChildrenTarget = setPointChildren;
             ElementContentIterator setPointIterator = default(ElementContentIterator);
             // Collects context's child elements whose name is given by atomized-name entries 22
-            // and 1, and passes them to h. When none match, an empty sequence is passed.
+            // and 1, and passes them to WriteComObj. When none match, an empty sequence is passed.
             setPointIterator.Create(context, runtime.GetAtomizedName(22), runtime.GetAtomizedName(1));
             while (true) {
                 if (!setPointIterator.MoveNext()) {
@@ -165,7 +165,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string setPointText = "";
             XmlQueryItemSequence setPointSize = default(XmlQueryItemSequence);
             setPointSize = XmlQueryItemSequence.CreateOrReuse(setPointSize, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime) ));
-            h(setPointRuntime, setPointApp, setPointIndex, setPointKind, setPointObjectArg, setPointArg1, setPointFormatArg, setPointArg2, setPointChildrenArg, setPointArg3, setPointArg4, setPointArg5, setPointArg6, setPointText, setPointSize);
+            WriteComObj(setPointRuntime, setPointApp, setPointIndex, setPointKind, setPointObjectArg, setPointArg1, setPointFormatArg, setPointArg2, setPointChildrenArg, setPointArg3, setPointArg4, setPointArg5, setPointArg6, setPointText, setPointSize);
             XmlQueryRuntime temperatureRuntime = runtime;
             IList<XPathNavigator> temperatureApp = app;
             int temperaturePosition = -1;
@@ -191,7 +191,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence temperatureChildrenTarget = temperatureChildren;
             ElementContentIterator temperatureIterator = default(ElementContentIterator);
             // Re-runs the same child-element query for the temperature channel rather than reusing
-            // the setpoint sequence. Each h call gets its own sequence.
+            // the setpoint sequence. Each WriteComObj call gets its own sequence.
             temperatureIterator.Create(context, runtime.GetAtomizedName(22), runtime.GetAtomizedName(1));
             while (true) {
                 if (!temperatureIterator.MoveNext()) {
@@ -216,24 +216,24 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string temperatureText = "";
             XmlQueryItemSequence temperatureSize = default(XmlQueryItemSequence);
             temperatureSize = XmlQueryItemSequence.CreateOrReuse(temperatureSize, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime) ));
-            h(temperatureRuntime, temperatureApp, temperatureIndex, temperatureKind, temperatureObjectArg, temperatureFlagArg, temperatureFormatArg, temperatureArg1, temperatureChildrenArg, temperatureArg2, temperatureArg3, temperatureArg4, temperatureArg5, temperatureText, temperatureSize);
-            // ae runs after all three channels are written, with the lists passed in the order k,
+            WriteComObj(temperatureRuntime, temperatureApp, temperatureIndex, temperatureKind, temperatureObjectArg, temperatureFlagArg, temperatureFormatArg, temperatureArg1, temperatureChildrenArg, temperatureArg2, temperatureArg3, temperatureArg4, temperatureArg5, temperatureText, temperatureSize);
+            // HvacSetPointMasterExtraComObjs runs after all three channels are written, with the lists passed in the order k,
             // j, i rather than i, j, k.
-            ae(runtime, context, k, j, i, app);
+            HvacSetPointMasterExtraComObjs(runtime, context, k, j, i, app);
         }
         
         /// <summary>
-        /// Writes a GenericInput device. It follows the same attribute and naming pattern as aa,
+        /// Writes a GenericInput device. It follows the same attribute and naming pattern as HvacSetPointMaster,
         /// but takes the channel kind, size, type, unit and object name from the caller instead of
         /// fixed strings.
         /// </summary>
-        private static void ab(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k, XPathNavigator name, double size, IList<XPathItem> type, IList<XPathItem> unit, XPathNavigator comobjname) {
+        private static void GenericInput(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k, XPathNavigator name, double size, IList<XPathItem> type, IList<XPathItem> unit, XPathNavigator comobjname) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
             int idPosition = -1;
             idPosition++;
-            // As in aa, an empty k writes an empty id.
+            // As in HvacSetPointMaster, an empty k writes an empty id.
             idOutput.WriteStringUnchecked(idPosition >= k.Count ? "" : k[idPosition].Value);
             output.WriteEndAttribute();
             output.WriteStartAttributeLocalName("type");
@@ -252,7 +252,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence firstNameIndexArg = firstNameIndex;
             XmlQueryItemSequence firstNamePart = default(XmlQueryItemSequence);
             firstNamePart = XmlQueryItemSequence.CreateOrReuse(firstNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime) ));
-            d(firstNameRuntime, firstNameApp, firstNameIndexArg, firstNamePart);
+            WriteChannelText(firstNameRuntime, firstNameApp, firstNameIndexArg, firstNamePart);
             output.WriteStringUnchecked("\n");
             XmlQueryRuntime secondNameRuntime = runtime;
             IList<XPathNavigator> secondNameApp = app;
@@ -264,26 +264,26 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence secondNameIndexArg = secondNameIndex;
             XmlQueryItemSequence secondNamePart = default(XmlQueryItemSequence);
             secondNamePart = XmlQueryItemSequence.CreateOrReuse(secondNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime) ));
-            d(secondNameRuntime, secondNameApp, secondNameIndexArg, secondNamePart);
+            WriteChannelText(secondNameRuntime, secondNameApp, secondNameIndexArg, secondNamePart);
             output.WriteEndAttribute();
             XmlQueryRuntime inputRuntime = runtime;
             IList<XPathNavigator> inputApp = app;
             int inputPosition = -1;
             inputPosition++;
             double inputIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((inputPosition >= k.Count ? "" : k[inputPosition].Value))-1)+2);
-            // The caller's name node is passed to h in the kind slot, where aa passes a fixed text
+            // The caller's name node is passed to WriteComObj in the kind slot, where HvacSetPointMaster passes a fixed text
             // fragment.
             XPathNavigator inputName = name;
             XmlQueryNodeSequence inputObject = default(XmlQueryNodeSequence);
             // comobjname is wrapped as a one-node sequence so it matches the node-sequence
-            // parameter of h.
+            // parameter of WriteComObj.
             inputObject = XmlQueryNodeSequence.CreateOrReuse(inputObject, comobjname);
             XmlQueryNodeSequence inputObjectArg = inputObject;
             XmlQueryNodeSequence inputFlag = default(XmlQueryNodeSequence);
-            // Fixes the flag to "true" here, in the same slot the temperature channel in aa uses.
+            // Fixes the flag to "true" here, in the same slot the temperature channel in HvacSetPointMaster uses.
             inputFlag = XmlQueryNodeSequence.CreateOrReuse(inputFlag, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_IndipendentInput.xsl"));
             XmlQueryNodeSequence inputFlagArg = inputFlag;
-            // type and unit go straight through to h as item lists, in the slots aa uses for the
+            // type and unit go straight through to WriteComObj as item lists, in the slots HvacSetPointMaster uses for the
             // format and the child elements.
             IList<XPathItem> inputType = type;
             XmlQueryItemSequence inputValue1 = default(XmlQueryItemSequence);
@@ -304,12 +304,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence inputArg5 = inputValue5;
             string inputText = "";
             XmlQueryItemSequence inputSize = default(XmlQueryItemSequence);
-            // size is converted to an atomic double unchanged. A NaN or fractional size reaches h
+            // size is converted to an atomic double unchanged. A NaN or fractional size reaches WriteComObj
             // as given.
             inputSize = XmlQueryItemSequence.CreateOrReuse(inputSize, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(size, 1, runtime) ));
-            // This call passes no ae step afterwards, so nothing is appended after the input
+            // This call passes no HvacSetPointMasterExtraComObjs step afterwards, so nothing is appended after the input
             // channel.
-            h(inputRuntime, inputApp, inputIndex, inputName, inputObjectArg, inputFlagArg, inputType, inputArg1, inputUnit, inputArg2, inputArg3, inputArg4, inputArg5, inputText, inputSize);
+            WriteComObj(inputRuntime, inputApp, inputIndex, inputName, inputObjectArg, inputFlagArg, inputType, inputArg1, inputUnit, inputArg2, inputArg3, inputArg4, inputArg5, inputText, inputSize);
         }
     }
 }

@@ -7,11 +7,11 @@ using System.Xml.XPath;
     public static partial class XEP {
         /// <summary>
         /// Writes the id, type and name attributes of a generic output object and then its single
-        /// communication-object entry through h. The attributes must be written before h is called,
+        /// communication-object entry through WriteComObj. The attributes must be written before WriteComObj is called,
         /// because attributes can only be added while the element's start tag is still open;
         /// writing them after child content would fail.
         /// </summary>
-        private static void ac(XmlQueryRuntime n, System.Collections.Generic.IList<XPathNavigator> app, System.Collections.Generic.IList<XPathNavigator> i, System.Collections.Generic.IList<XPathNavigator> j, System.Collections.Generic.IList<XPathNavigator> k, XPathNavigator name, double size, System.Collections.Generic.IList<XPathItem> type, System.Collections.Generic.IList<XPathItem> unit, System.Collections.Generic.IList<XPathItem> comobjname) {
+        private static void GenericOutput(XmlQueryRuntime n, System.Collections.Generic.IList<XPathNavigator> app, System.Collections.Generic.IList<XPathNavigator> i, System.Collections.Generic.IList<XPathNavigator> j, System.Collections.Generic.IList<XPathNavigator> k, XPathNavigator name, double size, System.Collections.Generic.IList<XPathItem> type, System.Collections.Generic.IList<XPathItem> unit, System.Collections.Generic.IList<XPathItem> comobjname) {
             XmlQueryOutput output = n.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
@@ -21,13 +21,13 @@ using System.Xml.XPath;
             // written as an empty string rather than being left out.
             idOutput.WriteStringUnchecked(idIndex >= k.Count ? "" : k[idIndex].Value);
             output.WriteEndAttribute();
-            // The type attribute is fixed for this object kind, and ad writes a different literal.
+            // The type attribute is fixed for this object kind, and GenericInputOutput writes a different literal.
             output.WriteStartAttributeLocalName("type");
             output.WriteStringUnchecked("GenericOutput");
             output.WriteEndAttribute();
             output.WriteStartAttributeLocalName("name");
-            // The name attribute is made of two pieces from d for the same number, the first with
-            // part 1 and the second with part 2. They are joined by a newline, so d writes text
+            // The name attribute is made of two pieces from WriteChannelText for the same number, the first with
+            // part 1 and the second with part 2. They are joined by a newline, so WriteChannelText writes text
             // into the open attribute and the order of the two calls sets the order of the text.
             XmlQueryRuntime firstRuntime = n;
             System.Collections.Generic.IList<XPathNavigator> firstApp = app;
@@ -43,7 +43,7 @@ using System.Xml.XPath;
             XmlQueryItemSequence firstNumberArg = firstNumber;
             XmlQueryItemSequence firstPart = default(XmlQueryItemSequence);
             firstPart = XmlQueryItemSequence.CreateOrReuse(firstPart, XmlILStorageConverter.DoubleToAtomicValue(1.0, 1, n));
-            d((XmlQueryRuntime)firstRuntime, (System.Collections.Generic.IList<XPathNavigator>)firstApp, (XmlQueryItemSequence)firstNumberArg, (XmlQueryItemSequence)firstPart);
+            WriteChannelText((XmlQueryRuntime)firstRuntime, (System.Collections.Generic.IList<XPathNavigator>)firstApp, (XmlQueryItemSequence)firstNumberArg, (XmlQueryItemSequence)firstPart);
             // This newline separates the two name parts inside one attribute value. Removing it
             // would run the parts together.
             output.WriteStringUnchecked("\n");
@@ -57,7 +57,7 @@ using System.Xml.XPath;
             XmlQueryItemSequence secondNumberArg = secondNumber;
             XmlQueryItemSequence secondPart = default(XmlQueryItemSequence);
             secondPart = XmlQueryItemSequence.CreateOrReuse(secondPart, XmlILStorageConverter.DoubleToAtomicValue((double)2L, 1, n));
-            d((XmlQueryRuntime)secondRuntime, (System.Collections.Generic.IList<XPathNavigator>)secondApp, (XmlQueryItemSequence)secondNumberArg, (XmlQueryItemSequence)secondPart);
+            WriteChannelText((XmlQueryRuntime)secondRuntime, (System.Collections.Generic.IList<XPathNavigator>)secondApp, (XmlQueryItemSequence)secondNumberArg, (XmlQueryItemSequence)secondPart);
             output.WriteEndAttribute();
             XmlQueryRuntime objectRuntime = n;
             System.Collections.Generic.IList<XPathNavigator> objectApp = app;
@@ -65,7 +65,7 @@ using System.Xml.XPath;
             objectIndex++;
             // This uses the same derivation as the name lines: the first value of k plus one, as a
             // plain double. An id of "12" gives 13, and an empty k gives NaN. It must stay in step
-            // with the numbers given to d above, so both refer to the same object number.
+            // with the numbers given to WriteChannelText above, so both refer to the same object number.
             double objectNumber = XsltConvert.ToDouble(objectIndex >= k.Count ? "" : k[objectIndex].Value) - (double)1L + (double)2L;
             XPathNavigator objectName = name;
             System.Collections.Generic.IList<XPathItem> objectComName = comobjname;
@@ -93,17 +93,17 @@ using System.Xml.XPath;
             XmlQueryItemSequence thirdOptionArg = thirdOptionValue;
             string label = "";
             XmlQueryItemSequence sizeValue = default(XmlQueryItemSequence);
-            // Size is wrapped as a one-item numeric sequence, and h receives the double unchanged.
+            // Size is wrapped as a one-item numeric sequence, and WriteComObj receives the double unchanged.
             sizeValue = XmlQueryItemSequence.CreateOrReuse(sizeValue, XmlILStorageConverter.DoubleToAtomicValue(size, 1, n));
-            h(objectRuntime, objectApp, objectNumber, objectName, objectComName, flagArg, objectType, typeExtraArg, objectUnit, unitExtraArg, firstOptionArg, secondOptionArg, thirdOptionArg, label, sizeValue);
+            WriteComObj(objectRuntime, objectApp, objectNumber, objectName, objectComName, flagArg, objectType, typeExtraArg, objectUnit, unitExtraArg, firstOptionArg, secondOptionArg, thirdOptionArg, label, sizeValue);
         }
         /// <summary>
-        /// Does the same as ac for a combined input/output object: the same id and name rules, but
+        /// Does the same as GenericOutput for a combined input/output object: the same id and name rules, but
         /// with the type "GenericInputOutput". It then emits two communication-object entries
-        /// through h, the input first and then the output. Both entries share one number, name,
+        /// through WriteComObj, the input first and then the output. Both entries share one number, name,
         /// type, unit and size, and differ only in the com-object name node and the flag.
         /// </summary>
-        private static void ad(XmlQueryRuntime n, System.Collections.Generic.IList<XPathNavigator> app, System.Collections.Generic.IList<XPathNavigator> i, System.Collections.Generic.IList<XPathNavigator> j, System.Collections.Generic.IList<XPathNavigator> k, XPathNavigator name, double size, string type, string unit, XPathNavigator comobjname_in, XPathNavigator comobjname_out) {
+        private static void GenericInputOutput(XmlQueryRuntime n, System.Collections.Generic.IList<XPathNavigator> app, System.Collections.Generic.IList<XPathNavigator> i, System.Collections.Generic.IList<XPathNavigator> j, System.Collections.Generic.IList<XPathNavigator> k, XPathNavigator name, double size, string type, string unit, XPathNavigator comobjname_in, XPathNavigator comobjname_out) {
             XmlQueryOutput output = n.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
@@ -121,13 +121,13 @@ using System.Xml.XPath;
             XmlQueryItemSequence firstNumberReuse = firstNumber;
             int firstIndex = -1;
             firstIndex++;
-            // As in ac, the number is the first value of k plus one. For example, "3" gives 4, and
+            // As in GenericOutput, the number is the first value of k plus one. For example, "3" gives 4, and
             // an empty k gives NaN.
             firstNumber = XmlQueryItemSequence.CreateOrReuse(firstNumberReuse, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(firstIndex >= k.Count ? "" : k[firstIndex].Value) - (double)1L + (double)2L, 1, n));
             XmlQueryItemSequence firstNumberArg = firstNumber;
             XmlQueryItemSequence firstPart = default(XmlQueryItemSequence);
             firstPart = XmlQueryItemSequence.CreateOrReuse(firstPart, XmlILStorageConverter.DoubleToAtomicValue(1.0, 1, n));
-            d((XmlQueryRuntime)firstRuntime, (System.Collections.Generic.IList<XPathNavigator>)firstApp, (XmlQueryItemSequence)firstNumberArg, (XmlQueryItemSequence)firstPart);
+            WriteChannelText((XmlQueryRuntime)firstRuntime, (System.Collections.Generic.IList<XPathNavigator>)firstApp, (XmlQueryItemSequence)firstNumberArg, (XmlQueryItemSequence)firstPart);
             output.WriteStringUnchecked("\n");
             XmlQueryRuntime secondRuntime = n;
             System.Collections.Generic.IList<XPathNavigator> secondApp = app;
@@ -139,8 +139,8 @@ using System.Xml.XPath;
             XmlQueryItemSequence secondNumberArg = secondNumber;
             XmlQueryItemSequence secondPart = default(XmlQueryItemSequence);
             secondPart = XmlQueryItemSequence.CreateOrReuse(secondPart, XmlILStorageConverter.DoubleToAtomicValue((double)2L, 1, n));
-            d((XmlQueryRuntime)secondRuntime, (System.Collections.Generic.IList<XPathNavigator>)secondApp, (XmlQueryItemSequence)secondNumberArg, (XmlQueryItemSequence)secondPart);
-            // The name attribute closes here, before h runs, so the entries that follow are
+            WriteChannelText((XmlQueryRuntime)secondRuntime, (System.Collections.Generic.IList<XPathNavigator>)secondApp, (XmlQueryItemSequence)secondNumberArg, (XmlQueryItemSequence)secondPart);
+            // The name attribute closes here, before WriteComObj runs, so the entries that follow are
             // written after the attributes rather than inside them.
             output.WriteEndAttribute();
             XmlQueryRuntime inputRuntime = n;
@@ -152,8 +152,8 @@ using System.Xml.XPath;
             double inputNumber = XsltConvert.ToDouble(inputIndex >= k.Count ? "" : k[inputIndex].Value) - (double)1L + (double)2L;
             XPathNavigator inputName = name;
             XmlQueryNodeSequence inputComNameValue = default(XmlQueryNodeSequence);
-            // The com-object name is given to h as a node sequence holding comobjname_in. This
-            // differs from ac, which passes an item list.
+            // The com-object name is given to WriteComObj as a node sequence holding comobjname_in. This
+            // differs from GenericOutput, which passes an item list.
             inputComNameValue = XmlQueryNodeSequence.CreateOrReuse(inputComNameValue, (XPathNavigator)comobjname_in);
             XmlQueryNodeSequence inputComNameArg = inputComNameValue;
             XmlQueryNodeSequence inputFlagValue = default(XmlQueryNodeSequence);
@@ -164,7 +164,7 @@ using System.Xml.XPath;
             XmlQueryNodeSequence inputFlagArg = inputFlagValue;
             XmlQueryItemSequence inputTypeValue = default(XmlQueryItemSequence);
             // Type and unit arrive here as plain strings and are wrapped as one-item string
-            // sequences, whereas ac forwards the caller's item lists unchanged.
+            // sequences, whereas GenericOutput forwards the caller's item lists unchanged.
             inputTypeValue = XmlQueryItemSequence.CreateOrReuse(inputTypeValue, XmlILStorageConverter.StringToAtomicValue(type, 2, n));
             XmlQueryItemSequence inputTypeArg = inputTypeValue;
             XmlQueryItemSequence inputTypeExtraValue = default(XmlQueryItemSequence);
@@ -190,7 +190,7 @@ using System.Xml.XPath;
             inputSizeValue = XmlQueryItemSequence.CreateOrReuse(inputSizeValue, XmlILStorageConverter.DoubleToAtomicValue(size, 1, n));
             // The input entry is written before the output entry, and that order decides their
             // order in the result.
-            h(inputRuntime, inputApp, inputNumber, inputName, inputComNameArg, inputFlagArg, inputTypeArg, inputTypeExtraArg, inputUnitArg, inputUnitExtraArg, inputFirstOptionArg, inputSecondOptionArg, inputThirdOptionArg, inputLabel, inputSizeValue);
+            WriteComObj(inputRuntime, inputApp, inputNumber, inputName, inputComNameArg, inputFlagArg, inputTypeArg, inputTypeExtraArg, inputUnitArg, inputUnitExtraArg, inputFirstOptionArg, inputSecondOptionArg, inputThirdOptionArg, inputLabel, inputSizeValue);
             XmlQueryRuntime outputRuntime = n;
             System.Collections.Generic.IList<XPathNavigator> outputApp = app;
             int outputIndex = -1;
@@ -229,7 +229,7 @@ using System.Xml.XPath;
             string outputLabel = "";
             XmlQueryItemSequence outputSizeValue = default(XmlQueryItemSequence);
             outputSizeValue = XmlQueryItemSequence.CreateOrReuse(outputSizeValue, XmlILStorageConverter.DoubleToAtomicValue(size, 1, n));
-            h(outputRuntime, outputApp, outputNumber, outputName, outputComNameArg, outputFlagArg, outputTypeArg, outputTypeExtraArg, outputUnitArg, outputUnitExtraArg, outputFirstOptionArg, outputSecondOptionArg, outputThirdOptionArg, outputLabel, outputSizeValue);
+            WriteComObj(outputRuntime, outputApp, outputNumber, outputName, outputComNameArg, outputFlagArg, outputTypeArg, outputTypeExtraArg, outputUnitArg, outputUnitExtraArg, outputFirstOptionArg, outputSecondOptionArg, outputThirdOptionArg, outputLabel, outputSizeValue);
         }
     }
 }

@@ -12,10 +12,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
         /// <summary>
         /// Writes the consumed-energy tariff 3 and total objects for one channel, then continues in
-        /// ak. Both objects share the same group, flags, size and phase source. They differ only in
-        /// object name, phase number and the two name parts passed to d.
+        /// ThreephaseProducedEnergyT1AndT2. Both objects share the same group, flags, size and phase source. They differ only in
+        /// object name, phase number and the two name parts passed to WriteChannelText.
         /// </summary>
-        static void aj(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator navigatorA, XPathNavigator navigatorB, double channelindex, IList<XPathNavigator> app) {
+        static void ThreephaseConsumedEnergyT3AndTot(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator navigatorA, XPathNavigator navigatorB, double channelindex, IList<XPathNavigator> app) {
             XmlQueryOutput output = runtime.Output;
 
             XPathNavigator t3Group = runtime.TextRtfConstruction("ConsumedEnergy", EnergyLibraryUri);
@@ -26,8 +26,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence t3Phases = XmlQueryNodeSequence.CreateOrReuse(null);
             ElementContentIterator t3PhaseIterator = default(ElementContentIterator);
             // Collects copies of the matching child elements of context. If there are none,
-            // t3Phases stays empty and h still runs with an empty sequence. The context node is
-            // read again for each object rather than shared, so every h call gets its own
+            // t3Phases stays empty and WriteComObj still runs with an empty sequence. The context node is
+            // read again for each object rather than shared, so every WriteComObj call gets its own
             // sequence.
             t3PhaseIterator.Create(context, runtime.GetAtomizedName(20), runtime.GetAtomizedName(1));
             while (t3PhaseIterator.MoveNext()) {
@@ -37,30 +37,30 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence t3PhaseNum = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("3", EnergyLibraryUri));
             XmlQueryNodeSequence t3PhaseNameKey = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("phase-name", EnergyLibraryUri));
             // Output is redirected into a new fragment from here until EndRtfConstruction, so both
-            // d calls below write into the phase name and not into the channel description.
+            // WriteChannelText calls below write into the phase name and not into the channel description.
             // Anything written between these two calls ends up inside the name.
             runtime.StartRtfConstruction(EnergyLibraryUri, out output);
-            // The channel index is converted to an atomic value again for every d call, and each
+            // The channel index is converted to an atomic value again for every WriteChannelText call, and each
             // call gets its own sequence.
             XmlQueryItemSequence t3FirstChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence t3FirstPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("6", EnergyLibraryUri));
-            d(runtime, app, t3FirstChannel, t3FirstPart);
-            // The newline separates the two name parts. For channel 5 the fragment holds d's text
-            // for (5, part "6"), a line break, then d's text for (5, part "7").
+            WriteChannelText(runtime, app, t3FirstChannel, t3FirstPart);
+            // The newline separates the two name parts. For channel 5 the fragment holds WriteChannelText's text
+            // for (5, part "6"), a line break, then WriteChannelText's text for (5, part "7").
             output.WriteStringUnchecked("\n");
             XmlQueryItemSequence t3SecondChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence t3SecondPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("7", EnergyLibraryUri));
-            d(runtime, app, t3SecondChannel, t3SecondPart);
+            WriteChannelText(runtime, app, t3SecondChannel, t3SecondPart);
             // EndRtfConstruction restores the previous output through the out parameter. Every
             // later write in this method depends on that, so each Start must be paired with
-            // exactly one End before h is called.
+            // exactly one End before WriteComObj is called.
             XmlQueryNodeSequence t3PhaseName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
             // The text argument is empty for every object written here.
             string t3Text = "";
             // The size is passed as the number 32, the same for all four energy objects in this
             // file.
             XmlQueryItemSequence t3Size = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime));
-            h(runtime, app, channelindex, t3Group, t3Object, t3Enabled, t3Sign, t3EmptyValue, t3Phases, t3PhaseNumKey, t3PhaseNum, t3PhaseNameKey, t3PhaseName, t3Text, t3Size);
+            WriteComObj(runtime, app, channelindex, t3Group, t3Object, t3Enabled, t3Sign, t3EmptyValue, t3Phases, t3PhaseNumKey, t3PhaseNum, t3PhaseNameKey, t3PhaseName, t3Text, t3Size);
 
             XPathNavigator totalGroup = runtime.TextRtfConstruction("ConsumedEnergy", EnergyLibraryUri);
             XmlQueryNodeSequence totalObject = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Energy_Consumed_TOT_App", EnergyLibraryUri));
@@ -84,28 +84,28 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // consecutive pair: "2"/"3" for T1, "4"/"5" for T2, "6"/"7" for T3, "8"/"9" for the
             // total. Changing one pair means checking it against the others.
             XmlQueryNodeSequence totalFirstPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("8", EnergyLibraryUri));
-            d(runtime, app, totalFirstChannel, totalFirstPart);
+            WriteChannelText(runtime, app, totalFirstChannel, totalFirstPart);
             output.WriteStringUnchecked("\n");
             XmlQueryItemSequence totalSecondChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence totalSecondPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("9", EnergyLibraryUri));
-            d(runtime, app, totalSecondChannel, totalSecondPart);
+            WriteChannelText(runtime, app, totalSecondChannel, totalSecondPart);
             XmlQueryNodeSequence totalPhaseName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
             string totalText = "";
             XmlQueryItemSequence totalSize = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime));
-            h(runtime, app, channelindex, totalGroup, totalObject, totalEnabled, totalSign, totalEmptyValue, totalPhases, totalPhaseNumKey, totalPhaseNum, totalPhaseNameKey, totalPhaseName, totalText, totalSize);
+            WriteComObj(runtime, app, channelindex, totalGroup, totalObject, totalEnabled, totalSign, totalEmptyValue, totalPhases, totalPhaseNumKey, totalPhaseNum, totalPhaseNameKey, totalPhaseName, totalText, totalSize);
 
             // The order of calls fixes the order of objects in the output: consumed T3, consumed
-            // total, then produced T1 and T2 in ak, then whatever al writes. Reordering these
+            // total, then produced T1 and T2 in ThreephaseProducedEnergyT1AndT2, then whatever ThreephaseProducedEnergyT3AndTot writes. Reordering these
             // calls reorders the channel description.
-            ak(runtime, context, app, channelindex, navigatorB, navigatorA);
+            ThreephaseProducedEnergyT1AndT2(runtime, context, app, channelindex, navigatorB, navigatorA);
         }
 
         /// <summary>
-        /// Writes the produced-energy tariff 1 and 2 objects in the same way as aj, then passes
-        /// control on to al. The navigator arguments arrive in the order B, A here and are handed
-        /// to al as A, B.
+        /// Writes the produced-energy tariff 1 and 2 objects in the same way as ThreephaseConsumedEnergyT3AndTot, then passes
+        /// control on to ThreephaseProducedEnergyT3AndTot. The navigator arguments arrive in the order B, A here and are handed
+        /// to ThreephaseProducedEnergyT3AndTot as A, B.
         /// </summary>
-        static void ak(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> app, double channelindex, XPathNavigator navigatorB, XPathNavigator navigatorA) {
+        static void ThreephaseProducedEnergyT1AndT2(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> app, double channelindex, XPathNavigator navigatorB, XPathNavigator navigatorA) {
             XmlQueryOutput output = runtime.Output;
 
             XPathNavigator t1Group = runtime.TextRtfConstruction("ProducedEnergy", EnergyLibraryUri);
@@ -127,15 +127,15 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction(EnergyLibraryUri, out output);
             XmlQueryItemSequence t1FirstChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence t1FirstPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("2", EnergyLibraryUri));
-            d(runtime, app, t1FirstChannel, t1FirstPart);
+            WriteChannelText(runtime, app, t1FirstChannel, t1FirstPart);
             output.WriteStringUnchecked("\n");
             XmlQueryItemSequence t1SecondChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence t1SecondPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("3", EnergyLibraryUri));
-            d(runtime, app, t1SecondChannel, t1SecondPart);
+            WriteChannelText(runtime, app, t1SecondChannel, t1SecondPart);
             XmlQueryNodeSequence t1PhaseName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
             string t1Text = "";
             XmlQueryItemSequence t1Size = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime));
-            h(runtime, app, channelindex, t1Group, t1Object, t1Enabled, t1Sign, t1EmptyValue, t1Phases, t1PhaseNumKey, t1PhaseNum, t1PhaseNameKey, t1PhaseName, t1Text, t1Size);
+            WriteComObj(runtime, app, channelindex, t1Group, t1Object, t1Enabled, t1Sign, t1EmptyValue, t1Phases, t1PhaseNumKey, t1PhaseNum, t1PhaseNameKey, t1PhaseName, t1Text, t1Size);
 
             XPathNavigator t2Group = runtime.TextRtfConstruction("ProducedEnergy", EnergyLibraryUri);
             XmlQueryNodeSequence t2Object = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Energy_Generated_T2_App", EnergyLibraryUri));
@@ -154,19 +154,19 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction(EnergyLibraryUri, out output);
             XmlQueryItemSequence t2FirstChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence t2FirstPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("4", EnergyLibraryUri));
-            d(runtime, app, t2FirstChannel, t2FirstPart);
+            WriteChannelText(runtime, app, t2FirstChannel, t2FirstPart);
             output.WriteStringUnchecked("\n");
             XmlQueryItemSequence t2SecondChannel = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime));
             XmlQueryNodeSequence t2SecondPart = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("5", EnergyLibraryUri));
-            d(runtime, app, t2SecondChannel, t2SecondPart);
+            WriteChannelText(runtime, app, t2SecondChannel, t2SecondPart);
             XmlQueryNodeSequence t2PhaseName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
             string t2Text = "";
             XmlQueryItemSequence t2Size = XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime));
-            h(runtime, app, channelindex, t2Group, t2Object, t2Enabled, t2Sign, t2EmptyValue, t2Phases, t2PhaseNumKey, t2PhaseNum, t2PhaseNameKey, t2PhaseName, t2Text, t2Size);
+            WriteComObj(runtime, app, channelindex, t2Group, t2Object, t2Enabled, t2Sign, t2EmptyValue, t2Phases, t2PhaseNumKey, t2PhaseNum, t2PhaseNameKey, t2PhaseName, t2Text, t2Size);
 
             // Continues with the remaining parts of the channel. It is called only after both
             // produced-energy objects have been written.
-            al(runtime, context, navigatorA, navigatorB, channelindex, app);
+            ThreephaseProducedEnergyT3AndTot(runtime, context, navigatorA, navigatorB, channelindex, app);
         }
     }
 }

@@ -254,7 +254,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/XEP.xsl", out seqOut);
             // The item count comes from MAX_ZONES, so a zone-count parameter must be set before
             // the first call. Changing it afterwards has no effect on the cached tree.
-            c(runtime, MAX_ZONES(runtime), runtime.TextRtfConstruction(@"item", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction(@"n", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_ZONES(runtime), runtime.TextRtfConstruction(@"item", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction(@"n", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             runtime.SetGlobalValue(12, runtime.EndRtfConstruction(out seqOut));
             return ((XPathNavigator)(runtime.GetGlobalValue(12)));
         }
@@ -266,7 +266,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryOutput seqOut;
             runtime.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/XEP.xsl", out seqOut);
             // The item count follows MAX_ROOMS, with the same naming as ZONEWO, cached in slot 13.
-            c(runtime, MAX_ROOMS(runtime), runtime.TextRtfConstruction(@"item", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction(@"n", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_ROOMS(runtime), runtime.TextRtfConstruction(@"item", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction(@"n", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             runtime.SetGlobalValue(13, runtime.EndRtfConstruction(out seqOut));
             return ((XPathNavigator)(runtime.GetGlobalValue(13)));
         }
@@ -278,7 +278,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryOutput seqOut;
             runtime.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/XEP.xsl", out seqOut);
             // The item count follows MAX_ELEMENTS, cached in slot 14.
-            c(runtime, MAX_ELEMENTS(runtime), runtime.TextRtfConstruction(@"item", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction(@"n", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_ELEMENTS(runtime), runtime.TextRtfConstruction(@"item", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction(@"n", @"file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             runtime.SetGlobalValue(14, runtime.EndRtfConstruction(out seqOut));
             return ((XPathNavigator)(runtime.GetGlobalValue(14)));
         }
@@ -329,23 +329,23 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence phaseNumKeyT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"phase-num", energyUri));
             XmlQueryNodeSequence phaseNumT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"3", energyUri));
             XmlQueryNodeSequence phaseNameKeyT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"phase-name", energyUri));
-            // StartRtfConstruction redirects seqOut to a new fragment. The two d calls
+            // StartRtfConstruction redirects seqOut to a new fragment. The two WriteChannelText calls
             // must fall between this call and EndRtfConstruction, or their output would go to the
             // main output instead of channelsT3.
             runtime.StartRtfConstruction(energyUri, out seqOut);
             XmlQueryItemSequence channelT3a = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime))));
-            d(runtime, app, channelT3a, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"6", energyUri)));
+            WriteChannelText(runtime, app, channelT3a, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"6", energyUri)));
             // The newline separates the two channel entries inside the fragment.
             seqOut.WriteStringUnchecked("\n");
             XmlQueryItemSequence channelT3b = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime))));
-            d(runtime, app, channelT3b, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"7", energyUri)));
-            // EndRtfConstruction restores seqOut to the enclosing output. h therefore
+            WriteChannelText(runtime, app, channelT3b, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"7", energyUri)));
+            // EndRtfConstruction restores seqOut to the enclosing output. WriteComObj therefore
             // writes to the main output, not to the fragment.
             XmlQueryNodeSequence channelsT3 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out seqOut));
             XmlQueryItemSequence maxT3 = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime))));
             // The limit of 8 and the empty string are passed through unchanged. The phase number 3
             // goes under the key "phase-num".
-            h(runtime, app, channelindex, signumPowerT3, appNameT3, enabledT3, extraT3a, extraT3b, extraT3c, phaseNumKeyT3, phaseNumT3, phaseNameKeyT3, channelsT3, @"", maxT3);
+            WriteComObj(runtime, app, channelindex, signumPowerT3, appNameT3, enabledT3, extraT3a, extraT3b, extraT3c, phaseNumKeyT3, phaseNumT3, phaseNameKeyT3, channelsT3, @"", maxT3);
             
             // Total
             XPathNavigator signumPowerTot = runtime.TextRtfConstruction(@"SignumPower", energyUri);
@@ -362,14 +362,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // phase 3 channels.
             runtime.StartRtfConstruction(energyUri, out seqOut);
             XmlQueryItemSequence channelTotA = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime))));
-            d(runtime, app, channelTotA, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"8", energyUri)));
+            WriteChannelText(runtime, app, channelTotA, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"8", energyUri)));
             seqOut.WriteStringUnchecked("\n");
             XmlQueryItemSequence channelTotB = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime))));
-            d(runtime, app, channelTotB, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"9", energyUri)));
+            WriteChannelText(runtime, app, channelTotB, XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction(@"9", energyUri)));
             XmlQueryNodeSequence channelsTot = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out seqOut));
             XmlQueryItemSequence maxTot = XmlQueryItemSequence.CreateOrReuse(null, ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime))));
             // The total is written after phase 3, and the output keeps that order.
-            h(runtime, app, channelindex, signumPowerTot, appNameTot, enabledTot, extraTotA, extraTotB, extraTotC, phaseNumKeyTot, phaseNumTot, phaseNameKeyTot, channelsTot, @"", maxTot);
+            WriteComObj(runtime, app, channelindex, signumPowerTot, appNameTot, enabledTot, extraTotA, extraTotB, extraTotC, phaseNumKeyTot, phaseNumTot, phaseNameKeyTot, channelsTot, @"", maxTot);
         }
     }
 }

@@ -7,20 +7,20 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// Writes up to two counter elements, gas and water, for one energy channel. Each is
         /// written only when its name has text or DEBUG_COMOBJ is true.
         /// </summary>
-        private static void p(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, double channelindex) {
+        private static void GasWaterCounters(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, double channelindex) {
             // output is replaced while each temporary tree is built and restored when it ends.
             // Only the writes outside those spans land in the real result.
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             
             // StartRtfConstruction
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl", out output);
-            d(runtime, 
+            WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)), 
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
             // This newline separator is the reason an empty name reads as "\n" and not as "".
             output.WriteStringUnchecked("\n");
-            d(runtime, 
+            WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)), 
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
@@ -30,12 +30,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // StartRtfConstruction
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl", out output);
-            d(runtime, 
+            WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)), 
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
             output.WriteStringUnchecked("\n");
-            d(runtime, 
+            WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)), 
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
@@ -43,8 +43,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // EndRtfConstruction
             System.Xml.XPath.XPathNavigator waterName = runtime.EndRtfConstruction(out output);
             
-            // gasName is the first d result, a newline, then the second d result. A value of
-            // exactly "\n" therefore means both d calls wrote nothing, so the counter is skipped
+            // gasName is the first WriteChannelText result, a newline, then the second WriteChannelText result. A value of
+            // exactly "\n" therefore means both WriteChannelText calls wrote nothing, so the counter is skipped
             // unless debugging forces it.
             if (!string.Equals(gasName.Value, "\n") 
                         || System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime))) {
@@ -83,7 +83,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 
                 // Adds the gas measurement object to the open counter. It runs after the
                 // attributes because attributes must come before child content.
-                h(runtime, 
+                WriteComObj(runtime, 
                         app, 
                         channelindex, 
                         runtime.TextRtfConstruction("ConsumedGas", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), 
@@ -103,7 +103,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteEndElement();
             }
             
-            // The same "\n" test as for gas. waterName is built from the same d arguments as
+            // The same "\n" test as for gas. waterName is built from the same WriteChannelText arguments as
             // gasName, so the two tests give the same result for a given channel.
             if (!string.Equals(waterName.Value, "\n") 
                         || System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime))) {
@@ -140,7 +140,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 
                 // The same arguments as the gas call except the ConsumedWater and
                 // Water_Measure_App names. It receives channelindex, not the offset id.
-                h(runtime, 
+                WriteComObj(runtime, 
                         app, 
                         channelindex, 
                         runtime.TextRtfConstruction("ConsumedWater", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), 
@@ -165,7 +165,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// Writes a learnable scene element for one scene number when the scene has a name with
         /// group content, or when debugging is on.
         /// </summary>
-        private static void q(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sceneNumber) {
+        private static void Scene(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sceneNumber) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             double groupIndex;
             
@@ -179,12 +179,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // StartRtfConstruction
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Scenes.xsl", out output);
-            d(runtime, 
+            WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(groupIndex, 1, runtime)), 
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Scenes.xsl")));
             output.WriteStringUnchecked("\n");
-            d(runtime, 
+            WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(groupIndex, 1, runtime)), 
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Scenes.xsl")));
@@ -193,14 +193,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.XPath.XPathNavigator sceneName = runtime.EndRtfConstruction(out output);
             
             bool hasGroupContent = false;
-            // sceneName equal to "\n" means both d calls for this group wrote nothing. In that
-            // case g is never run and hasGroupContent stays false.
+            // sceneName equal to "\n" means both WriteChannelText calls for this group wrote nothing. In that
+            // case WriteChannelFunction is never run and hasGroupContent stays false.
             if (!string.Equals(sceneName.Value, "\n")) {
                 // StartRtfConstruction
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Scenes.xsl", out output);
-                // g's output goes into a temporary tree that is only measured, never copied, so
-                // anything g writes affects just the decision below.
-                g(runtime, app, groupIndex);
+                // WriteChannelFunction's output goes into a temporary tree that is only measured, never copied, so
+                // anything WriteChannelFunction writes affects just the decision below.
+                WriteChannelFunction(runtime, app, groupIndex);
                 
                 // EndRtfConstruction
                 hasGroupContent = (runtime.EndRtfConstruction(out output).Value.Length > 0);
@@ -246,9 +246,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // attribute 
                 output.WriteStartAttributeUnchecked("index");
                 
-                // e writes inside an open attribute, so it must produce only text. An element
+                // WriteChannelParameter writes inside an open attribute, so it must produce only text. An element
                 // written here would make the writer fail.
-                e(runtime, 
+                WriteChannelParameter(runtime, 
                         app, 
                         groupIndex, 
                         System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("2", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Scenes.xsl")));
@@ -257,7 +257,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteEndAttributeUnchecked();
                 
                 // Scenes pass the size as the text "8", whereas counters pass the number 32.
-                h(runtime, 
+                WriteComObj(runtime, 
                         app, 
                         groupIndex, 
                         runtime.TextRtfConstruction("Scene", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Scenes.xsl"), 

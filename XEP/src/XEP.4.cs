@@ -9,11 +9,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 		
 		/// <summary>
 		/// Writes one notification element for the entry whose number is the first node of index.
-		/// The element is written only if the edge template g produces non-empty text, or
+		/// The element is written only if WriteChannelFunction produces non-empty text (the channel is in use), or
 		/// DEBUG_COMOBJ is true. With an empty index every read of it falls back to "", so the id
 		/// attribute is empty.
 		/// </summary>
-		private static void r(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> index) {
+		private static void Notification(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> index) {
 			XmlQueryOutput output = runtime.Output;
 			int indexPos = -1;
 			indexPos++;
@@ -30,12 +30,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			double edgeIndex = textIndex;
 			XmlQueryNodeSequence edgeDefault = default(XmlQueryNodeSequence);
 			edgeDefault = XmlQueryNodeSequence.CreateOrReuse(edgeDefault, runtime.TextRtfConstruction("2", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Notifications.xsl"));
-			e(edgeRuntime, edgeApp, edgeIndex, edgeDefault);
+			WriteChannelParameter(edgeRuntime, edgeApp, edgeIndex, edgeDefault);
 			XPathNavigator edge = runtime.EndRtfConstruction(out output);
-			// g writes into a second fragment that is only measured, never copied to the output.
+			// WriteChannelFunction writes into a second fragment that is only measured, never copied to the output.
 			// Its length decides whether the notification exists at all.
 			runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Notifications.xsl", out output);
-			g(runtime, app, textIndex);
+			WriteChannelFunction(runtime, app, textIndex);
 			int idPos;
 			XmlQueryItemSequence enterIndexSeq = default(XmlQueryItemSequence);
 			XmlQueryNodeSequence enterTextSeq = default(XmlQueryNodeSequence);
@@ -66,7 +66,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 					enterIndexSeq = XmlQueryItemSequence.CreateOrReuse(enterIndexSeq, XmlILStorageConverter.DoubleToAtomicValue(textIndex, 1, runtime));
 					XmlQueryItemSequence enterIndex = enterIndexSeq;
 					enterTextSeq = XmlQueryNodeSequence.CreateOrReuse(enterTextSeq, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Notifications.xsl"));
-					d(enterRuntime, enterApp, enterIndex, enterTextSeq);
+					WriteChannelText(enterRuntime, enterApp, enterIndex, enterTextSeq);
 				} else {
 					if ((XsltConvert.ToDouble(edge.Value) == 1d)) {
 						XmlQueryRuntime exitRuntime = runtime;
@@ -74,7 +74,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 						exitIndexSeq = XmlQueryItemSequence.CreateOrReuse(exitIndexSeq, XmlILStorageConverter.DoubleToAtomicValue(textIndex, 1, runtime));
 						XmlQueryItemSequence exitIndex = exitIndexSeq;
 						exitTextSeq = XmlQueryNodeSequence.CreateOrReuse(exitTextSeq, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Notifications.xsl"));
-						d(exitRuntime, exitApp, exitIndex, exitTextSeq);
+						WriteChannelText(exitRuntime, exitApp, exitIndex, exitTextSeq);
 					}
 				}
 				output.WriteEndAttributeUnchecked();
@@ -87,7 +87,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 					exitAttrIndexSeq = XmlQueryItemSequence.CreateOrReuse(exitAttrIndexSeq, XmlILStorageConverter.DoubleToAtomicValue(textIndex, 1, runtime));
 					XmlQueryItemSequence exitAttrIndex = exitAttrIndexSeq;
 					exitAttrTextSeq = XmlQueryNodeSequence.CreateOrReuse(exitAttrTextSeq, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Notifications.xsl"));
-					d(exitAttrRuntime, exitAttrApp, exitAttrIndex, exitAttrTextSeq);
+					WriteChannelText(exitAttrRuntime, exitAttrApp, exitAttrIndex, exitAttrTextSeq);
 					output.WriteEndAttributeUnchecked();
 				}
 				// Maps the edge code to the form the app reads: 0 → "0-1" (rising), 1 → "1-0"
@@ -106,9 +106,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 					}
 				}
 				output.WriteEndAttributeUnchecked();
-				// The notification's object is described by h, using the same shifted slot, type
+				// The notification's object is described by WriteComObj, using the same shifted slot, type
 				// "OnOff", the fixed "true" flag, empty optional arguments and mode 1. The
-				// argument order must match h's parameter list.
+				// argument order must match WriteComObj's parameter list.
 				XmlQueryRuntime objRuntime = runtime;
 				IList<XPathNavigator> objApp = app;
 				double objIndex = textIndex;
@@ -133,7 +133,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 				XmlQueryItemSequence objArg9 = emptySeq8;
 				string objText = "";
 				oneSeq = XmlQueryItemSequence.CreateOrReuse(oneSeq, XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime));
-				h(objRuntime, objApp, objIndex, objType, objArg1, objArg2, objArg3, objArg4, objArg5, objArg6, objArg7, objArg8, objArg9, objText, oneSeq);
+				WriteComObj(objRuntime, objApp, objIndex, objType, objArg1, objArg2, objArg3, objArg4, objArg5, objArg6, objArg7, objArg8, objArg9, objText, oneSeq);
 				// The close has to stay inside the if, because the start element is only written
 				// when the fragment test passes.
 				output.WriteEndElement();
@@ -143,9 +143,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 		/// <summary>
 		/// Writes the attributes and child objects of an on/off light function for the entry whose
 		/// number is the first node of number; parameter1 and parameter2 are not read. The
-		/// attributes must be written before h adds any child content.
+		/// attributes must be written before WriteComObj adds any child content.
 		/// </summary>
-		private static void s(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> parameter1, IList<XPathNavigator> parameter2, IList<XPathNavigator> number) {
+		private static void LightOnOff(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> parameter1, IList<XPathNavigator> parameter2, IList<XPathNavigator> number) {
 			XmlQueryOutput output = runtime.Output;
 			output.WriteStartAttributeLocalName("id");
 			XmlQueryOutput idOutput = output;
@@ -172,7 +172,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			nameLineSeq1 = XmlQueryItemSequence.CreateOrReuse(nameLineSeq1, XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime));
 			// The name is two lines of the same slot, line 1 and line 2, written into one
 			// attribute and joined by a newline.
-			d(nameRuntime1, nameApp1, nameIndex1, nameLineSeq1);
+			WriteChannelText(nameRuntime1, nameApp1, nameIndex1, nameLineSeq1);
 			output.WriteStringUnchecked("\n");
 			XmlQueryRuntime nameRuntime2 = runtime;
 			IList<XPathNavigator> nameApp2 = app;
@@ -184,7 +184,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			XmlQueryItemSequence nameIndex2 = nameIndexSeq2;
 			XmlQueryItemSequence nameLineSeq2 = default(XmlQueryItemSequence);
 			nameLineSeq2 = XmlQueryItemSequence.CreateOrReuse(nameLineSeq2, XmlILStorageConverter.DoubleToAtomicValue(2d, 1, runtime));
-			d(nameRuntime2, nameApp2, nameIndex2, nameLineSeq2);
+			WriteChannelText(nameRuntime2, nameApp2, nameIndex2, nameLineSeq2);
 			output.WriteEndAttribute();
 			XmlQueryRuntime onOffRuntime = runtime;
 			IList<XPathNavigator> onOffApp = app;
@@ -223,7 +223,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			string onOffText = "";
 			XmlQueryItemSequence onOffModeSeq = default(XmlQueryItemSequence);
 			onOffModeSeq = XmlQueryItemSequence.CreateOrReuse(onOffModeSeq, XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime));
-			h(onOffRuntime, onOffApp, onOffIndex, onOffType, onOffName, onOffArg1, onOffArg2, onOffArg3, onOffArg4, onOffArg5, onOffArg6, onOffArg7, onOffArg8, onOffText, onOffModeSeq);
+			WriteComObj(onOffRuntime, onOffApp, onOffIndex, onOffType, onOffName, onOffArg1, onOffArg2, onOffArg3, onOffArg4, onOffArg5, onOffArg6, onOffArg7, onOffArg8, onOffText, onOffModeSeq);
 			XmlQueryRuntime priorityRuntime = runtime;
 			IList<XPathNavigator> priorityApp = app;
 			int priorityPos = -1;
@@ -263,7 +263,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			string priorityText = "";
 			XmlQueryItemSequence priorityModeSeq = default(XmlQueryItemSequence);
 			priorityModeSeq = XmlQueryItemSequence.CreateOrReuse(priorityModeSeq, XmlILStorageConverter.DoubleToAtomicValue(2d, 1, runtime));
-			h(priorityRuntime, priorityApp, priorityIndex, priorityType, priorityName, priorityArg1, priorityArg2, priorityArg3, priorityArg4, priorityArg5, priorityArg6, priorityArg7, priorityArg8, priorityText, priorityModeSeq);
+			WriteComObj(priorityRuntime, priorityApp, priorityIndex, priorityType, priorityName, priorityArg1, priorityArg2, priorityArg3, priorityArg4, priorityArg5, priorityArg6, priorityArg7, priorityArg8, priorityText, priorityModeSeq);
 			XmlQueryRuntime infoRuntime = runtime;
 			IList<XPathNavigator> infoApp = app;
 			int infoPos = -1;
@@ -303,7 +303,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			string infoText = "";
 			XmlQueryItemSequence infoModeSeq = default(XmlQueryItemSequence);
 			infoModeSeq = XmlQueryItemSequence.CreateOrReuse(infoModeSeq, XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime));
-			h(infoRuntime, infoApp, infoIndex, infoType, infoName, infoTrue, infoArg1, infoOnOff, infoArg2, infoArg3, infoArg4, infoArg5, infoArg6, infoText, infoModeSeq);
+			WriteComObj(infoRuntime, infoApp, infoIndex, infoType, infoName, infoTrue, infoArg1, infoOnOff, infoArg2, infoArg3, infoArg4, infoArg5, infoArg6, infoText, infoModeSeq);
 		}
 	}
 }

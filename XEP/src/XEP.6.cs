@@ -19,7 +19,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// <param name="i">nodes passed in as a parameter</param>
         /// <param name="j">nodes passed in as a parameter</param>
         /// <param name="k">nodes passed in as a parameter</param>
-        private static void  u(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
+        private static void  Dimmer(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
             XmlQueryOutput output = runtime.Output;
             // All attributes must be written before any child content. The RTF constructions below
             // swap output, so moving these writes after them would break the element being built.
@@ -34,18 +34,18 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // The position is the numeric value of k[0] plus one, computed as (x - 1) + 2. For
             // example, "5" gives 6. Empty or non-numeric text converts to NaN under XSLT rules,
             // and NaN propagates through the arithmetic.
-            d(runtime, app, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d, 1, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime)))));
+            WriteChannelText(runtime, app, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d, 1, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime)))));
             // The newline separates the two pieces of text written into the single name attribute
             // by the calls before and after it.
             output.WriteStringUnchecked("\n");
-            d(runtime, app, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d, 1, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(2d, 1, runtime)))));
-            // The name attribute stays open across both d calls, so their output lands inside it.
+            WriteChannelText(runtime, app, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d, 1, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(2d, 1, runtime)))));
+            // The name attribute stays open across both WriteChannelText calls, so their output lands inside it.
             output.WriteEndAttribute();
             // Output is redirected into a temporary fragment until EndRtfConstruction restores the
             // outer writer. Calls made in between do not reach the document.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Dimmer.xsl", out output);
-            e(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(3d, 1, runtime)))));
-            // level holds the fragment text and is read by both tests below and by ai at the end.
+            WriteChannelParameter(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(3d, 1, runtime)))));
+            // level holds the fragment text and is read by both tests below and by DimmerDimAndStatusComObjs at the end.
             System.Xml.XPath.XPathNavigator level = runtime.EndRtfConstruction(out output);
             // Uses the same k[0] + 1 formula, so the OnOff and PriorityOnOff calls receive equal
             // positions.
@@ -71,14 +71,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryNodeSequence trueValue = XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), runtime.EndRtfConstruction(out output));
             // The OnOff object goes first. The only arguments that vary between the two calls are
             // the names, the app text, defaultValue and trueValue, and the trailing 1 versus 2.
-            h(runtime, app, onOffPosition, onOffName, onOffApp, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime))))
+            WriteComObj(runtime, app, onOffPosition, onOffName, onOffApp, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime))))
                         , defaultValue, trueValue, XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime)))));
             // PriorityOnOff passes empty strings where OnOff passes defaultValue and trueValue, so
             // it never receives "default" or "true".
-            h(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d), runtime.TextRtfConstruction("PriorityOnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Dimmer.xsl"), XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), runtime.TextRtfConstruction("Forced_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Dimmer.xsl")), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), 
+            WriteComObj(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((k.Count > 0) ? k[0].Value : "")) - 1d) + 2d), runtime.TextRtfConstruction("PriorityOnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Dimmer.xsl"), XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), runtime.TextRtfConstruction("Forced_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Dimmer.xsl")), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), 
                         XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem) (XmlILStorageConverter.DoubleToAtomicValue(2d, 1, runtime)))));
             // This runs last, after both objects have been written to the restored output.
-            ai(runtime, level, k, j, i, app);
+            DimmerDimAndStatusComObjs(runtime, level, k, j, i, app);
         }
     }
 }

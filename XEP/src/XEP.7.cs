@@ -13,9 +13,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// <summary>
         /// Writes one absolute-dimmer function into the current element: id, type and name
         /// attributes, then the on/off, priority and dim-value channel entries, then hands off to
-        /// ah. Only the first item of idNodes is ever read; further items are ignored.
+        /// AbsDimmerStatusComObjs. Only the first item of idNodes is ever read; further items are ignored.
         /// </summary>
-        private static void v(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<XPathNavigator> appNodes, System.Collections.Generic.IList<XPathNavigator> firstNodes, System.Collections.Generic.IList<XPathNavigator> secondNodes, System.Collections.Generic.IList<XPathNavigator> idNodes) {
+        private static void AbsDimmer(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<XPathNavigator> appNodes, System.Collections.Generic.IList<XPathNavigator> firstNodes, System.Collections.Generic.IList<XPathNavigator> secondNodes, System.Collections.Generic.IList<XPathNavigator> idNodes) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
@@ -47,10 +47,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             nameChannel = XmlQueryItemSequence.CreateOrReuse(nameChannelPrev, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(nameIndex >= idNodes.Count? "" : idNodes[nameIndex].Value) - 1.0F + 2, 1, runtime));
             XmlQueryItemSequence nameChannelArg = nameChannel;
             XmlQueryItemSequence namePart = null;
-            // d is called twice for the same channel with part 1 and then part 2, and the two
+            // WriteChannelText is called twice for the same channel with part 1 and then part 2, and the two
             // results are separated by a newline inside the single name attribute.
             namePart = XmlQueryItemSequence.CreateOrReuse(namePart, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
-                    d(nameRuntime, nameApp, nameChannelArg, namePart);
+                    WriteChannelText(nameRuntime, nameApp, nameChannelArg, namePart);
             // This newline is part of the attribute value, so anything reading the name must
             // expect two lines.
             output.WriteStringUnchecked("\n");
@@ -67,12 +67,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence nameChannelArg2 = nameChannel2;
             XmlQueryItemSequence namePart2 = null;
             namePart2 = XmlQueryItemSequence.CreateOrReuse(namePart2, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime));
-                    d(nameRuntime2, nameApp2, nameChannelArg2, namePart2);
+                    WriteChannelText(nameRuntime2, nameApp2, nameChannelArg2, namePart2);
             // The name attribute must be closed here, before the result-tree-fragment construction
             // below redirects output; after that no more attributes can be written on this
             // element.
             output.WriteEndAttribute();
-            // e writes into a temporary result tree fragment instead of the document, and its text
+            // WriteChannelParameter writes into a temporary result tree fragment instead of the document, and its text
             // is kept in modeResult to steer the channel entries that follow.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_AbsDimmer.xsl", out output);
             XmlQueryRuntime modeRuntime = runtime;
@@ -86,7 +86,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             double modeChannel = XsltConvert.ToDouble(modeIndex >= idNodes.Count? "" : idNodes[modeIndex].Value) - 1.0F + 2;
             XmlQueryItemSequence modePart = null;
             modePart = XmlQueryItemSequence.CreateOrReuse(modePart, XmlILStorageConverter.DoubleToAtomicValue(3, 1, runtime));
-                    e(modeRuntime, modeApp, modeChannel, modePart);
+                    WriteChannelParameter(modeRuntime, modeApp, modeChannel, modePart);
             // EndRtfConstruction restores output to the document writer, so every write after this
             // line goes back to the real output.
             XPathNavigator modeResult = runtime.EndRtfConstruction(out output);
@@ -98,7 +98,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             onOffIndex++;
             
             double onOffChannel = XsltConvert.ToDouble(onOffIndex >= idNodes.Count? "" : idNodes[onOffIndex].Value) - 1.0F + 2;
-            // Each channel entry passes its name and application tag as text fragments, and h
+            // Each channel entry passes its name and application tag as text fragments, and WriteComObj
             // receives them in the same argument positions for all three channels.
             XPathNavigator onOffName = runtime.TextRtfConstruction("OnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_AbsDimmer.xsl");
             XmlQueryNodeSequence onOffAppSeq = null;
@@ -118,7 +118,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence onOffArg8 = onOffArg8Seq;
             XmlQueryNodeSequence onOffDefaultSeq = null;
             XmlQueryNodeSequence onOffDefaultPrev = onOffDefaultSeq;
-            // This fragment holds "default" only when e produced a value that converts to exactly
+            // This fragment holds "default" only when WriteChannelParameter produced a value that converts to exactly
             // 1. Otherwise it is empty, which is also the result when modeResult is non-numeric,
             // because NaN never equals 1.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_AbsDimmer.xsl", out output);
@@ -147,10 +147,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence onOffArg12 = onOffArg12Seq;
             string onOffText = "";
             XmlQueryItemSequence onOffPart = null;
-            // The last argument of h is the part number: 1 for on/off, 2 for priority and 8 for
+            // The last argument of WriteComObj is the part number: 1 for on/off, 2 for priority and 8 for
             // the dim value. All three calls use the same channel number.
             onOffPart = XmlQueryItemSequence.CreateOrReuse(onOffPart, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
-                    h(onOffRuntime, onOffApp, onOffChannel, onOffName, onOffAppArg, onOffArg5, onOffArg6, onOffArg7, onOffArg8, onOffDefault, onOffTrue, onOffArg11, onOffArg12, onOffText, onOffPart);
+                    WriteComObj(onOffRuntime, onOffApp, onOffChannel, onOffName, onOffAppArg, onOffArg5, onOffArg6, onOffArg7, onOffArg8, onOffDefault, onOffTrue, onOffArg11, onOffArg12, onOffText, onOffPart);
             XmlQueryRuntime forcedRuntime = runtime;
             IList<XPathNavigator> forcedApp = appNodes;
             
@@ -193,9 +193,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string forcedText = "";
             XmlQueryItemSequence forcedPart = null;
             forcedPart = XmlQueryItemSequence.CreateOrReuse(forcedPart, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime));
-                    // The three h calls write in the order on/off, priority, dim value, and that
+                    // The three WriteComObj calls write in the order on/off, priority, dim value, and that
                     // order is the order of the channel entries in the output.
-                    h(forcedRuntime, forcedApp, forcedChannel, forcedName, forcedAppArg, forcedArg5, forcedArg6, forcedArg7, forcedArg8, forcedArg9, forcedArg10, forcedArg11, forcedArg12, forcedText, forcedPart);
+                    WriteComObj(forcedRuntime, forcedApp, forcedChannel, forcedName, forcedAppArg, forcedArg5, forcedArg6, forcedArg7, forcedArg8, forcedArg9, forcedArg10, forcedArg11, forcedArg12, forcedText, forcedPart);
             XmlQueryRuntime dimRuntime = runtime;
             IList<XPathNavigator> dimApp = appNodes;
             
@@ -237,11 +237,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string dimText = "";
             XmlQueryItemSequence dimPart = null;
             dimPart = XmlQueryItemSequence.CreateOrReuse(dimPart, XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime));
-                    h(dimRuntime, dimApp, dimChannel, dimName, dimAppArg, dimArg5, dimFormat, dimArg7, dimArg8, dimArg9, dimArg10, dimArg11, dimArg12, dimText, dimPart);
-                    // ah gets the same modeResult fragment, so its output also depends on what e
+                    WriteComObj(dimRuntime, dimApp, dimChannel, dimName, dimAppArg, dimArg5, dimFormat, dimArg7, dimArg8, dimArg9, dimArg10, dimArg11, dimArg12, dimText, dimPart);
+                    // AbsDimmerStatusComObjs gets the same modeResult fragment, so its output also depends on what WriteChannelParameter
                     // produced. It is called last, after all three channel entries have been
                     // written.
-                    ah(runtime, modeResult, idNodes, secondNodes, firstNodes, appNodes);
+                    AbsDimmerStatusComObjs(runtime, modeResult, idNodes, secondNodes, firstNodes, appNodes);
         }
     }
 }

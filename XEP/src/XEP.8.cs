@@ -8,11 +8,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     public static partial class XEP {
         /// <summary>
         /// Writes the id, type and name attributes of an RGB dimmer entry on the element that is
-        /// already open, then calls h twice: once for the colour-set object and once for the
+        /// already open, then calls WriteComObj twice: once for the colour-set object and once for the
         /// colour-status object. Only the first node of idNodes is ever read. When idNodes is
         /// empty, the id falls back to the empty string.
         /// </summary>
-        private static void w(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> firstNodes, IList<XPathNavigator> secondNodes, IList<XPathNavigator> idNodes) {
+        private static void RgbDimmer(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> firstNodes, IList<XPathNavigator> secondNodes, IList<XPathNavigator> idNodes) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
@@ -25,7 +25,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStartAttributeLocalName("type");
             output.WriteStringUnchecked("RGBDimmer");
             output.WriteEndAttribute();
-            // Everything d writes between here and WriteEndAttribute goes into the value of the
+            // Everything WriteChannelText writes between here and WriteEndAttribute goes into the value of the
             // name attribute. Both parts must therefore come out as text, since the attribute is
             // still open.
             output.WriteStartAttributeLocalName("name");
@@ -35,7 +35,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence nameNumberReuse1 = nameNumberSeq1;
             int nameIdIndex1 = -1;
             nameIdIndex1 += 1;
-            // The number passed to d is the id minus 1 plus 2, which is the id plus one. For
+            // The number passed to WriteChannelText is the id minus 1 plus 2, which is the id plus one. For
             // example, id "7" gives 8. A missing or non-numeric id converts to NaN, and the NaN
             // carries through the arithmetic unchanged.
             nameNumberSeq1 = XmlQueryItemSequence.CreateOrReuse(nameNumberReuse1, XmlILStorageConverter.DoubleToAtomicValue(((XsltConvert.ToDouble((nameIdIndex1 < idNodes.Count ? idNodes[nameIdIndex1].Value : "")) - 1) + 2), 1, runtime));
@@ -44,7 +44,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // Part 1 of the two-part name. It uses the same number as part 2, so the two parts
             // differ only in this argument.
             namePart1 = XmlQueryItemSequence.CreateOrReuse(namePart1, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
-            d(nameRuntime1, nameApp1, nameNumber1, namePart1);
+            WriteChannelText(nameRuntime1, nameApp1, nameNumber1, namePart1);
             // The newline is written into the attribute value and separates the two name parts.
             output.WriteStringUnchecked("\n");
             XmlQueryRuntime nameRuntime2 = runtime;
@@ -59,8 +59,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // Part 2 of the name. It is written only after the separator, so moving this call
             // would change the order of the text in the attribute.
             namePart2 = XmlQueryItemSequence.CreateOrReuse(namePart2, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime));
-            d(nameRuntime2, nameApp2, nameNumber2, namePart2);
-            // The attribute must be closed before h runs. After this point, no more attribute text
+            WriteChannelText(nameRuntime2, nameApp2, nameNumber2, namePart2);
+            // The attribute must be closed before WriteComObj runs. After this point, no more attribute text
             // can be added to the entry.
             output.WriteEndAttribute();
             XmlQueryRuntime setRuntime = runtime;
@@ -102,10 +102,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence setBits = default(XmlQueryItemSequence);
             // The set object is 24 bits wide.
             setBits = XmlQueryItemSequence.CreateOrReuse(setBits, XmlILStorageConverter.DoubleToAtomicValue(24, 1, runtime));
-            // h takes its arguments by position. In this call, the "default" and "true" values sit
+            // WriteComObj takes its arguments by position. In this call, the "default" and "true" values sit
             // in the ninth and tenth value slots. The status call below places them differently,
-            // so reordering either list changes the meaning of what h writes.
-            h(setRuntime, setApp, setNumber, setType, setName, setEmpty1, setEmpty2, setEmpty3, setEmpty4, setDefault, setFlag, setEmpty5, setEmpty6, setText, setBits);
+            // so reordering either list changes the meaning of what WriteComObj writes.
+            WriteComObj(setRuntime, setApp, setNumber, setType, setName, setEmpty1, setEmpty2, setEmpty3, setEmpty4, setDefault, setFlag, setEmpty5, setEmpty6, setText, setBits);
             XmlQueryRuntime statusRuntime = runtime;
             IList<XPathNavigator> statusApp = app;
             int statusIdIndex = -1;
@@ -149,7 +149,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             statusBits = XmlQueryItemSequence.CreateOrReuse(statusBits, XmlILStorageConverter.DoubleToAtomicValue(24, 1, runtime));
             // The set object is written first and the status object second, so they appear in that
             // order in the output.
-            h(statusRuntime, statusApp, statusNumber, statusType, statusName, statusFlag, statusEmpty1, statusValueType, statusEmpty2, statusEmpty3, statusEmpty4, statusEmpty5, statusEmpty6, statusText, statusBits);
+            WriteComObj(statusRuntime, statusApp, statusNumber, statusType, statusName, statusFlag, statusEmpty1, statusValueType, statusEmpty2, statusEmpty3, statusEmpty4, statusEmpty5, statusEmpty6, statusText, statusBits);
         }
     }
 }

@@ -29,12 +29,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndAttribute();
             // Create Attribute
             output.WriteStartAttributeLocalName("name");
-            d(runtime, app, number(position), number(1d));
+            WriteChannelText(runtime, app, number(position), number(1d));
             output.WriteStringUnchecked("\n");
-            d(runtime, app, number(position), number(2d));
+            WriteChannelText(runtime, app, number(position), number(2d));
             output.WriteEndAttribute();
             runtime.StartRtfConstruction(baseUri, out output);
-            e(runtime, app, position, number(3d));
+            WriteChannelParameter(runtime, app, position, number(3d));
             XPathNavigator rtf = runtime.EndRtfConstruction(out output);
             Func<string, XmlQueryNodeSequence> whenZero = text => {
                 XmlQueryOutput rtfOutput;
@@ -45,11 +45,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 return XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out rtfOutput));
             };
             // Invoke Function
-            h(runtime, app, position, runtime.TextRtfConstruction("UpDown", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Move UpDown_App", baseUri)), emptyText(), emptyText(), emptyText(), emptyText(), whenZero("default"), whenZero("true"), emptyText(), emptyText(), "", number(1d));
+            WriteComObj(runtime, app, position, runtime.TextRtfConstruction("UpDown", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Move UpDown_App", baseUri)), emptyText(), emptyText(), emptyText(), emptyText(), whenZero("default"), whenZero("true"), emptyText(), emptyText(), "", number(1d));
             // Invoke Function
-            h(runtime, app, position, runtime.TextRtfConstruction("StopMove", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("StepStop UpDown_App", baseUri)), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), "", number(1d));
+            WriteComObj(runtime, app, position, runtime.TextRtfConstruction("StopMove", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("StepStop UpDown_App", baseUri)), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), "", number(1d));
             // Invoke Function
-            h(runtime, app, position, runtime.TextRtfConstruction("PriorityUpDown", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Forced_App", baseUri)), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), "", number(2d));
+            WriteComObj(runtime, app, position, runtime.TextRtfConstruction("PriorityUpDown", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Forced_App", baseUri)), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), emptyText(), "", number(2d));
         }
     }
 }

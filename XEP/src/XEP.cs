@@ -25,14 +25,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndRoot();
         }
 
-        private static void c(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> count, System.Xml.XPath.XPathNavigator elementName, System.Xml.XPath.XPathNavigator attributeName) {
+        private static void WriteNumberedElements(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> count, System.Xml.XPath.XPathNavigator elementName, System.Xml.XPath.XPathNavigator attributeName) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence previous = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             // CodeGen#XSLT#307 : Conditional Statement
             if ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count) != 0)) {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeCopy = runtime;
                 previous = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(previous, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(count) - 1), 1, runtime))));
-                c(runtimeCopy, previous, elementName, attributeName);
+                WriteNumberedElements(runtimeCopy, previous, elementName, attributeName);
                 output.WriteStartElementComputed(elementName.Value, 0);
                 output.WriteStartAttributeComputed(attributeName.Value, 1);
                 output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(count));
@@ -42,11 +42,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         // CodeGen#XSLT#308 : Template
-        private static void h(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, double channelindex, System.Xml.XPath.XPathNavigator name, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> comobjname, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> isFeedback, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> type, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> associatedCommand, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> unit, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> metaName, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> metaValue, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> secondMetaName, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> secondMetaValue, string factor, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> size) {
+        private static void WriteComObj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, double channelindex, System.Xml.XPath.XPathNavigator name, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> comobjname, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> isFeedback, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> type, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> associatedCommand, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> unit, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> metaName, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> metaValue, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> secondMetaName, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> secondMetaValue, string factor, System.Collections.Generic.IList<System.Xml.XPath.XPathItem> size) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_ComObjs.xsl", out output);
             // CodeGen#XSLT#309 : Call
-            f(runtime, app, channelindex, comobjname);
+            WriteComObjGroupAddress(runtime, app, channelindex, comobjname);
             System.Xml.XPath.XPathNavigator groupAddress = runtime.EndRtfConstruction(out output);
             // CodeGen#XSLT#310 : Conditional Statement
             if ((System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime)) || (System.Xml.Xsl.Runtime.XsltConvert.ToDouble(groupAddress.Value) > 0))) {
@@ -124,15 +124,15 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         // CodeGen#XSLT#319 : Template
-        private static void l(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
+        private static void BurglarAlarm(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence initialValue = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl", out output);
-            e(runtime, app, 46, initialValue = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(initialValue, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl")));
+            WriteChannelParameter(runtime, app, 46, initialValue = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(initialValue, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl")));
             System.Xml.XPath.XPathNavigator alarmEnabled = runtime.EndRtfConstruction(out output);
             // CodeGen#XSLT#320 : Variable
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl", out output);
-            g(runtime, app, 46);
+            WriteChannelFunction(runtime, app, 46);
             System.Xml.XPath.XPathNavigator alarmChannel = runtime.EndRtfConstruction(out output);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence canEnableComObj = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence canEnableFeedback = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -180,7 +180,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStartElement("", "general", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
                 output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
                 // CodeGen#XSLT#322 : Call
-                h(
+                WriteComObj(
                             runtime, 
                             app, 
                             53, 
@@ -197,7 +197,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             "", 
                             canEnableSize=System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(canEnableSize, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl")));
                 // CodeGen#XSLT#323 : Call
-                h(
+                WriteComObj(
                             runtime, 
                             app, 
                             46, 
@@ -215,7 +215,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             "", 
                             enableSize=System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(enableSize, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl")));
                 // CodeGen#XSLT#324 : Call
-                h(
+                WriteComObj(
                             runtime, 
                             app, 
                             46, 
@@ -232,7 +232,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             "", 
                             enableInfoSize=System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(enableInfoSize, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl")));
                 // CodeGen#XSLT#325 : Call
-                h(
+                WriteComObj(
                             runtime, 
                             app, 
                             51, 
@@ -254,13 +254,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryRuntime runtimeCopy = runtime;
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl", out output);
             // CodeGen#XSLT#328 : Call
-            c(
+            WriteNumberedElements(
                         runtime, 
                         MAX_ALARM_AREAS(runtime), 
                             runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), 
                             runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             System.Xml.XPath.XPathNavigator areas = runtime.EndRtfConstruction(out output);
-            aq(
+            AlarmAreas(
                         runtimeCopy, areas, 
                             alarmChannel, 
                             alarmEnabled, 

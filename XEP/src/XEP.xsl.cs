@@ -167,40 +167,40 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                     output.WriteStartElement("", "element", outNs);
                                                     // xsl:choose on the channel's function
                                                     if (function == "LightOnOff") {
-                                                        s(runtime, app, i, j, k);
+                                                        LightOnOff(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "Relay") {
-                                                        t(runtime, app, i, j, k);
+                                                        Relay(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "Dimmer") {
-                                                        u(runtime, app, i, j, k);
+                                                        Dimmer(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "AbsDimmer") {
-                                                        v(runtime, app, i, j, k);
+                                                        AbsDimmer(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "RGBDimmer") {
-                                                        w(runtime, app, i, j, k);
+                                                        RgbDimmer(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "Shutter") {
                                                         Shutter(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "Venetian") {
-                                                        y(runtime, app, i, j, k);
+                                                        VenetianBlind(runtime, app, i, j, k);
                                                     }
                                                     else if (function == "Thermo_HVAC") {
-                                                        z(runtime, channelIter.Current, app, i, j, k);
+                                                        HvacMaster(runtime, channelIter.Current, app, i, j, k);
                                                     }
                                                     else if (function == "Thermo_SetPoint") {
-                                                        aa(runtime, channelIter.Current, app, i, j, k);
+                                                        HvacSetPointMaster(runtime, channelIter.Current, app, i, j, k);
                                                     }
                                                     else if (function == "IndipendentInput") {
-                                                        ab(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), runtime.TextRtfConstruction("Input_App", baseUri));
+                                                        GenericInput(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), runtime.TextRtfConstruction("Input_App", baseUri));
                                                     }
                                                     else if (function == "IndipendentOutput") {
-                                                        ac(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Output_App", baseUri)));
+                                                        GenericOutput(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Output_App", baseUri)));
                                                     }
                                                     else if (function == "IndipendentInputOutput") {
-                                                        ad(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, "", "", runtime.TextRtfConstruction("Input_App", baseUri), runtime.TextRtfConstruction("Output_App", baseUri));
+                                                        GenericInputOutput(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, "", "", runtime.TextRtfConstruction("Input_App", baseUri), runtime.TextRtfConstruction("Output_App", baseUri));
                                                     }
                                                     output.WriteEndElement();
                                                 }
@@ -219,30 +219,30 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             }
             output.WriteEndElement();
             output.WriteStartElement("", "burglar-alarm", outNs);
-            l(runtime, app);
+            BurglarAlarm(runtime, app);
             output.WriteEndElement();
             // notifications: for-each item of MAX_NOTIFICATIONS
             output.WriteStartElement("", "notifications", outNs);
             runtime.StartRtfConstruction(baseUri, out output);
-            c(runtime, MAX_NOTIFICATIONS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_NOTIFICATIONS(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             XPathNavigator notifications = runtime.EndRtfConstruction(out output);
             itemIter.Create(XsltConvert.ToNode(notifications), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
             while (itemIter.MoveNext()) {
                 attrNav = itemIter.Current.Clone();
                 attrNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
-                r(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, attrNav));
+                Notification(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, attrNav));
             }
             output.WriteEndElement();
             // scenes: for-each item of MAX_SCENES
             output.WriteStartElement("", "scenes", outNs);
             runtime.StartRtfConstruction(baseUri, out output);
-            c(runtime, MAX_SCENES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+            WriteNumberedElements(runtime, MAX_SCENES(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
             XPathNavigator scenes = runtime.EndRtfConstruction(out output);
             itemIter.Create(XsltConvert.ToNode(scenes), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
             while (itemIter.MoveNext()) {
                 attrNav = itemIter.Current.Clone();
                 attrNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
-                q(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, attrNav));
+                Scene(runtime, app, XmlQueryNodeSequence.CreateOrReuse(null, attrNav));
             }
             output.WriteEndElement();
             // energy: for-each $AppDev/Channel, by function
@@ -255,13 +255,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     attrNav = SyncToNavigator(attrNav, channelIter.Current);
                     string function = attrNav.MoveToAttribute(runtime.GetAtomizedName(13), runtime.GetAtomizedName(8)) ? attrNav.Value : "";
                     if (function == "EnergyMonophase") {
-                        o(runtime, channelIter.Current, app, channelindex);
+                        MonophaseCounter(runtime, channelIter.Current, app, channelindex);
                     }
                     else if (function == "EnergyThreephase") {
-                        m(runtime, channelIter.Current, app, channelindex);
+                        ThreephaseCounter(runtime, channelIter.Current, app, channelindex);
                     }
                     else if (function == "GasWater") {
-                        p(runtime, app, channelindex);
+                        GasWaterCounters(runtime, app, channelindex);
                     }
                 }
             }
@@ -269,11 +269,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndElement();
         }
         
-        // Template aq (libXEP_BurglarAlarms.xsl): one area per item of "areas" while the alarm
+        // Template AlarmAreas (libXEP_BurglarAlarms.xsl): one area per item of "areas" while the alarm
         // channel is in use. Its sectors are the channels after the alarm enable channel 46,
         // MAX_ALARM_SECTORS_PER_AREA to an area; a sector in use gets its alarm state and, when its
         // parameter 1 names a room, a sensor in that room with the open state.
-        private static void aq(XmlQueryRuntime runtime, XPathNavigator areas, XPathNavigator alarmChannel, XPathNavigator alarmEnabled, IList<XPathNavigator> app) {
+        private static void AlarmAreas(XmlQueryRuntime runtime, XPathNavigator areas, XPathNavigator alarmChannel, XPathNavigator alarmEnabled, IList<XPathNavigator> app) {
             const string baseUri = "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_BurglarAlarms.xsl";
             const string outNs = "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd";
             XmlQueryOutput output = runtime.Output;
@@ -292,10 +292,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked(areaNumber.Value);
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("name");
-                d(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(46, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(areaNumber.Value), 1, runtime)));
+                WriteChannelText(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(46, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(areaNumber.Value), 1, runtime)));
                 output.WriteEndAttributeUnchecked();
                 runtime.StartRtfConstruction(baseUri, out output);
-                c(runtime, MAX_ALARM_SECTORS_PER_AREA(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
+                WriteNumberedElements(runtime, MAX_ALARM_SECTORS_PER_AREA(runtime), runtime.TextRtfConstruction("item", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"), runtime.TextRtfConstruction("n", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Utils.xsl"));
                 XPathNavigator sectors = runtime.EndRtfConstruction(out output);
                 sectorIter.Create(XsltConvert.ToNode(sectors), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
                 while (sectorIter.MoveNext()) {
@@ -303,7 +303,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     sectorNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
                     double sectorChannel = 46 + (XsltConvert.ToDouble(areaNumber.Value) - 1) * XsltConvert.ToDouble(MAX_ALARM_SECTORS_PER_AREA(runtime)) + XsltConvert.ToDouble(sectorNumber.Value);
                     runtime.StartRtfConstruction(baseUri, out output);
-                    g(runtime, app, sectorChannel);
+                    WriteChannelFunction(runtime, app, sectorChannel);
                     XPathNavigator sectorUsed = runtime.EndRtfConstruction(out output);
                     if (!((sectorUsed.Value.Length > 0) || XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime)))) {
                         continue;
@@ -313,13 +313,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     output.WriteStringUnchecked(sectorNumber.Value);
                     output.WriteEndAttributeUnchecked();
                     output.WriteStartAttributeUnchecked("name");
-                    d(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sectorChannel, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                    WriteChannelText(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sectorChannel, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
                     output.WriteStringUnchecked("\n");
-                    d(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sectorChannel, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime)));
+                    WriteChannelText(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(sectorChannel, 1, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime)));
                     output.WriteEndAttributeUnchecked();
-                    h(runtime, app, sectorChannel, runtime.TextRtfConstruction("Alarm", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Info Alarm_App", baseUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", baseUri)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                    WriteComObj(runtime, app, sectorChannel, runtime.TextRtfConstruction("Alarm", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Info Alarm_App", baseUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", baseUri)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
                     runtime.StartRtfConstruction(baseUri, out output);
-                    e(runtime, app, sectorChannel, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                    WriteChannelParameter(runtime, app, sectorChannel, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
                     XPathNavigator sensorRoom = runtime.EndRtfConstruction(out output);
                     if (sensorRoom.Value.Length > 0) {
                         output.WriteStartElement("", "sensors", outNs);
@@ -327,7 +327,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         output.WriteStartAttributeUnchecked("associated-room-id");
                         output.WriteStringUnchecked(sensorRoom.Value);
                         output.WriteEndAttributeUnchecked();
-                        h(runtime, app, sectorChannel, runtime.TextRtfConstruction("Open", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Info Open_App", baseUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", baseUri)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
+                        WriteComObj(runtime, app, sectorChannel, runtime.TextRtfConstruction("Open", baseUri), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Info Open_App", baseUri)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", baseUri)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)));
                         output.WriteEndElement();
                         output.WriteEndElement();
                     }
