@@ -7,13 +7,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         
         /// <summary>
-        /// Emits three cooling setpoint objects for one thermostat channel by calling q once per
+        /// Emits three cooling setpoint objects for one thermostat channel by calling WriteComObj once per
         /// preset. Only the first channel number, functionNode, application and runtime are used.
         /// The other node and list parameters are not read. Output goes to runtime's current writer
         /// in the order economy, pre-comfort, comfort.
         /// </summary>
-        private static void ax(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator functionNode, global::System.Xml.XPath.XPathNavigator secondNode, global::System.Xml.XPath.XPathNavigator thirdNode, global::System.Xml.XPath.XPathNavigator fourthNode, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> channelNumbers, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> secondList, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> thirdList, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> application) {
-            // The writer is fetched but not used directly. All output is written inside q.
+        private static void MasterHvacSetPoints21To23(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.XPath.XPathNavigator current, global::System.Xml.XPath.XPathNavigator functionNode, global::System.Xml.XPath.XPathNavigator secondNode, global::System.Xml.XPath.XPathNavigator thirdNode, global::System.Xml.XPath.XPathNavigator fourthNode, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> channelNumbers, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> secondList, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> thirdList, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> application) {
+            // The writer is fetched but not used directly. All output is written inside WriteComObj.
             global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             global::System.Xml.Xsl.Runtime.XmlQueryRuntime ecoRuntime = runtime;
             global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> ecoApplication = application;
@@ -40,12 +40,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             ecoFlagSeq = global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ecoFlagSeq, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence ecoFlag = ecoFlagSeq;
             global::System.Xml.Xsl.Runtime.XmlQueryItemSequence ecoDefaultSeq = new global::System.Xml.Xsl.Runtime.XmlQueryItemSequence();
-            // The default is an empty string atom. q therefore receives a one-item sequence rather
+            // The default is an empty string atom. WriteComObj therefore receives a one-item sequence rather
             // than an empty sequence.
             ecoDefaultSeq = global::System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ecoDefaultSeq, ((global::System.Xml.XPath.XPathItem)(global::System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime))));
             global::System.Xml.Xsl.Runtime.XmlQueryItemSequence ecoDefault = ecoDefaultSeq;
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence ecoNodeSeq = new global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence();
-            // functionNode is wrapped as a one-node sequence so that q can take it in the same
+            // functionNode is wrapped as a one-node sequence so that WriteComObj can take it in the same
             // form as its other node-sequence arguments.
             ecoNodeSeq = global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ecoNodeSeq, functionNode);
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence ecoNode = ecoNodeSeq;
@@ -70,9 +70,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence ecoFormatSeq = new global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence();
             ecoFormatSeq = global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ecoFormatSeq, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence ecoFormat = ecoFormatSeq;
-            // The argument order must match q's signature exactly. Most arguments are sequences of
+            // The argument order must match WriteComObj's signature exactly. Most arguments are sequences of
             // the same type, so swapping two would still compile.
-            q(ecoRuntime, ecoApplication, ecoNumber, ecoName, ecoFlag, ecoDefault, ecoNode, ecoPresetType, ecoPreset, ecoModeType, ecoMode, ecoText, ecoSize, ecoFormat);
+            WriteComObj(ecoRuntime, ecoApplication, ecoNumber, ecoName, ecoFlag, ecoDefault, ecoNode, ecoPresetType, ecoPreset, ecoModeType, ecoMode, ecoText, ecoSize, ecoFormat);
             global::System.Xml.Xsl.Runtime.XmlQueryRuntime precomRuntime = runtime;
             global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> precomApplication = application;
             int precomIndex = -1;
@@ -115,7 +115,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence precomFormatSeq = new global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence();
             precomFormatSeq = global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(precomFormatSeq, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence precomFormat = precomFormatSeq;
-            q(precomRuntime, precomApplication, precomNumber, precomName, precomFlag, precomDefault, precomNode, precomPresetType, precomPreset, precomModeType, precomMode, precomText, precomSize, precomFormat);
+            WriteComObj(precomRuntime, precomApplication, precomNumber, precomName, precomFlag, precomDefault, precomNode, precomPresetType, precomPreset, precomModeType, precomMode, precomText, precomSize, precomFormat);
             global::System.Xml.Xsl.Runtime.XmlQueryRuntime comfRuntime = runtime;
             global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> comfApplication = application;
             int comfIndex = -1;
@@ -157,7 +157,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence comfFormat = comfFormatSeq;
             // This is the last of the three calls. Anything that reads the output expects this
             // object to follow pre-comfort.
-            q(comfRuntime, comfApplication, comfNumber, comfName, comfFlag, comfDefault, comfNode, comfPresetType, comfPreset, comfModeType, comfMode, comfText, comfSize, comfFormat);
+            WriteComObj(comfRuntime, comfApplication, comfNumber, comfName, comfFlag, comfDefault, comfNode, comfPresetType, comfPreset, comfModeType, comfMode, comfText, comfSize, comfFormat);
         }
     }
 }

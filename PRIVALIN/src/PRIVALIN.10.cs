@@ -17,7 +17,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
         /// it and closing it, so every StartRtfConstruction must be matched by exactly one
         /// EndRtfConstruction before the next value is read.
         /// </summary>
-        private static void am(XmlQueryRuntime runtime, XPathNavigator outputNumber, XPathNavigator sizeCode, IList<XPathNavigator> blockNumber, IList<XPathNavigator> reservedFirst, IList<XPathNavigator> reservedSecond, IList<XPathNavigator> parameters) {
+        private static void GenericOutputComObj(XmlQueryRuntime runtime, XPathNavigator outputNumber, XPathNavigator sizeCode, IList<XPathNavigator> blockNumber, IList<XPathNavigator> reservedFirst, IList<XPathNavigator> reservedSecond, IList<XPathNavigator> parameters) {
             XmlQueryOutput output = runtime.Output;
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
             // Maps the size code to a bit width: 0..6 give 1, 2, 4, 8, 16, 24 and 32. Any other
@@ -73,7 +73,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 
             // Two fragments are opened here. The inner one holds the parameter name and is closed
             // and handed to PRIVALIN.d, which writes into the outer one that becomes format. Closing
-            // the outer one first, or calling d before the inner one is closed, would send d's
+            // the outer one first, or calling WriteParameterValue before the inner one is closed, would send WriteParameterValue's
             // output to the wrong fragment.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
@@ -84,7 +84,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             // The parameter name is built from the block and the output number. Block 2, output 5
             // gives "Block_2_Output_Format_5". If blockNumber is empty, the name loses its block
             // part and becomes "Block__Output_Format_5".
-            PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+            PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
             XPathNavigator format = runtime.EndRtfConstruction(out output);
 
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
@@ -92,7 +92,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             output.WriteStringUnchecked("Block_");
             output.WriteStringUnchecked(blockNumber.Count > 0 ? blockNumber[0].Value : "");
             output.WriteStringUnchecked("_Output_Command_Type_1_Bit");
-            PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+            PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
             XPathNavigator commandType = runtime.EndRtfConstruction(out output);
 
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
@@ -100,7 +100,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             output.WriteStringUnchecked("Block_");
             output.WriteStringUnchecked(blockNumber.Count > 0 ? blockNumber[0].Value : "");
             output.WriteStringUnchecked("_Output_Step_Dimming");
-            PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+            PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
             XPathNavigator stepDimming = runtime.EndRtfConstruction(out output);
 
             // The object number depends on the block: (block - 1) * NUM_ELEMENT_COMOBJS + 161.
@@ -310,13 +310,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             }
             XPathNavigator dataPointType = runtime.EndRtfConstruction(out output);
             // These empty strings fill argument slots of PRIVALIN.q that this output type does not use.
-            // Keep the same count and order, because q takes its arguments by position.
+            // Keep the same count and order, because WriteComObj takes its arguments by position.
             XmlQueryItemSequence emptyFirst = XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
             XmlQueryItemSequence emptySecond = XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
 
             // The unit text is written either as a literal or, through a nested fragment, as the
             // value PRIVALIN.d looks up for a per-width parameter name. The same open-inner,
-            // close-inner, call-d order as above applies here.
+            // close-inner, call-WriteParameterValue order as above applies here.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
             if (XsltConvert.ToDouble(bitSize.Value) == 8)
             {
@@ -326,7 +326,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     output.WriteStringUnchecked("Block_");
                     output.WriteStringUnchecked(blockNumber.Count > 0 ? blockNumber[0].Value : "");
                     output.WriteStringUnchecked("_Output_1_Byte_Signed_Value_Text");
-                    PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+                    PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
                 }
                 else
                 {
@@ -336,7 +336,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                         output.WriteStringUnchecked("Block_");
                         output.WriteStringUnchecked(blockNumber.Count > 0 ? blockNumber[0].Value : "");
                         output.WriteStringUnchecked("_Output_1_Byte_Unsigned_Value_Text");
-                        PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+                        PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
                     }
                     else
                     {
@@ -365,7 +365,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     output.WriteStringUnchecked("Block_");
                     output.WriteStringUnchecked(blockNumber.Count > 0 ? blockNumber[0].Value : "");
                     output.WriteStringUnchecked("_Output_2_Byte_Value_Text");
-                    PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+                    PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
                 }
                 else
                 {
@@ -375,11 +375,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                         output.WriteStringUnchecked("Block_");
                         output.WriteStringUnchecked(blockNumber.Count > 0 ? blockNumber[0].Value : "");
                         output.WriteStringUnchecked("_Output_4_Byte_Value_Text");
-                        PRIVALIN.d(runtime, parameters, runtime.EndRtfConstruction(out output));
+                        PRIVALIN.WriteParameterValue(runtime, parameters, runtime.EndRtfConstruction(out output));
                     }
                 }
             }
-            // Wrapping the fragment as a node sequence lets q receive it as a node set. When
+            // Wrapping the fragment as a node sequence lets WriteComObj receive it as a node set. When
             // nothing was written, the fragment is empty rather than missing.
             XmlQueryNodeSequence unitText = XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), runtime.EndRtfConstruction(out output));
 
@@ -496,10 +496,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             XmlQueryNodeSequence functionValue = XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), runtime.EndRtfConstruction(out output));
             XmlQueryItemSequence emptyThird = XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
             XmlQueryItemSequence emptyFourth = XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-            // This is passed as an empty string, not as a sequence, because that is the type q
+            // This is passed as an empty string, not as a sequence, because that is the type WriteComObj
             // expects in this position.
             string emptyText = "";
-            // The bit width is passed to q as a node sequence in its own slot, separate from the
+            // The bit width is passed to WriteComObj as a node sequence in its own slot, separate from the
             // encoding.
             XmlQueryNodeSequence sizeSequence = XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), bitSize);
 
@@ -598,10 +598,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                 }
             }
             XmlQueryNodeSequence encoding = XmlQueryNodeSequence.CreateOrReuse(default(XmlQueryNodeSequence), runtime.EndRtfConstruction(out output));
-            // The argument order must match q's signature. The object number, type, unit, function
+            // The argument order must match WriteComObj's signature. The object number, type, unit, function
             // type and value, size and encoding each go in fixed positions, with the empty
             // placeholders between them.
-            PRIVALIN.q(runtime, parameters, comObjectNumber, dataPointType, emptyFirst, emptySecond, unitText, functionType, functionValue, emptyThird, emptyFourth, emptyText, sizeSequence, encoding);
+            PRIVALIN.WriteComObj(runtime, parameters, comObjectNumber, dataPointType, emptyFirst, emptySecond, unitText, functionType, functionValue, emptyThird, emptyFourth, emptyText, sizeSequence, encoding);
         }
     }
 }

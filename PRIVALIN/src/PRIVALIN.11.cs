@@ -10,11 +10,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Emits the channel's four set-point communication objects in a fixed order, then hands
-        /// the same inputs to ap with the list and node arguments reversed. The object numbers are
+        /// the same inputs to MasterSetpointComObjs5To7 with the list and node arguments reversed. The object numbers are
         /// consecutive offsets 1 to 4 from one channel base, so reordering or removing a block
         /// shifts which name lands on which number.
         /// </summary>
-        private static void ao(XmlQueryRuntime runtime, XPathNavigator firstNode, XPathNavigator secondNode, XPathNavigator thirdNode, XPathNavigator fourthNode, IList<XPathNavigator> numberList, IList<XPathNavigator> secondList, IList<XPathNavigator> firstList, IList<XPathNavigator> app) {
+        private static void MasterSetpointComObjs1To4(XmlQueryRuntime runtime, XPathNavigator firstNode, XPathNavigator secondNode, XPathNavigator thirdNode, XPathNavigator fourthNode, IList<XPathNavigator> numberList, IList<XPathNavigator> secondList, IList<XPathNavigator> firstList, IList<XPathNavigator> app) {
             XmlQueryOutput output = runtime.Output;
             XmlQueryRuntime setPointRuntime = runtime;
             IList<XPathNavigator> setPointApp = app;
@@ -28,8 +28,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             double setPointNumber = ((XsltConvert.ToDouble(setPointIndex >= numberList.Count ? "" : numberList[setPointIndex].Value) - 1) 
                         * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 1;
             XPathNavigator setPointName = runtime.TextRtfConstruction("SetPoint", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl");
-            // Unused optional parameters of q are passed as a single empty string rather than an
-            // empty sequence, so q receives a present but empty value for each of them.
+            // Unused optional parameters of WriteComObj are passed as a single empty string rather than an
+            // empty sequence, so WriteComObj receives a present but empty value for each of them.
             XmlQueryItemSequence setPointArg5Seq = default(XmlQueryItemSequence);
             setPointArg5Seq = XmlQueryItemSequence.CreateOrReuse(setPointArg5Seq, XmlILStorageConverter.StringToAtomicValue(
                         "", 2, runtime));
@@ -62,13 +62,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string setPointArg12 = "";
             XmlQueryItemSequence setPointSizeSeq = default(XmlQueryItemSequence);
             // Every object of this group is declared 16 bits wide with type "float"; size and type
-            // are passed separately to q and must agree with each other.
+            // are passed separately to WriteComObj and must agree with each other.
             setPointSizeSeq = XmlQueryItemSequence.CreateOrReuse(setPointSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(
                         16, 1, runtime));
             XmlQueryItemSequence setPointSize = setPointSizeSeq;
             XmlQueryNodeSequence setPointType = default(XmlQueryNodeSequence);
             setPointType = XmlQueryNodeSequence.CreateOrReuse(setPointType, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"));
-            q(setPointRuntime, setPointApp, setPointNumber, setPointName, setPointArg5, setPointArg6, setPointArg7, setPointArg8, setPointArg9, setPointArg10, setPointArg11, setPointArg12, setPointSize, setPointType);
+            WriteComObj(setPointRuntime, setPointApp, setPointNumber, setPointName, setPointArg5, setPointArg6, setPointArg7, setPointArg8, setPointArg9, setPointArg10, setPointArg11, setPointArg12, setPointSize, setPointType);
             XmlQueryRuntime temperatureRuntime = runtime;
             IList<XPathNavigator> temperatureApp = app;
             int temperatureIndex = -1;
@@ -112,14 +112,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence temperatureSize = temperatureSizeSeq;
             XmlQueryNodeSequence temperatureType = default(XmlQueryNodeSequence);
             temperatureType = XmlQueryNodeSequence.CreateOrReuse(temperatureType, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"));
-            q(temperatureRuntime, temperatureApp, temperatureNumber, temperatureName, temperatureArg5, temperatureArg6, temperatureArg7, temperatureArg8, temperatureArg9, temperatureArg10, temperatureArg11, temperatureArg12, temperatureSize, temperatureType);
+            WriteComObj(temperatureRuntime, temperatureApp, temperatureNumber, temperatureName, temperatureArg5, temperatureArg6, temperatureArg7, temperatureArg8, temperatureArg9, temperatureArg10, temperatureArg11, temperatureArg12, temperatureSize, temperatureType);
             XmlQueryRuntime programmedRuntime = runtime;
             IList<XPathNavigator> programmedApp = app;
             int programmedIndex = -1;
             programmedIndex = (programmedIndex + 1);
             // Offset 3 from the channel base. The third and fourth objects share the name
             // "SetPoint" with the first and differ in number and in the "programmed"/"working"
-            // value passed to q.
+            // value passed to WriteComObj.
             double programmedNumber = ((XsltConvert.ToDouble(programmedIndex >= numberList.Count ? "" : numberList[programmedIndex].Value) - 1) 
                         * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 3;
             XPathNavigator programmedName = runtime.TextRtfConstruction("SetPoint", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl");
@@ -157,7 +157,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence programmedSize = programmedSizeSeq;
             XmlQueryNodeSequence programmedType = default(XmlQueryNodeSequence);
             programmedType = XmlQueryNodeSequence.CreateOrReuse(programmedType, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"));
-            q(programmedRuntime, programmedApp, programmedNumber, programmedName, programmedArg5, programmedArg6, programmedArg7, programmedArg8, programmedArg9, programmedArg10, programmedArg11, programmedArg12, programmedSize, programmedType);
+            WriteComObj(programmedRuntime, programmedApp, programmedNumber, programmedName, programmedArg5, programmedArg6, programmedArg7, programmedArg8, programmedArg9, programmedArg10, programmedArg11, programmedArg12, programmedSize, programmedType);
             XmlQueryRuntime workingRuntime = runtime;
             IList<XPathNavigator> workingApp = app;
             int workingIndex = -1;
@@ -199,11 +199,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence workingSize = workingSizeSeq;
             XmlQueryNodeSequence workingType = default(XmlQueryNodeSequence);
             workingType = XmlQueryNodeSequence.CreateOrReuse(workingType, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"));
-            q(workingRuntime, workingApp, workingNumber, workingName, workingArg5, workingArg6, workingArg7, workingArg8, workingArg9, workingArg10, workingArg11, workingArg12, workingSize, workingType);
+            WriteComObj(workingRuntime, workingApp, workingNumber, workingName, workingArg5, workingArg6, workingArg7, workingArg8, workingArg9, workingArg10, workingArg11, workingArg12, workingSize, workingType);
             // Called once after all four objects are emitted, so its output follows them; the
-            // argument order differs from this method's own parameters and must match ap's
+            // argument order differs from this method's own parameters and must match MasterSetpointComObjs5To7's
             // signature.
-            ap(runtime, app, firstList, secondList, numberList, fourthNode, thirdNode, secondNode, firstNode);
+            MasterSetpointComObjs5To7(runtime, app, firstList, secondList, numberList, fourthNode, thirdNode, secondNode, firstNode);
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 		/// derived from the same instance position, so the three entries sit at consecutive offsets
 		/// within that instance's block.
 		/// </summary>
-		private static void ap(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> contextNodes, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> firstNodes, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> secondNodes, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> indexNodes, System.Xml.XPath.XPathNavigator firstNode, System.Xml.XPath.XPathNavigator secondNode, System.Xml.XPath.XPathNavigator thirdNode, System.Xml.XPath.XPathNavigator fourthNode)
+		private static void MasterSetpointComObjs5To7(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> contextNodes, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> firstNodes, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> secondNodes, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> indexNodes, System.Xml.XPath.XPathNavigator firstNode, System.Xml.XPath.XPathNavigator secondNode, System.Xml.XPath.XPathNavigator thirdNode, System.Xml.XPath.XPathNavigator fourthNode)
 		{
 			System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 			System.Xml.Xsl.Runtime.XmlQueryRuntime humidityRuntime = runtime;
@@ -33,7 +33,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 			System.Xml.Xsl.Runtime.XmlQueryNodeSequence humidityFlag = humidityFlagSequence;
 			System.Xml.Xsl.Runtime.XmlQueryItemSequence humidityValue1Sequence = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
 			// An empty string atomized with type code 2 fills each unused value slot. The number
-			// and order of these slots must still match the parameter positions q expects.
+			// and order of these slots must still match the parameter positions WriteComObj expects.
 			humidityValue1Sequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(humidityValue1Sequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime))));
 			System.Xml.Xsl.Runtime.XmlQueryItemSequence humidityValue1 = humidityValue1Sequence;
 			System.Xml.Xsl.Runtime.XmlQueryNodeSequence humidityUnitSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -62,7 +62,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 			humidityTypeSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(humidityTypeSequence, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"));
 			// Argument order is positional: runtime, context, object number, name, then the
 			// entry-specific flag, values and unit, then text, size and type.
-			q(humidityRuntime, humidityContext, humidityObjectNumber, humidityName, humidityFlag, humidityValue1, humidityUnit, humidityValue2, humidityValue3, humidityValue4, humidityValue5, humidityText, humiditySize, humidityTypeSequence);
+			WriteComObj(humidityRuntime, humidityContext, humidityObjectNumber, humidityName, humidityFlag, humidityValue1, humidityUnit, humidityValue2, humidityValue3, humidityValue4, humidityValue5, humidityText, humiditySize, humidityTypeSequence);
 			System.Xml.Xsl.Runtime.XmlQueryRuntime setPointRuntime = runtime;
 			System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> setPointContext = contextNodes;
 			int setPointIndex = -1;
@@ -103,7 +103,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 			setPointTypeSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(setPointTypeSequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime))));
 			// The call keeps the same total argument count as the other two calls, so reordering
 			// or dropping a value slot shifts every later argument.
-			q(setPointRuntime, setPointContext, setPointObjectNumber, setPointName, setPointValue1, setPointValue2, setPointValue3, setPointValue4, setPointValue5, setPointValue6, setPointValue7, setPointText, setPointSize, setPointTypeSequence);
+			WriteComObj(setPointRuntime, setPointContext, setPointObjectNumber, setPointName, setPointValue1, setPointValue2, setPointValue3, setPointValue4, setPointValue5, setPointValue6, setPointValue7, setPointText, setPointSize, setPointTypeSequence);
 			System.Xml.Xsl.Runtime.XmlQueryRuntime hvacModeRuntime = runtime;
 			System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> hvacModeContext = contextNodes;
 			int hvacModeIndex = -1;
@@ -143,7 +143,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 			hvacModeTypeSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(hvacModeTypeSequence, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime))));
 			// Six empty values follow the flag here, against five plus a unit for humidity, so the
 			// total argument count stays the same for every call.
-			q(hvacModeRuntime, hvacModeContext, hvacModeObjectNumber, hvacModeName, hvacModeFlag, hvacModeValue1, hvacModeValue2, hvacModeValue3, hvacModeValue4, hvacModeValue5, hvacModeValue6, hvacModeText, hvacModeSize, hvacModeTypeSequence);
+			WriteComObj(hvacModeRuntime, hvacModeContext, hvacModeObjectNumber, hvacModeName, hvacModeFlag, hvacModeValue1, hvacModeValue2, hvacModeValue3, hvacModeValue4, hvacModeValue5, hvacModeValue6, hvacModeText, hvacModeSize, hvacModeTypeSequence);
 		}
 	}
 }

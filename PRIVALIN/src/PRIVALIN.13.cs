@@ -14,9 +14,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// operating mode, preset, measured temperature, working setpoint. Their numbers are
         /// consecutive offsets 0 to 3 from the channel's base, so changing the order or an offset
         /// shifts which object gets which number. Ends by handing the same inputs, in reversed
-        /// order, to ar.
+        /// order, to MasterHvacComObjs4To8.
         /// </summary>
-        private static void aq(System.Xml.Xsl.Runtime.XmlQueryRuntime n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> k, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> j, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
+        private static void MasterHvacComObjs0To3(System.Xml.Xsl.Runtime.XmlQueryRuntime n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> k, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> j, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = n.Output;
             System.Xml.Xsl.Runtime.XmlQueryRuntime modeRuntime = n;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> modeApp = app;
@@ -31,8 +31,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             double modeNumber = ((((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((modeIndex < k.Count) ? k[modeIndex].Value : "")) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.NUM_ELEMENT_COMOBJS(n))) + 161) + 0);
             System.Xml.XPath.XPathNavigator modeName = n.TextRtfConstruction("HVACMode", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
             System.Xml.Xsl.Runtime.XmlQueryItemSequence modeSeq1 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-            // Unused optional arguments of q are passed as empty-string atomic values rather than
-            // left out, because q takes every slot positionally.
+            // Unused optional arguments of WriteComObj are passed as empty-string atomic values rather than
+            // left out, because WriteComObj takes every slot positionally.
             modeSeq1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(modeSeq1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, n));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence modeArg1 = modeSeq1;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence modeSeq2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -60,10 +60,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             modeSizeSeq = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(modeSizeSeq, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1, 1, n));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence modeSize = modeSizeSeq;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence modeLast = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
-            // The last argument of q is empty here; only the temperature and setpoint calls fill
+            // The last argument of WriteComObj is empty here; only the temperature and setpoint calls fill
             // it with a type.
             modeLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(modeLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.q(modeRuntime, modeApp, modeNumber, modeName, modeArg1, modeArg2, modeArg3, modeArg4, modeArg5, modeArg6, modeArg7, modeText, modeSize, modeLast);
+            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.WriteComObj(modeRuntime, modeApp, modeNumber, modeName, modeArg1, modeArg2, modeArg3, modeArg4, modeArg5, modeArg6, modeArg7, modeText, modeSize, modeLast);
             System.Xml.Xsl.Runtime.XmlQueryRuntime presetRuntime = n;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> presetApp = app;
             int presetIndex = -1;
@@ -82,7 +82,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             presetSeq3 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(presetSeq3, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, n));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence presetArg3 = presetSeq3;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence presetParamSeq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-            // The preset call fills the fourth and fifth slots of q with a parameter name and its
+            // The preset call fills the fourth and fifth slots of WriteComObj with a parameter name and its
             // value instead of empty strings, so these two sequences must stay in that position of
             // the call.
             presetParamSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(presetParamSeq, n.TextRtfConstruction("hvac-enable-auto", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
@@ -104,7 +104,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence presetSize = presetSizeSeq;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence presetLast = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             presetLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(presetLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.q(presetRuntime, presetApp, presetNumber, presetName, presetArg1, presetArg2, presetArg3, presetParam, presetAuto, presetArg4, presetArg5, presetText, presetSize, presetLast);
+            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.WriteComObj(presetRuntime, presetApp, presetNumber, presetName, presetArg1, presetArg2, presetArg3, presetParam, presetAuto, presetArg4, presetArg5, presetText, presetSize, presetLast);
             System.Xml.Xsl.Runtime.XmlQueryRuntime temperatureRuntime = n;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> temperatureApp = app;
             int temperatureIndex = -1;
@@ -113,7 +113,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             double temperatureNumber = ((((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((temperatureIndex < k.Count) ? k[temperatureIndex].Value : "")) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.NUM_ELEMENT_COMOBJS(n))) + 161) + 2);
             System.Xml.XPath.XPathNavigator temperatureName = n.TextRtfConstruction("Temperature", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence temperatureFlagSeq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-            // The third slot of q receives "true" for the temperature and setpoint objects and an
+            // The third slot of WriteComObj receives "true" for the temperature and setpoint objects and an
             // empty string for mode and preset, so the flag is set only on the two 16-bit objects.
             temperatureFlagSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(temperatureFlagSeq, n.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence temperatureFlag = temperatureFlagSeq;
@@ -122,8 +122,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence temperatureArg1 = temperatureSeq1;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence temperatureNodeSeq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             // The node in @as goes into the fifth slot for both temperature objects. The same
-            // navigator is wrapped twice, so anything q does to its position affects both calls
-            // only if it is the same instance q receives.
+            // navigator is wrapped twice, so anything WriteComObj does to its position affects both calls
+            // only if it is the same instance WriteComObj receives.
             temperatureNodeSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(temperatureNodeSeq, @as);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence temperatureNode = temperatureNodeSeq;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence temperatureSeq2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -143,10 +143,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             temperatureSizeSeq = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(temperatureSizeSeq, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence temperatureSize = temperatureSizeSeq;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence temperatureType = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
-            // The type "float" travels in the final slot of q, which the mode and preset calls
+            // The type "float" travels in the final slot of WriteComObj, which the mode and preset calls
             // leave empty.
             temperatureType = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(temperatureType, n.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.q(temperatureRuntime, temperatureApp, temperatureNumber, temperatureName, temperatureFlag, temperatureArg1, temperatureNode, temperatureArg2, temperatureArg3, temperatureArg4, temperatureArg5, temperatureText, temperatureSize, temperatureType);
+            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.WriteComObj(temperatureRuntime, temperatureApp, temperatureNumber, temperatureName, temperatureFlag, temperatureArg1, temperatureNode, temperatureArg2, temperatureArg3, temperatureArg4, temperatureArg5, temperatureText, temperatureSize, temperatureType);
             System.Xml.Xsl.Runtime.XmlQueryRuntime setPointRuntime = n;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> setPointApp = app;
             int setPointIndex = -1;
@@ -185,10 +185,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence setPointSize = setPointSizeSeq;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence setPointType = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             setPointType = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(setPointType, n.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.q(setPointRuntime, setPointApp, setPointNumber, setPointName, setPointFlag, setPointArg1, setPointNode, setPointParam, setPointValue, setPointArg2, setPointArg3, setPointText, setPointSize, setPointType);
+            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.WriteComObj(setPointRuntime, setPointApp, setPointNumber, setPointName, setPointFlag, setPointArg1, setPointNode, setPointParam, setPointValue, setPointArg2, setPointArg3, setPointText, setPointSize, setPointType);
             // Runs only after all four objects have been written to the shared output, so whatever
-            // ar emits follows them in document order.
-            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.ar(n, app, i, j, k, bx, bw, bv, @as, x);
+            // MasterHvacComObjs4To8 emits follows them in document order.
+            Zenbeto.KNXApp.Configuration.Transform.PRIVALIN.MasterHvacComObjs4To8(n, app, i, j, k, bx, bw, bv, @as, x);
         }
     }
 }

@@ -10,15 +10,15 @@ using System.Xml.XPath;
 namespace Zenbeto.KNXApp.Configuration.Transform {
   public static partial class PRIVALIN {
     /// <summary>
-    /// Writes five communication objects for one channel through q, with offsets 4 to 8 inside that
-    /// channel's block, and then hands over to at. All objects of a channel share one block whose
+    /// Writes five communication objects for one channel through WriteComObj, with offsets 4 to 8 inside that
+    /// channel's block, and then hands over to MasterHvacSetPoints9To11. All objects of a channel share one block whose
     /// size is NUM_ELEMENT_COMOBJS, so every offset must stay below that size or it will collide
     /// with the next channel's numbers.
     /// </summary>
-    private static void ar(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> firstNodes, IList<XPathNavigator> secondNodes, IList<XPathNavigator> channelNodes, XPathNavigator contextNode, XPathNavigator autoEnableNode, XPathNavigator extraNodeA, XPathNavigator extraNodeB, XPathNavigator setPointNode) {
+    private static void MasterHvacComObjs4To8(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> firstNodes, IList<XPathNavigator> secondNodes, IList<XPathNavigator> channelNodes, XPathNavigator contextNode, XPathNavigator autoEnableNode, XPathNavigator extraNodeA, XPathNavigator extraNodeB, XPathNavigator setPointNode) {
       XmlQueryOutput output = runtime.Output;
       // Each object copies the runtime and the application nodes into its own locals. The copies
-      // refer to the same instances, so q writes to the same output every time.
+      // refer to the same instances, so WriteComObj writes to the same output every time.
       XmlQueryRuntime presetRuntime = runtime;
       IList<XPathNavigator> presetApp = appNodes;
       int presetIndex = -1;
@@ -64,10 +64,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       XmlQueryItemSequence presetSize = presetSizeSeq;
       XmlQueryItemSequence presetFormat = default(XmlQueryItemSequence);
       presetFormat = XmlQueryItemSequence.CreateOrReuse(presetFormat, ((XPathItem)XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime)));
-      // q receives fourteen arguments by position, and the slots between the type and the size
+      // WriteComObj receives fourteen arguments by position, and the slots between the type and the size
       // differ between objects. Filler empty strings keep every later argument in its slot, so
       // adding or removing a value means shifting the fillers to match.
-      q(presetRuntime, presetApp, presetNumber, presetName, presetFlag, presetType, presetEmpty1, presetEnableKey, presetEnableValue, presetEmpty2, presetEmpty3, presetText, presetSize, presetFormat);
+      WriteComObj(presetRuntime, presetApp, presetNumber, presetName, presetFlag, presetType, presetEmpty1, presetEnableKey, presetEnableValue, presetEmpty2, presetEmpty3, presetText, presetSize, presetFormat);
       XmlQueryRuntime humidityRuntime = runtime;
       IList<XPathNavigator> humidityApp = appNodes;
       int humidityIndex = -1;
@@ -105,7 +105,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       XmlQueryItemSequence humiditySize = humiditySizeSeq;
       XmlQueryNodeSequence humidityFormat = default(XmlQueryNodeSequence);
       humidityFormat = XmlQueryNodeSequence.CreateOrReuse(humidityFormat, runtime.TextRtfConstruction(@"float", @"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-      q(humidityRuntime, humidityApp, humidityNumber, humidityName, humidityFlag, humidityEmpty1, humidityUnit, humidityEmpty2, humidityEmpty3, humidityEmpty4, humidityEmpty5, humidityText, humiditySize, humidityFormat);
+      WriteComObj(humidityRuntime, humidityApp, humidityNumber, humidityName, humidityFlag, humidityEmpty1, humidityUnit, humidityEmpty2, humidityEmpty3, humidityEmpty4, humidityEmpty5, humidityText, humiditySize, humidityFormat);
       XmlQueryRuntime modeRuntime = runtime;
       IList<XPathNavigator> modeApp = appNodes;
       int modeIndex = -1;
@@ -142,7 +142,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       XmlQueryItemSequence modeSize = modeSizeSeq;
       XmlQueryItemSequence modeFormat = default(XmlQueryItemSequence);
       modeFormat = XmlQueryItemSequence.CreateOrReuse(modeFormat, ((XPathItem)XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime)));
-      q(modeRuntime, modeApp, modeNumber, modeName, modeFlag, modeEmpty1, modeEmpty2, modeEmpty3, modeEmpty4, modeEmpty5, modeEmpty6, modeText, modeSize, modeFormat);
+      WriteComObj(modeRuntime, modeApp, modeNumber, modeName, modeFlag, modeEmpty1, modeEmpty2, modeEmpty3, modeEmpty4, modeEmpty5, modeEmpty6, modeText, modeSize, modeFormat);
       XmlQueryRuntime incDecRuntime = runtime;
       IList<XPathNavigator> incDecApp = appNodes;
       int incDecIndex = -1;
@@ -178,7 +178,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       XmlQueryItemSequence incDecSize = incDecSizeSeq;
       XmlQueryItemSequence incDecFormat = default(XmlQueryItemSequence);
       incDecFormat = XmlQueryItemSequence.CreateOrReuse(incDecFormat, ((XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
-      q(incDecRuntime, incDecApp, incDecNumber, incDecName, incDecEmpty1, incDecEmpty2, incDecEmpty3, incDecEmpty4, incDecEmpty5, incDecEmpty6, incDecEmpty7, incDecText, incDecSize, incDecFormat);
+      WriteComObj(incDecRuntime, incDecApp, incDecNumber, incDecName, incDecEmpty1, incDecEmpty2, incDecEmpty3, incDecEmpty4, incDecEmpty5, incDecEmpty6, incDecEmpty7, incDecText, incDecSize, incDecFormat);
       XmlQueryRuntime setPointRuntime = runtime;
       IList<XPathNavigator> setPointApp = appNodes;
       int setPointIndex = -1;
@@ -221,10 +221,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       XmlQueryItemSequence setPointSize = setPointSizeSeq;
       XmlQueryNodeSequence setPointFormat = default(XmlQueryNodeSequence);
       setPointFormat = XmlQueryNodeSequence.CreateOrReuse(setPointFormat, runtime.TextRtfConstruction(@"float", @"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-      q(setPointRuntime, setPointApp, setPointNumber, setPointName, setPointEmpty1, setPointEmpty2, setPointSource, setPointPresetKey, setPointPresetValue, setPointModeKey, setPointModeValue, setPointText, setPointSize, setPointFormat);
-      // The nodes go to at in the reverse of the order they arrive here, ending with appNodes.
-      // Keep this order in step with at's parameter list.
-      at(runtime, setPointNode, extraNodeB, extraNodeA, autoEnableNode, contextNode, channelNodes, secondNodes, firstNodes, appNodes);
+      WriteComObj(setPointRuntime, setPointApp, setPointNumber, setPointName, setPointEmpty1, setPointEmpty2, setPointSource, setPointPresetKey, setPointPresetValue, setPointModeKey, setPointModeValue, setPointText, setPointSize, setPointFormat);
+      // The nodes go to MasterHvacSetPoints9To11 in the reverse of the order they arrive here, ending with appNodes.
+      // Keep this order in step with MasterHvacSetPoints9To11's parameter list.
+      MasterHvacSetPoints9To11(runtime, setPointNode, extraNodeB, extraNodeA, autoEnableNode, contextNode, channelNodes, secondNodes, firstNodes, appNodes);
     }
   }
 }

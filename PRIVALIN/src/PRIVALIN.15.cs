@@ -13,20 +13,20 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Builds the first three setpoint objects for the first instance. All three are Heat mode,
-        /// with presets Eco, Precom and Comf, at offsets 9 to 11. Then it chains into au.
+        /// with presets Eco, Precom and Comf, at offsets 9 to 11. Then it chains into MasterHvacSetPoints12To14.
         /// </summary>
-        private static void at(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator nav2, XPathNavigator nav3, XPathNavigator nav4, XPathNavigator nav5, IList<XPathNavigator> instances, IList<XPathNavigator> list2, IList<XPathNavigator> list3, IList<XPathNavigator> appList) {
+        private static void MasterHvacSetPoints9To11(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator nav2, XPathNavigator nav3, XPathNavigator nav4, XPathNavigator nav5, IList<XPathNavigator> instances, IList<XPathNavigator> list2, IList<XPathNavigator> list3, IList<XPathNavigator> appList) {
             // Object number is (first instance value - 1) * NUM_ELEMENT_COMOBJS + 161 + 9. For
             // instance "1" the product is zero, so this is 170 whatever the per-device count is.
             // For instance "2" with a count of 200 it is 200 + 170 = 370. If instances is empty,
             // the value converts from the empty string, which XPath turns into NaN, so the object
             // number becomes NaN.
             double objectNumber = ((XsltConvert.ToDouble((instances.Count > 0) ? instances[0].Value : "") - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 9;
-            // Each object is passed to q with the same shape: the "SetPoint" label, two empty
+            // Each object is passed to WriteComObj with the same shape: the "SetPoint" label, two empty
             // string items, the current context node, and the hvac-preset and hvac-mode key/value
             // pairs. It also gets the size 16 and type "float", which make it a 16-bit float
             // object. Only the offset, preset and mode differ between the calls.
-            q(runtime, appList, objectNumber,
+            WriteComObj(runtime, appList, objectNumber,
                 runtime.TextRtfConstruction("SetPoint", ThermoHvacLibraryUri),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
@@ -42,7 +42,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // The formula is recomputed in full for each object, not incremented. This one is
             // offset 10, which gives 171 for instance "1".
             objectNumber = ((XsltConvert.ToDouble((instances.Count > 0) ? instances[0].Value : "") - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 10;
-            q(runtime, appList, objectNumber,
+            WriteComObj(runtime, appList, objectNumber,
                 runtime.TextRtfConstruction("SetPoint", ThermoHvacLibraryUri),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
@@ -57,7 +57,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // Offset 11 gives 172 for instance "1".
             objectNumber = ((XsltConvert.ToDouble((instances.Count > 0) ? instances[0].Value : "") - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 11;
-            q(runtime, appList, objectNumber,
+            WriteComObj(runtime, appList, objectNumber,
                 runtime.TextRtfConstruction("SetPoint", ThermoHvacLibraryUri),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
@@ -70,21 +70,21 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime)),
                 XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("float", ThermoHvacLibraryUri)));
             
-            // The navigators and lists go to au in reverse order, to match au's parameter list.
+            // The navigators and lists go to MasterHvacSetPoints12To14 in reverse order, to match MasterHvacSetPoints12To14's parameter list.
             // Reordering either side without the other would silently swap same-typed arguments.
-            au(runtime, appList, list3, list2, instances, nav5, nav4, nav3, nav2, context);
+            MasterHvacSetPoints12To14(runtime, appList, list3, list2, instances, nav5, nav4, nav3, nav2, context);
         }
         
         /// <summary>
         /// Second half of the setpoint chain. It builds three Cool-mode setpoint objects with
-        /// presets Off, Eco and Precom, then continues into av.
+        /// presets Off, Eco and Precom, then continues into MasterHvacSetPoints15To17.
         /// </summary>
-        private static void au(XmlQueryRuntime runtime, IList<XPathNavigator> appList, IList<XPathNavigator> list3, IList<XPathNavigator> list2, IList<XPathNavigator> instances, XPathNavigator nav5, XPathNavigator nav4, XPathNavigator nav3, XPathNavigator nav2, XPathNavigator context) {
-            // The offsets continue from the ones in at: 9, 10 and 11 there, then 12, 13 and 14
+        private static void MasterHvacSetPoints12To14(XmlQueryRuntime runtime, IList<XPathNavigator> appList, IList<XPathNavigator> list3, IList<XPathNavigator> list2, IList<XPathNavigator> instances, XPathNavigator nav5, XPathNavigator nav4, XPathNavigator nav3, XPathNavigator nav2, XPathNavigator context) {
+            // The offsets continue from the ones in MasterHvacSetPoints9To11: 9, 10 and 11 there, then 12, 13 and 14
             // here. Keep the six values consecutive and distinct so that no two setpoints share an
             // object number.
             double objectNumber = ((XsltConvert.ToDouble((instances.Count > 0) ? instances[0].Value : "") - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 12;
-            q(runtime, appList, objectNumber,
+            WriteComObj(runtime, appList, objectNumber,
                 runtime.TextRtfConstruction("SetPoint", ThermoHvacLibraryUri),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
@@ -99,7 +99,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // Offset 13 gives 174 for instance "1".
             objectNumber = ((XsltConvert.ToDouble((instances.Count > 0) ? instances[0].Value : "") - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 13;
-            q(runtime, appList, objectNumber,
+            WriteComObj(runtime, appList, objectNumber,
                 runtime.TextRtfConstruction("SetPoint", ThermoHvacLibraryUri),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
@@ -114,7 +114,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // Offset 14 gives 175 for instance "1", the last of the six.
             objectNumber = ((XsltConvert.ToDouble((instances.Count > 0) ? instances[0].Value : "") - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 14;
-            q(runtime, appList, objectNumber,
+            WriteComObj(runtime, appList, objectNumber,
                 runtime.TextRtfConstruction("SetPoint", ThermoHvacLibraryUri),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)),
@@ -127,9 +127,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime)),
                 XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("float", ThermoHvacLibraryUri)));
             
-            // This goes back to the same argument order that at uses, because av is called like at
-            // and not like au.
-            av(runtime, context, nav2, nav3, nav4, nav5, instances, list2, list3, appList);
+            // This goes back to the same argument order that MasterHvacSetPoints9To11 uses, because MasterHvacSetPoints15To17 is called like MasterHvacSetPoints9To11
+            // and not like MasterHvacSetPoints12To14.
+            MasterHvacSetPoints15To17(runtime, context, nav2, nav3, nav4, nav5, instances, list2, list3, appList);
         }
     }
 }

@@ -16,12 +16,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     public static partial class @PRIVALIN {
         
         /// <summary>
-        /// Emits three setpoint objects through q, at offsets 15, 16 and 17 from the channel base:
-        /// Comf/Cool, Off/Heat and Eco/Heat. It then hands on to aw, which continues the run at 18.
-        /// The offsets must stay consecutive and unique across av and aw, or two objects in one
+        /// Emits three setpoint objects through WriteComObj, at offsets 15, 16 and 17 from the channel base:
+        /// Comf/Cool, Off/Heat and Eco/Heat. It then hands on to MasterHvacSetPoints18To20, which continues the run at 18.
+        /// The offsets must stay consecutive and unique across MasterHvacSetPoints15To17 and MasterHvacSetPoints18To20, or two objects in one
         /// channel share a number.
         /// </summary>
-        private static void av(
+        private static void MasterHvacSetPoints15To17(
         XmlQueryRuntime n, 
         XPathNavigator x, 
         XPathNavigator @as, 
@@ -32,7 +32,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         IList<XPathNavigator> j, 
         IList<XPathNavigator> i, 
         IList<XPathNavigator> app) {
-            // Output writer from the runtime. These steps write only through q, but it is read
+            // Output writer from the runtime. These steps write only through WriteComObj, but it is read
             // here as in every step.
             XmlQueryOutput by = n.Output;
             XmlQueryRuntime dd = n;
@@ -79,10 +79,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence dq = ch;
             XmlQueryNodeSequence ci = null;
             ci = XmlQueryNodeSequence.CreateOrReuse(ci, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            // q receives the runtime, app, the computed number, the "SetPoint" name, two flag
+            // WriteComObj receives the runtime, app, the computed number, the "SetPoint" name, two flag
             // values, a node, then the preset/mode name–value pairs, a string, the value and its
-            // type. Its arguments are positional, so the order must match q exactly.
-            q(dd, de, dg, dh, di, dj, dk, dl, dm, dn, @do, dp, dq, ci);
+            // type. Its arguments are positional, so the order must match WriteComObj exactly.
+            WriteComObj(dd, de, dg, dh, di, dj, dk, dl, dm, dn, @do, dp, dq, ci);
             XmlQueryRuntime dr = n;
             IList<XPathNavigator> ds = app;
             int cj = -1;
@@ -117,12 +117,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence ee = cr;
             XmlQueryNodeSequence cs = null;
             cs = XmlQueryNodeSequence.CreateOrReuse(cs, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            q(dr, ds, du, dv, dw, dx, dy, dz, ea, eb, ec, ed, ee, cs);
+            WriteComObj(dr, ds, du, dv, dw, dx, dy, dz, ea, eb, ec, ed, ee, cs);
             XmlQueryRuntime ef = n;
             IList<XPathNavigator> eg = app;
             int ct = -1;
             ct++;
-            // Offset 17, the last slot filled in this method. Slot 18 onward is filled in aw.
+            // Offset 17, the last slot filled in this method. Slot 18 onward is filled in MasterHvacSetPoints18To20.
             double ei = ((XsltConvert.ToDouble((((int)(ct)) >= k.Count) ? ("") : (k[((int)(ct))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 17;
             XPathNavigator ej = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
             XmlQueryNodeSequence cu = null;
@@ -152,16 +152,16 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence es = db;
             XmlQueryNodeSequence dc = null;
             dc = XmlQueryNodeSequence.CreateOrReuse(dc, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            q(ef, eg, ei, ej, ek, el, em, en, eo, ep, eq, er, es, dc);
-            // aw takes its node and list parameters in a different order from av. Its x receives
+            WriteComObj(ef, eg, ei, ej, ek, el, em, en, eo, ep, eq, er, es, dc);
+            // MasterHvacSetPoints18To20 takes its node and list parameters in a different order from MasterHvacSetPoints15To17. Its x receives
             // this bx, its @as this bw, its bw this @as and its bx this x, while bv maps straight
             // through. The lists arrive as app, i, j, k. Reordering either signature silently
             // swaps inputs; the compiler catches nothing, since all nodes and all lists share one
             // type.
-            aw(n, app, i, j, k, bx, bw, bv, @as, x);
+            MasterHvacSetPoints18To20(n, app, i, j, k, bx, bw, bv, @as, x);
         }
         
-        private static void aw(
+        private static void MasterHvacSetPoints18To20(
         XmlQueryRuntime n, 
         IList<XPathNavigator> app, 
         IList<XPathNavigator> i, 
@@ -177,7 +177,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             IList<XPathNavigator> de = app;
             int bz = -1;
             bz++;
-            // Offset 18 continues directly after av's last slot (17). With k[0] = "1" and any
+            // Offset 18 continues directly after MasterHvacSetPoints15To17's last slot (17). With k[0] = "1" and any
             // object count, this is 161 + 18 = 179.
             double dg = ((XsltConvert.ToDouble((((int)(bz)) >= k.Count) ? ("") : (k[((int)(bz))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 18;
             XPathNavigator dh = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
@@ -189,8 +189,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             cb = XmlQueryItemSequence.CreateOrReuse(cb, XmlILStorageConverter.StringToAtomicValue("", 2, n));
             XmlQueryItemSequence dj = cb;
             XmlQueryNodeSequence cc = null;
-            // bw here is the node that av received as @as, so these three objects use the same
-            // node as av's second and third setpoints.
+            // bw here is the node that MasterHvacSetPoints15To17 received as @as, so these three objects use the same
+            // node as MasterHvacSetPoints15To17's second and third setpoints.
             cc = XmlQueryNodeSequence.CreateOrReuse(cc, bw);
             XmlQueryNodeSequence dk = cc;
             XmlQueryNodeSequence cd = null;
@@ -211,7 +211,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence dq = ch;
             XmlQueryNodeSequence ci = null;
             ci = XmlQueryNodeSequence.CreateOrReuse(ci, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            q(dd, de, dg, dh, di, dj, dk, dl, dm, dn, @do, dp, dq, ci);
+            WriteComObj(dd, de, dg, dh, di, dj, dk, dl, dm, dn, @do, dp, dq, ci);
             XmlQueryRuntime dr = n;
             IList<XPathNavigator> ds = app;
             int cj = -1;
@@ -246,7 +246,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence ee = cr;
             XmlQueryNodeSequence cs = null;
             cs = XmlQueryNodeSequence.CreateOrReuse(cs, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            q(dr, ds, du, dv, dw, dx, dy, dz, ea, eb, ec, ed, ee, cs);
+            WriteComObj(dr, ds, du, dv, dw, dx, dy, dz, ea, eb, ec, ed, ee, cs);
             XmlQueryRuntime ef = n;
             IList<XPathNavigator> eg = app;
             int ct = -1;
@@ -282,10 +282,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence es = db;
             XmlQueryNodeSequence dc = null;
             dc = XmlQueryNodeSequence.CreateOrReuse(dc, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            q(ef, eg, ei, ej, ek, el, em, en, eo, ep, eq, er, es, dc);
-            // The argument order changes again for ax (bx, bw, bv, @as, x, then k, j, i, app).
-            // Keep it aligned with ax's own parameter list.
-            ax(n, bx, bw, bv, @as, x, k, j, i, app);
+            WriteComObj(ef, eg, ei, ej, ek, el, em, en, eo, ep, eq, er, es, dc);
+            // The argument order changes again for MasterHvacSetPoints21To23 (bx, bw, bv, @as, x, then k, j, i, app).
+            // Keep it aligned with MasterHvacSetPoints21To23's own parameter list.
+            MasterHvacSetPoints21To23(n, bx, bw, bv, @as, x, k, j, i, app);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     
     public static partial class PRIVALIN {
             
-        private static void ay(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator enabledFlag, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> channelNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> unusedFirst, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> unusedSecond, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> contextNodes) {
+        private static void VenetianComObjs2To7(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator enabledFlag, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> channelNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> unusedFirst, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> unusedSecond, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> contextNodes) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             System.Xml.Xsl.Runtime.XmlQueryRuntime positionRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> positionNodes = contextNodes;
@@ -33,7 +33,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string positionString = string.Empty;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence positionSize = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime))))));
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence positionFormat = ((System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence), runtime.TextRtfConstruction("normalized100", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Venetian.xsl"))));
-            q(positionRuntime, positionNodes, positionNumber, positionName, positionEmpty1, positionEmpty2, positionEmpty3, positionDefault, positionEnabled, positionEmpty4, positionEmpty5, positionString, positionSize, positionFormat);
+            WriteComObj(positionRuntime, positionNodes, positionNumber, positionName, positionEmpty1, positionEmpty2, positionEmpty3, positionDefault, positionEnabled, positionEmpty4, positionEmpty5, positionString, positionSize, positionFormat);
             System.Xml.Xsl.Runtime.XmlQueryRuntime priorityRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> priorityNodes = contextNodes;
             int priorityIndex = -1;
@@ -50,7 +50,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string priorityString = string.Empty;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence prioritySize = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime))))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence priorityEmpty8 = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(string.Empty, 2, runtime))))));
-            q(priorityRuntime, priorityNodes, priorityNumber, priorityName, priorityEmpty1, priorityEmpty2, priorityEmpty3, priorityEmpty4, priorityEmpty5, priorityEmpty6, priorityEmpty7, priorityString, prioritySize, priorityEmpty8);
+            WriteComObj(priorityRuntime, priorityNodes, priorityNumber, priorityName, priorityEmpty1, priorityEmpty2, priorityEmpty3, priorityEmpty4, priorityEmpty5, priorityEmpty6, priorityEmpty7, priorityString, prioritySize, priorityEmpty8);
             System.Xml.Xsl.Runtime.XmlQueryRuntime lockRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> lockNodes = contextNodes;
             int lockIndex = -1;
@@ -67,7 +67,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string lockString = string.Empty;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence lockSize = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime))))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence lockEmpty8 = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(string.Empty, 2, runtime))))));
-            q(lockRuntime, lockNodes, lockNumber, lockName, lockEmpty1, lockEmpty2, lockEmpty3, lockEmpty4, lockEmpty5, lockEmpty6, lockEmpty7, lockString, lockSize, lockEmpty8);
+            WriteComObj(lockRuntime, lockNodes, lockNumber, lockName, lockEmpty1, lockEmpty2, lockEmpty3, lockEmpty4, lockEmpty5, lockEmpty6, lockEmpty7, lockString, lockSize, lockEmpty8);
             System.Xml.Xsl.Runtime.XmlQueryRuntime statusRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> statusNodes = contextNodes;
             int statusIndex = -1;
@@ -88,7 +88,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string statusString = string.Empty;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence statusSize = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime))))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence statusEmpty6 = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(string.Empty, 2, runtime))))));
-            q(statusRuntime, statusNodes, statusNumber, statusName, statusEnabled, statusLabel, statusEmpty1, statusEmpty2, statusEmpty3, statusEmpty4, statusEmpty5, statusString, statusSize, statusEmpty6);
+            WriteComObj(statusRuntime, statusNodes, statusNumber, statusName, statusEnabled, statusLabel, statusEmpty1, statusEmpty2, statusEmpty3, statusEmpty4, statusEmpty5, statusString, statusSize, statusEmpty6);
             System.Xml.Xsl.Runtime.XmlQueryRuntime upDownRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> upDownNodes = contextNodes;
             int upDownIndex = -1;
@@ -109,7 +109,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string upDownString = string.Empty;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence upDownSize = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime))))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence upDownEmpty6 = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(string.Empty, 2, runtime))))));
-            q(upDownRuntime, upDownNodes, upDownNumber, upDownName, upDownEnabled, upDownLabel, upDownEmpty1, upDownEmpty2, upDownEmpty3, upDownEmpty4, upDownEmpty5, upDownString, upDownSize, upDownEmpty6);
+            WriteComObj(upDownRuntime, upDownNodes, upDownNumber, upDownName, upDownEnabled, upDownLabel, upDownEmpty1, upDownEmpty2, upDownEmpty3, upDownEmpty4, upDownEmpty5, upDownString, upDownSize, upDownEmpty6);
             System.Xml.Xsl.Runtime.XmlQueryRuntime movingRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> movingNodes = contextNodes;
             int movingIndex = -1;
@@ -128,7 +128,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string movingString = string.Empty;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence movingSize = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime))))));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence movingEmpty7 = ((System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default(System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(string.Empty, 2, runtime))))));
-            q(movingRuntime, movingNodes, movingNumber, movingName, movingEnabled, movingEmpty1, movingEmpty2, movingEmpty3, movingEmpty4, movingEmpty5, movingEmpty6, movingString, movingSize, movingEmpty7);
+            WriteComObj(movingRuntime, movingNodes, movingNumber, movingName, movingEnabled, movingEmpty1, movingEmpty2, movingEmpty3, movingEmpty4, movingEmpty5, movingEmpty6, movingString, movingSize, movingEmpty7);
         }
     }
 }

@@ -17,11 +17,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform
     public static partial class PRIVALIN
     {
         /// <summary>
-        /// Emits five communication objects for one shutter channel, calling q once for each in the
+        /// Emits five communication objects for one shutter channel, calling WriteComObj once for each in the
         /// order of offsets 3 to 7. Every object number is built from the first item of
         /// functionIndex, so all five land in the same channel block.
         /// </summary>
-        private static void az(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNavigator, IList<System.Xml.XPath.XPathNavigator> functionIndex, IList<System.Xml.XPath.XPathNavigator> unusedList1, IList<System.Xml.XPath.XPathNavigator> unusedList2, IList<System.Xml.XPath.XPathNavigator> application) {
+        private static void ShutterComObjs3To7(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNavigator, IList<System.Xml.XPath.XPathNavigator> functionIndex, IList<System.Xml.XPath.XPathNavigator> unusedList1, IList<System.Xml.XPath.XPathNavigator> unusedList2, IList<System.Xml.XPath.XPathNavigator> application) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             System.Xml.Xsl.Runtime.XmlQueryRuntime priorityRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> priorityApp = application;
@@ -39,7 +39,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             System.Xml.XPath.XPathNavigator priorityName = runtime.TextRtfConstruction("PriorityUpDown", @"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Shutter.xsl");
             System.Xml.Xsl.Runtime.XmlQueryItemSequence prioritySeq1 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             // Unused argument slots are still filled with single empty atomic values rather than
-            // left null. That way q always receives a one-item sequence for every parameter.
+            // left null. That way WriteComObj always receives a one-item sequence for every parameter.
             prioritySeq1 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(prioritySeq1, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence priorityArg1 = prioritySeq1;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence prioritySeq2 = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -73,7 +73,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             priorityLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(priorityLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime));
             // Called after the number and all arguments are built. Each block uses its own set of
             // locals, so no argument from one object is reused by the next call.
-            q(priorityRuntime, priorityApp, priorityNumber, priorityName, priorityArg1, priorityArg2, priorityArg3, priorityArg4, priorityArg5, priorityArg6, priorityArg7, priorityText, priorityCount, priorityLast);
+            WriteComObj(priorityRuntime, priorityApp, priorityNumber, priorityName, priorityArg1, priorityArg2, priorityArg3, priorityArg4, priorityArg5, priorityArg6, priorityArg7, priorityText, priorityCount, priorityLast);
             System.Xml.Xsl.Runtime.XmlQueryRuntime lockRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> lockApp = application;
             int lockPos = -1;
@@ -111,7 +111,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             lockLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(lockLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime));
             // The lock object reuses the same runtime and application list as priority. Only the
             // number, name and count differ.
-            q(lockRuntime, lockApp, lockNumber, lockName, lockArg1, lockArg2, lockArg3, lockArg4, lockArg5, lockArg6, lockArg7, lockText, lockCount, lockLast);
+            WriteComObj(lockRuntime, lockApp, lockNumber, lockName, lockArg1, lockArg2, lockArg3, lockArg4, lockArg5, lockArg6, lockArg7, lockText, lockCount, lockLast);
             System.Xml.Xsl.Runtime.XmlQueryRuntime positionRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> positionApp = application;
             int positionPos = -1;
@@ -155,7 +155,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             System.Xml.Xsl.Runtime.XmlQueryItemSequence positionLast = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             positionLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(positionLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime));
             // Position is the first call that passes node sequences in its first two slots.
-            q(positionRuntime, positionApp, positionNumber, positionName, positionArg1, positionArg2, positionArg3, positionArg4, positionArg5, positionArg6, positionArg7, positionText, positionCount, positionLast);
+            WriteComObj(positionRuntime, positionApp, positionNumber, positionName, positionArg1, positionArg2, positionArg3, positionArg4, positionArg5, positionArg6, positionArg7, positionText, positionCount, positionLast);
             System.Xml.Xsl.Runtime.XmlQueryRuntime upDownRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> upDownApp = application;
             int upDownPos = -1;
@@ -193,7 +193,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             System.Xml.Xsl.Runtime.XmlQueryItemSequence upDownLast = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             upDownLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(upDownLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime));
             // Up/down mirrors position's argument layout with its own name and a count of 1.
-            q(upDownRuntime, upDownApp, upDownNumber, upDownName, upDownArg1, upDownArg2, upDownArg3, upDownArg4, upDownArg5, upDownArg6, upDownArg7, upDownText, upDownCount, upDownLast);
+            WriteComObj(upDownRuntime, upDownApp, upDownNumber, upDownName, upDownArg1, upDownArg2, upDownArg3, upDownArg4, upDownArg5, upDownArg6, upDownArg7, upDownText, upDownCount, upDownLast);
             System.Xml.Xsl.Runtime.XmlQueryRuntime movingRuntime = runtime;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> movingApp = application;
             int movingPos = -1;
@@ -229,9 +229,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             System.Xml.Xsl.Runtime.XmlQueryItemSequence movingCount = movingCountSeq;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence movingLast = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             movingLast = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(movingLast, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(@"", 2, runtime));
-            // Last call. Nothing is written to output directly in this method beyond what q
+            // Last call. Nothing is written to output directly in this method beyond what WriteComObj
             // produces.
-            q(movingRuntime, movingApp, movingNumber, movingName, movingArg1, movingArg2, movingArg3, movingArg4, movingArg5, movingArg6, movingArg7, movingText, movingCount, movingLast);
+            WriteComObj(movingRuntime, movingApp, movingNumber, movingName, movingArg1, movingArg2, movingArg3, movingArg4, movingArg5, movingArg6, movingArg7, movingText, movingCount, movingLast);
         }
     }
 }

@@ -5,10 +5,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Emits the four control objects of one dimmer block, always in the order step, value,
-        /// value status, on/off, each through q. Only the first node of block is read; sector and
+        /// value status, on/off, each through WriteComObj. Only the first node of block is read; sector and
         /// area are not used here.
         /// </summary>
-        private static void ba(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator mode, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> block, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sector, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> area, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
+        private static void DimmerComObjs3To6(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator mode, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> block, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sector, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> area, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 
             // Each block owns NUM_ELEMENT_COMOBJS consecutive object numbers starting after 161,
@@ -50,7 +50,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             incDecBits = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(incDecBits, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(4, 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence incDecFormat = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             incDecFormat = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(incDecFormat, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-            q(runtime, app, incDecObject, incDecName, incDecArg1, incDecArg2, incDecArg3, incDecArg4, incDecArg5, incDecArg6, incDecArg7, incDecArg8, incDecBits, incDecFormat);
+            WriteComObj(runtime, app, incDecObject, incDecName, incDecArg1, incDecArg2, incDecArg3, incDecArg4, incDecArg5, incDecArg6, incDecArg7, incDecArg8, incDecBits, incDecFormat);
 
             // Offset 4 within the block's range gives the value object, one past the step object.
             // With the example above this is 175.
@@ -87,7 +87,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             valueBits = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(valueBits, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence valueFormat = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             valueFormat = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(valueFormat, runtime.TextRtfConstruction("normalized100", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Dimmer.xsl"));
-            q(runtime, app, valueObject, valueName, valueArg1, valueArg2, valueArg3, valueArg4, valueArg5, valueArg6, valueArg7, valueArg8, valueBits, valueFormat);
+            WriteComObj(runtime, app, valueObject, valueName, valueArg1, valueArg2, valueArg3, valueArg4, valueArg5, valueArg6, valueArg7, valueArg8, valueBits, valueFormat);
 
             // Offset 5 gives the value status object, for example 176.
             double valueStatusObject = (System.Xml.Xsl.Runtime.XsltConvert.ToDouble((0 >= block.Count) ? ("") : (block[0].Value)) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 5;
@@ -115,7 +115,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             valueStatusBits = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(valueStatusBits, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence valueStatusFormat = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             valueStatusFormat = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(valueStatusFormat, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-            q(runtime, app, valueStatusObject, valueStatusName, valueStatusArg1, valueStatusArg2, valueStatusArg3, valueStatusArg4, valueStatusArg5, valueStatusArg6, valueStatusArg7, valueStatusArg8, valueStatusBits, valueStatusFormat);
+            WriteComObj(runtime, app, valueStatusObject, valueStatusName, valueStatusArg1, valueStatusArg2, valueStatusArg3, valueStatusArg4, valueStatusArg5, valueStatusArg6, valueStatusArg7, valueStatusArg8, valueStatusBits, valueStatusFormat);
 
             // Offset 6 gives the on/off object, for example 177. This is the last of the four
             // offsets used per block.
@@ -143,7 +143,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             onOffBits = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(onOffBits, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence onOffFormat = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             onOffFormat = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(onOffFormat, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-            q(runtime, app, onOffObject, onOffName, onOffArg1, onOffArg2, onOffArg3, onOffArg4, onOffArg5, onOffArg6, onOffArg7, onOffArg8, onOffBits, onOffFormat);
+            WriteComObj(runtime, app, onOffObject, onOffName, onOffArg1, onOffArg2, onOffArg3, onOffArg4, onOffArg5, onOffArg6, onOffArg7, onOffArg8, onOffBits, onOffFormat);
         }
         
         /// <summary>
@@ -151,7 +151,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// listed only if its installation sector falls in one of the given areas and in one of the
         /// given sectors. mode, enabled, current and the extra parameters are not read here.
         /// </summary>
-        private static void bd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sector, System.Xml.XPath.XPathNavigator mode, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> area, System.Xml.XPath.XPathNavigator extra1, System.Xml.XPath.XPathNavigator extra2, System.Xml.XPath.XPathNavigator extra3, System.Xml.XPath.XPathNavigator extra4, System.Xml.XPath.XPathNavigator extra5, System.Xml.XPath.XPathNavigator sensors, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
+        private static void AlarmSectorSensors(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> sector, System.Xml.XPath.XPathNavigator mode, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> area, System.Xml.XPath.XPathNavigator extra1, System.Xml.XPath.XPathNavigator extra2, System.Xml.XPath.XPathNavigator extra3, System.Xml.XPath.XPathNavigator extra4, System.Xml.XPath.XPathNavigator extra5, System.Xml.XPath.XPathNavigator sensors, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
             System.Xml.Xsl.Runtime.NodeKindContentIterator sensorIterator = default(System.Xml.Xsl.Runtime.NodeKindContentIterator);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence blockSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             System.Xml.XPath.XPathNavigator navigator = default(System.Xml.XPath.XPathNavigator);
@@ -185,14 +185,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 System.Xml.XPath.XPathNavigator sensorName = runtime.EndRtfConstruction(out output);
                 if (string.Equals(sensorName.Value, ("Block_" + ((0 >= blockSequence.Count) ? ("") : (blockSequence[0].Value)) + "_Associated_Room_Input_1_Bit_Sensor"))) {
                     // Two fragments are nested here. The inner one builds the sector parameter
-                    // name, and the outer one captures what d writes for that name. That written
+                    // name, and the outer one captures what WriteParameterValue writes for that name. That written
                     // value is the flat sector index.
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
                     output.WriteStringUnchecked("Block_");
                     output.WriteStringUnchecked((0 >= blockSequence.Count) ? ("") : (blockSequence[0].Value));
                     output.WriteStringUnchecked("_Input_1_Bit_Sensor_Installation_Sector");
-                    d(runtime, app, runtime.EndRtfConstruction(out output));
+                    WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                     System.Xml.XPath.XPathNavigator sectorIndex = runtime.EndRtfConstruction(out output);
                     bool inArea = false;
                     foreach (System.Xml.XPath.XPathNavigator areaNumber in area) {
@@ -221,19 +221,19 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     }
                     if (inSector) {
                         runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-                        // d is applied to the associated-room parameter name, and its result
+                        // WriteParameterValue is applied to the associated-room parameter name, and its result
                         // becomes the room id written on the sensor.
-                        d(runtime, app, sensorName);
+                        WriteParameterValue(runtime, app, sensorName);
                         System.Xml.XPath.XPathNavigator roomId = runtime.EndRtfConstruction(out output);
                         output.WriteStartElement("", "sensor", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
                         output.WriteStartAttributeUnchecked("associated-room-id");
                         output.WriteStringUnchecked(roomId.Value);
                         output.WriteEndAttributeUnchecked();
-                        // ah receives -1 as its index together with the room and block sequences.
+                        // GenericInputTemplate receives -1 as its index together with the room and block sequences.
                         // It writes the sensor's content before the element is closed.
                         indexSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(indexSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(-1, 1, runtime));
                         roomSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(roomSequence, roomId);
-                        ah(runtime, app, indexSequence, roomSequence, blockSequence);
+                        GenericInputTemplate(runtime, app, indexSequence, roomSequence, blockSequence);
                         output.WriteEndElement();
                     }
                 }

@@ -1,6 +1,6 @@
 namespace Zenbeto.KNXApp.Configuration.Transform {
     public static partial class PRIVALIN {
-        private static void q(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
+        private static void WriteComObj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app,
             double num,
             System.Xml.XPath.XPathNavigator name,
@@ -31,7 +31,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // restores it.
             runtime.StartRtfConstruction(baseUri, out output);
             numberArgument = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(numberArgument, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(num, 1, runtime));
-            l(runtime, app, numberArgument);
+            WriteComObjGroupAddresses(runtime, app, numberArgument);
             System.Xml.XPath.XPathNavigator groupAddress = runtime.EndRtfConstruction(out output);
 
             // The comobj element is written only when the debug switch is on or a group address
@@ -196,7 +196,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// This writes one energy comobj for a meter phase. Phase 0 stands for the meter total, and
         /// phase becomes the phase-num meta value.
         /// </summary>
-        private static void r(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
+        private static void WriteEnergyPhaseComObj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app,
             double num,
             System.Xml.XPath.XPathNavigator name,
@@ -213,7 +213,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // become "Energy_Meter__...".
             string meter = meterIndex.Count > 0 ? meterIndex[0].Value : "";
 
-            // Empty strings make q omit the is-feedback and associated-command attributes.
+            // Empty strings make WriteComObj omit the is-feedback and associated-command attributes.
             System.Xml.Xsl.Runtime.XmlQueryItemSequence isFeedback = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
             System.Xml.Xsl.Runtime.XmlQueryItemSequence associatedCommand = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence unitNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, unit);
@@ -239,9 +239,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             else {
                 output.WriteStringUnchecked("_TOTAL_Name_Line_1");
             }
-            // Ending the inner fragment returns output to the outer one, so d writes the looked-up
+            // Ending the inner fragment returns output to the outer one, so WriteParameterValue writes the looked-up
             // text there.
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             output.WriteStringUnchecked("\n");
             runtime.StartRtfConstruction(baseUri, out output);
             output.WriteStringUnchecked("Energy_Meter_");
@@ -254,28 +254,28 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             else {
                 output.WriteStringUnchecked("_TOTAL_Name_Line_2");
             }
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             // This closes the outer fragment opened above, which now holds line 1, "\n" and line
             // 2.
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence meta2Value = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
 
             //Size passed on only when given
             runtime.StartRtfConstruction(baseUri, out output);
-            // When size is empty, the fragment is empty and q falls back to the product lookup by
+            // When size is empty, the fragment is empty and WriteComObj falls back to the product lookup by
             // num.
             if (System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(size)) {
                 output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(size));
             }
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence sizeNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
 
-            q(runtime, app, num, name, isFeedback, associatedCommand, unitNodes, meta1Name, meta1Value, meta2Name, meta2Value, factor, sizeNodes, type);
+            WriteComObj(runtime, app, num, name, isFeedback, associatedCommand, unitNodes, meta1Name, meta1Value, meta2Name, meta2Value, factor, sizeNodes, type);
         }
 
         /// <summary>
         /// This writes one electric energy counter when the meter's enabling parameter is positive,
-        /// then its objects through be.
+        /// then its objects through ElectricCounterComObjs.
         /// </summary>
-        private static void s(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
+        private static void ElectricEnergyCounter(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app,
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> meterIndex
         ) {
@@ -285,13 +285,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
             //Enabling parameter of the meter
             runtime.StartRtfConstruction(baseUri, out output);
-            // The key "Energy_Meter_<meter>_Enabling" is resolved by d into the outer fragment,
+            // The key "Energy_Meter_<meter>_Enabling" is resolved by WriteParameterValue into the outer fragment,
             // which holds the parameter value.
             runtime.StartRtfConstruction(baseUri, out output);
             output.WriteStringUnchecked("Energy_Meter_");
             output.WriteStringUnchecked(meter);
             output.WriteStringUnchecked("_Enabling");
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             System.Xml.XPath.XPathNavigator enabling = runtime.EndRtfConstruction(out output);
 
             // The test is numeric, so "1", "2" or any other positive number enables the counter. A
@@ -328,14 +328,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 //counter/@name attribute
                 output.WriteStartAttributeLocalName("name");
                 // The name attribute is open while this fragment is built. The key fragment is
-                // ended before d, so the looked-up lines land in the attribute value.
+                // ended before WriteParameterValue, so the looked-up lines land in the attribute value.
                 runtime.StartRtfConstruction(baseUri, out output);
                 output.WriteStringUnchecked("Energy_Meter_");
                 output.WriteStringUnchecked(meter);
                 output.WriteStringUnchecked("_");
                 output.WriteStringUnchecked(phaseType.Value);
                 output.WriteStringUnchecked("_Meter_Name_Line_1");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 output.WriteStringUnchecked("\n");
                 runtime.StartRtfConstruction(baseUri, out output);
                 output.WriteStringUnchecked("Energy_Meter_");
@@ -343,7 +343,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("_");
                 output.WriteStringUnchecked(phaseType.Value);
                 output.WriteStringUnchecked("_Meter_Name_Line_2");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 output.WriteEndAttribute();
 
                 //Power unit parameter of the meter
@@ -356,12 +356,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("_");
                 output.WriteStringUnchecked(phaseType.Value);
                 output.WriteStringUnchecked("_Power_Unit");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 System.Xml.XPath.XPathNavigator powerUnit = runtime.EndRtfConstruction(out output);
 
                 runtime.StartRtfConstruction(baseUri, out output);
                 // Power unit "0" means 16 bits in kW and "1" means 32 bits in W. Any other value
-                // leaves both size and unit empty, and be receives empty fragments.
+                // leaves both size and unit empty, and ElectricCounterComObjs receives empty fragments.
                 if (string.Equals(powerUnit.Value, "0")) {
                     output.WriteStringUnchecked("16");
                 }
@@ -381,19 +381,19 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
                 //Power acquisition mode parameter of the meter
                 runtime.StartRtfConstruction(baseUri, out output);
-                // The acquisition mode is read the same way and passed through to be unchanged.
+                // The acquisition mode is read the same way and passed through to ElectricCounterComObjs unchanged.
                 runtime.StartRtfConstruction(baseUri, out output);
                 output.WriteStringUnchecked("Energy_Meter_");
                 output.WriteStringUnchecked(meter);
                 output.WriteStringUnchecked("_");
                 output.WriteStringUnchecked(phaseType.Value);
                 output.WriteStringUnchecked("_Power_Acquisition_Mode");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 System.Xml.XPath.XPathNavigator acquisitionMode = runtime.EndRtfConstruction(out output);
 
                 // This is the first object number for the meter, in blocks of 16 starting at 59.
                 // Meter 1 gives 59 and meter 3 gives 91. A non-numeric meter gives NaN.
-                be(runtime, sizeInBits, unitText, powerUnit, acquisitionMode, (System.Xml.Xsl.Runtime.XsltConvert.ToDouble(meter) - 1.0) * 16.0 + 59.0, phaseType, enabling, meterIndex, app);
+                ElectricCounterComObjs(runtime, sizeInBits, unitText, powerUnit, acquisitionMode, (System.Xml.Xsl.Runtime.XsltConvert.ToDouble(meter) - 1.0) * 16.0 + 59.0, phaseType, enabling, meterIndex, app);
 
                 //End of the counter element
                 output.WriteEndElement();
@@ -404,7 +404,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// This writes the water counter only when its enabling parameter is exactly "1". Any other
         /// text, including "01", writes nothing.
         /// </summary>
-        private static void t(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
+        private static void WaterCounter(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime,
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app
         ) {
             const string baseUri = "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl";
@@ -414,7 +414,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction(baseUri, out output);
             // The looked-up value goes into the open fragment, which is ended and read in the test
             // below.
-            d(runtime, app, runtime.TextRtfConstruction("Energy_Water_Enabling", baseUri));
+            WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Energy_Water_Enabling", baseUri));
 
             if (string.Equals(runtime.EndRtfConstruction(out output).Value, "1")) {
                 //Start of the counter element
@@ -438,15 +438,15 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStartAttributeUnchecked("name");
                 // The two localized name lines are written straight into the open name attribute,
                 // separated by "\n".
-                d(runtime, app, runtime.TextRtfConstruction("Energy_Water_Name_Line_1", baseUri));
+                WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Energy_Water_Name_Line_1", baseUri));
                 output.WriteStringUnchecked("\n");
-                d(runtime, app, runtime.TextRtfConstruction("Energy_Water_Name_Line_2", baseUri));
+                WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Energy_Water_Name_Line_2", baseUri));
                 output.WriteEndAttributeUnchecked();
 
                 //Communication object of the consumed water
                 System.Xml.XPath.XPathNavigator comObjectName = runtime.TextRtfConstruction("ConsumedWater", baseUri);
-                // Empty strings make q omit is-feedback, associated-command, type and both meta
-                // elements. The empty size makes q look up the size by object number.
+                // Empty strings make WriteComObj omit is-feedback, associated-command, type and both meta
+                // elements. The empty size makes WriteComObj look up the size by object number.
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence isFeedback = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence associatedCommand = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence unit = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("m^3", baseUri));
@@ -458,7 +458,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 System.Xml.Xsl.Runtime.XmlQueryItemSequence type = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 // Object number 123 is fixed for consumed water. The empty factor means no factor
                 // attribute is written.
-                q(runtime, app, 123.0, comObjectName, isFeedback, associatedCommand, unit, meta1Name, meta1Value, meta2Name, meta2Value, "", size, type);
+                WriteComObj(runtime, app, 123.0, comObjectName, isFeedback, associatedCommand, unit, meta1Name, meta1Value, meta2Name, meta2Value, "", size, type);
 
                 //End of the counter element
                 output.WriteEndElement();

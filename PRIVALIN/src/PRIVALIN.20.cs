@@ -5,7 +5,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     
     public static partial class PRIVALIN {
         
-        private static void be(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, double cobase, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
+        private static void ElectricCounterComObjs(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, double cobase, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
             System.Xml.Xsl.Runtime.XmlQueryOutput bw = j.Output;
             j.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl", out bw);
             // Modes "0" and "4" both name the first power object ConsumedPower. Mode "4" adds a
@@ -28,18 +28,18 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     }
                 }
             }
-            // bx is the name of the first power object. It is passed on to bf as PowerObj1_Name,
-            // so it must be fully built before the bf call.
+            // bx is the name of the first power object. It is passed on to ElectricCounterPowerComObjsPhases1To2 as PowerObj1_Name,
+            // so it must be fully built before the ElectricCounterPowerComObjsPhases1To2 call.
             System.Xml.XPath.XPathNavigator bx = j.EndRtfConstruction(out bw);
             // by is the type of the first power object. It is fixed to "float" in every mode, and
             // it is reused below as PowerObj1_Type.
             System.Xml.XPath.XPathNavigator by = j.TextRtfConstruction(@"float", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl");
             // This outer construction holds the energy unit code ca. Its text comes from whatever
-            // d writes into the inner construction.
+            // WriteParameterValue writes into the inner construction.
             j.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl", out bw);
             System.Xml.Xsl.Runtime.XmlQueryRuntime cd = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ce = app;
-            // Builds the key "Energy_Meter_<first i value>_<bv>_ElectricEnergy_Unit", which d
+            // Builds the key "Energy_Meter_<first i value>_<bv>_ElectricEnergy_Unit", which WriteParameterValue
             // resolves against app. For example, with i[0] = "2" and bv = "1", the key is
             // Energy_Meter_2_1_ElectricEnergy_Unit.
             j.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl", out bw);
@@ -53,10 +53,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             bw.WriteStringUnchecked("_");
             bw.WriteStringUnchecked(bv.Value);
             bw.WriteStringUnchecked("_ElectricEnergy_Unit");
-            // d writes its result into the outer construction, so this inner EndRtfConstruction
+            // WriteParameterValue writes its result into the outer construction, so this inner EndRtfConstruction
             // must run before the outer one on line 43. Swapping them would leave the key
             // unfinished.
-            d(cd, ce, j.EndRtfConstruction(out bw));
+            WriteParameterValue(cd, ce, j.EndRtfConstruction(out bw));
             System.Xml.XPath.XPathNavigator ca = j.EndRtfConstruction(out bw);
             System.Xml.Xsl.Runtime.XmlQueryRuntime ch = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ci = app;
@@ -74,7 +74,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cp = cb;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cc = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             cc = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cc, by);
-            r(ch, ci, cj, ck, cl, cm, cn, co, cp, cc);
+            WriteEnergyPhaseComObj(ch, ci, cj, ck, cl, cm, cn, co, cp, cc);
             System.Xml.Xsl.Runtime.XmlQueryRuntime cq = j;
             j.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl", out bw);
             // The unit code maps "0" to Wh and "1" to kWh. Any other code leaves the energy unit
@@ -112,7 +112,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.XPath.XPathNavigator cz = j.EndRtfConstruction(out bw);
             System.Xml.XPath.XPathNavigator da = n;
             // Only modes "4" and "3" produce a second power object name. In all other modes it
-            // stays empty, and bf, bg and bh treat an empty name as "no second power object".
+            // stays empty, and ElectricCounterPowerComObjsPhases1To2, ElectricCounterPowerComObjsPhase3AndTotal and ElectricCounterConsumedEnergyComObjs treat an empty name as "no second power object".
             j.StartRtfConstruction(@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl", out bw);
             if (string.Equals(@as.Value, "4")) {
                 bw.WriteStringUnchecked("ProducedPower");
@@ -123,16 +123,16 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 }
             }
             // The argument order is positional and does not match parameter names across methods.
-            // Here cr (the energy unit) arrives in bf as k, and ca (the unit code) arrives as n.
+            // Here cr (the energy unit) arrives in ElectricCounterPowerComObjsPhases1To2 as k, and ca (the unit code) arrives as n.
             // Check every position when adding or reordering arguments.
-            bf(cq, cr, cs, cv, cw, cx, cy, cz, da, j.EndRtfConstruction(out bw), bx, app, i, enabled, bv, cobase, @as, x, n, k);
+            ElectricCounterPowerComObjsPhases1To2(cq, cr, cs, cv, cw, cx, cy, cz, da, j.EndRtfConstruction(out bw), bx, app, i, enabled, bv, cobase, @as, x, n, k);
         }
         
         /// <summary>
-        /// Registers the power objects at cobase + 3, 6 and 7, then goes on to bg. Object 1 is
+        /// Registers the power objects at cobase + 3, 6 and 7, then goes on to ElectricCounterPowerComObjsPhase3AndTotal. Object 1 is
         /// always registered. Object 2 is registered only when PowerObj2_Name is not empty.
         /// </summary>
-        private static void bf(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Xml.XPath.XPathNavigator enabled, System.Xml.XPath.XPathNavigator x, double cobase, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
+        private static void ElectricCounterPowerComObjsPhases1To2(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Xml.XPath.XPathNavigator enabled, System.Xml.XPath.XPathNavigator x, double cobase, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
             System.Xml.Xsl.Runtime.XmlQueryOutput by = j.Output;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence bz = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence), ca = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             // The second power object uses offsets 3, 7, 11 and 15, paired with object 1 at
@@ -149,11 +149,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 bz = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(bz, PowerObj2_Size);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence cn = bz;
                 ca = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ca, PowerObj2_Type);
-                r(cf, cg, ch, ci, cj, ck, cl, cm, cn, ca);
+                WriteEnergyPhaseComObj(cf, cg, ch, ci, cj, ck, cl, cm, cn, ca);
             }
             System.Xml.Xsl.Runtime.XmlQueryRuntime co = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> cp = app;
-            // The fifth argument to r (cr here) is the kind. Across the four groups of offsets it
+            // The fifth argument to WriteEnergyPhaseComObj (cr here) is the kind. Across the four groups of offsets it
             // takes the values 1, 2, 3 and 0, in that order. For example, object 1 uses cobase + 2
             // with kind 1 and cobase + 6 with kind 2.
             double cq = (cobase + 6d);
@@ -167,7 +167,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cw = cb;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cc = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             cc = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cc, PowerObj1_Type);
-            r(co, cp, cq, cr, cs, ct, cu, cv, cw, cc);
+            WriteEnergyPhaseComObj(co, cp, cq, cr, cs, ct, cu, cv, cw, cc);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cd = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence), ce = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             if (!string.Equals(PowerObj2_Name.Value, "")) {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime cx = j;
@@ -181,19 +181,19 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 cd = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cd, PowerObj2_Size);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence df = cd;
                 ce = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ce, PowerObj2_Type);
-                r(cx, cy, cz, da, db, dc, dd, de, df, ce);
+                WriteEnergyPhaseComObj(cx, cy, cz, da, db, dc, dd, de, df, ce);
             }
-            // bg expects the arguments in a different order from the one bf receives them in. The
-            // positional values k, n, bw and bx are rotated here, so bg's k is the energy unit cr
-            // from be.
-            bg(j, bx, bw, bv, @as, cobase, x, enabled, i, app, PowerObj1_Name, PowerObj2_Name, PowerObj1_Unit, PowerObj2_Unit, PowerObj1_Type, PowerObj2_Type, PowerObj1_Size, PowerObj2_Size, n, k);
+            // ElectricCounterPowerComObjsPhase3AndTotal expects the arguments in a different order from the one ElectricCounterPowerComObjsPhases1To2 receives them in. The
+            // positional values k, n, bw and bx are rotated here, so ElectricCounterPowerComObjsPhase3AndTotal's k is the energy unit cr
+            // from ElectricCounterComObjs.
+            ElectricCounterPowerComObjsPhase3AndTotal(j, bx, bw, bv, @as, cobase, x, enabled, i, app, PowerObj1_Name, PowerObj2_Name, PowerObj1_Unit, PowerObj2_Unit, PowerObj1_Type, PowerObj2_Type, PowerObj1_Size, PowerObj2_Size, n, k);
         }
         
         /// <summary>
         /// Registers power object 1 at cobase + 10 (kind 3) and at cobase + 14 (kind 0), and power
-        /// object 2 at cobase + 11 when it has a name. Then it continues with bh.
+        /// object 2 at cobase + 11 when it has a name. Then it continues with ElectricCounterConsumedEnergyComObjs.
         /// </summary>
-        private static void bg(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, double cobase, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
+        private static void ElectricCounterPowerComObjsPhase3AndTotal(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, double cobase, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
             System.Xml.Xsl.Runtime.XmlQueryOutput by = j.Output;
             System.Xml.Xsl.Runtime.XmlQueryRuntime cf = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> cg = app;
@@ -208,7 +208,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cn = bz;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence ca = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             ca = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ca, PowerObj1_Type);
-            r(cf, cg, ch, ci, cj, ck, cl, cm, cn, ca);
+            WriteEnergyPhaseComObj(cf, cg, ch, ci, cj, ck, cl, cm, cn, ca);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cb = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence), cc = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             if (!string.Equals(PowerObj2_Name.Value, "")) {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime co = j;
@@ -222,7 +222,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 cb = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cb, PowerObj2_Size);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence cw = cb;
                 cc = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cc, PowerObj2_Type);
-                r(co, cp, cq, cr, cs, ct, cu, cv, cw, cc);
+                WriteEnergyPhaseComObj(co, cp, cq, cr, cs, ct, cu, cv, cw, cc);
             }
             System.Xml.Xsl.Runtime.XmlQueryRuntime cx = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> cy = app;
@@ -237,17 +237,17 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence df = cd;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence ce = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             ce = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ce, PowerObj1_Type);
-            r(cx, cy, cz, da, db, dc, dd, de, df, ce);
-            // bh takes its positional arguments in the same layout as bf, so k and bx swap back
-            // here. Inside bh, k is the energy unit again and bx is the energy size cv.
-            bh(j, bx, bw, PowerObj2_Size, PowerObj1_Size, PowerObj2_Type, PowerObj1_Type, PowerObj2_Unit, PowerObj1_Unit, PowerObj2_Name, PowerObj1_Name, app, i, enabled, bv, cobase, @as, x, n, k);
+            WriteEnergyPhaseComObj(cx, cy, cz, da, db, dc, dd, de, df, ce);
+            // ElectricCounterConsumedEnergyComObjs takes its positional arguments in the same layout as ElectricCounterPowerComObjsPhases1To2, so k and bx swap back
+            // here. Inside ElectricCounterConsumedEnergyComObjs, k is the energy unit again and bx is the energy size cv.
+            ElectricCounterConsumedEnergyComObjs(j, bx, bw, PowerObj2_Size, PowerObj1_Size, PowerObj2_Type, PowerObj1_Type, PowerObj2_Unit, PowerObj1_Unit, PowerObj2_Name, PowerObj1_Name, app, i, enabled, bv, cobase, @as, x, n, k);
         }
         
         /// <summary>
         /// Registers the last optional power object at cobase + 15, then the ConsumedEnergy objects
-        /// at cobase + 0, 4 and 8. It then hands over to bi for the remaining energy objects.
+        /// at cobase + 0, 4 and 8. It then hands over to ElectricCounterProducedEnergyComObjs for the remaining energy objects.
         /// </summary>
-        private static void bh(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Xml.XPath.XPathNavigator enabled, System.Xml.XPath.XPathNavigator x, double cobase, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
+        private static void ElectricCounterConsumedEnergyComObjs(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Xml.XPath.XPathNavigator enabled, System.Xml.XPath.XPathNavigator x, double cobase, System.Xml.XPath.XPathNavigator @as, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
             System.Xml.Xsl.Runtime.XmlQueryOutput by = j.Output;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence bz = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence), ca = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             if (!string.Equals(PowerObj2_Name.Value, "")) {
@@ -262,7 +262,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 bz = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(bz, PowerObj2_Size);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence cp = bz;
                 ca = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(ca, PowerObj2_Type);
-                r(ch, ci, cj, ck, cl, cm, cn, co, cp, ca);
+                WriteEnergyPhaseComObj(ch, ci, cj, ck, cl, cm, cn, co, cp, ca);
             }
             System.Xml.Xsl.Runtime.XmlQueryRuntime cq = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> cr = app;
@@ -282,7 +282,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence cy = cb;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cc = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             cc = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cc, j.TextRtfConstruction(@"signed", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl"));
-            r(cq, cr, cs, ct, cu, cv, cw, cx, cy, cc);
+            WriteEnergyPhaseComObj(cq, cr, cs, ct, cu, cv, cw, cx, cy, cc);
             System.Xml.Xsl.Runtime.XmlQueryRuntime cz = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> da = app;
             // ConsumedEnergy of kind 2 sits at offset 4, in the group of kind 2 (offsets 4 to 7).
@@ -297,7 +297,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence dh = cd;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence ce = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             ce = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ce, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(cz, da, db, dc, dd, de, df, dg, dh, ce);
+            WriteEnergyPhaseComObj(cz, da, db, dc, dd, de, df, dg, dh, ce);
             System.Xml.Xsl.Runtime.XmlQueryRuntime di = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> dj = app;
             double dk = (cobase + 8d);
@@ -311,11 +311,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence dq = cf;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence cg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             cg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cg, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(di, dj, dk, dl, dm, dn, @do, dp, dq, cg);
-            // bi gets the same rotated argument order as bg. Its bx is the fifth positional
-            // argument bh received, which is the energy size cv from be. bi passes that value to r
-            // in the same position where the energy objects in bh pass k.
-            bi(j, bx, bw, bv, @as, cobase, x, enabled, i, app, PowerObj1_Name, PowerObj2_Name, PowerObj1_Unit, PowerObj2_Unit, PowerObj1_Type, PowerObj2_Type, PowerObj1_Size, PowerObj2_Size, n, k);
+            WriteEnergyPhaseComObj(di, dj, dk, dl, dm, dn, @do, dp, dq, cg);
+            // ElectricCounterProducedEnergyComObjs gets the same rotated argument order as ElectricCounterPowerComObjsPhase3AndTotal. Its bx is the fifth positional
+            // argument ElectricCounterConsumedEnergyComObjs received, which is the energy size cv from ElectricCounterComObjs. ElectricCounterProducedEnergyComObjs passes that value to WriteEnergyPhaseComObj
+            // in the same position where the energy objects in ElectricCounterConsumedEnergyComObjs pass k.
+            ElectricCounterProducedEnergyComObjs(j, bx, bw, bv, @as, cobase, x, enabled, i, app, PowerObj1_Name, PowerObj2_Name, PowerObj1_Unit, PowerObj2_Unit, PowerObj1_Type, PowerObj2_Type, PowerObj1_Size, PowerObj2_Size, n, k);
         }
         
         /// <summary>
@@ -323,14 +323,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// and 13 with kinds 1, 2, 3 and 0. All of them pass empty size and type atoms, and this
         /// step ends the chain.
         /// </summary>
-        private static void bi(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, double cobase, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
+        private static void ElectricCounterProducedEnergyComObjs(System.Xml.Xsl.Runtime.XmlQueryRuntime j, System.Xml.XPath.XPathNavigator k, System.Xml.XPath.XPathNavigator n, System.Xml.XPath.XPathNavigator x, System.Xml.XPath.XPathNavigator @as, double cobase, System.Xml.XPath.XPathNavigator bv, System.Xml.XPath.XPathNavigator enabled, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> i, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Xml.XPath.XPathNavigator PowerObj1_Name, System.Xml.XPath.XPathNavigator PowerObj2_Name, System.Xml.XPath.XPathNavigator PowerObj1_Unit, System.Xml.XPath.XPathNavigator PowerObj2_Unit, System.Xml.XPath.XPathNavigator PowerObj1_Type, System.Xml.XPath.XPathNavigator PowerObj2_Type, System.Xml.XPath.XPathNavigator PowerObj1_Size, System.Xml.XPath.XPathNavigator PowerObj2_Size, System.Xml.XPath.XPathNavigator bw, System.Xml.XPath.XPathNavigator bx) {
             System.Xml.Xsl.Runtime.XmlQueryOutput by = j.Output;
             System.Xml.Xsl.Runtime.XmlQueryRuntime cj = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ck = app;
             double cl = (cobase + 12d);
             System.Xml.XPath.XPathNavigator cm = j.TextRtfConstruction(@"ConsumedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_ElectricEnergyCounter.xsl");
-            // Unlike the ConsumedEnergy objects in bh, these pass bx, not k, in the same argument
-            // position. That gives them the energy size cv from be (k, or "8" in mode "3") instead
+            // Unlike the ConsumedEnergy objects in ElectricCounterConsumedEnergyComObjs, these pass bx, not k, in the same argument
+            // position. That gives them the energy size cv from ElectricCounterComObjs (k, or "8" in mode "3") instead
             // of the energy unit.
             System.Xml.XPath.XPathNavigator cn = bx;
             string co = "";
@@ -341,7 +341,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence cr = bz;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence ca = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             ca = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ca, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(cj, ck, cl, cm, cn, co, cp, cq, cr, ca);
+            WriteEnergyPhaseComObj(cj, ck, cl, cm, cn, co, cp, cq, cr, ca);
             System.Xml.Xsl.Runtime.XmlQueryRuntime cs = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ct = app;
             double cu = (cobase + 1d);
@@ -355,7 +355,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence da = cb;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence cc = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             cc = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cc, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(cs, ct, cu, cv, cw, cx, cy, cz, da, cc);
+            WriteEnergyPhaseComObj(cs, ct, cu, cv, cw, cx, cy, cz, da, cc);
             System.Xml.Xsl.Runtime.XmlQueryRuntime db = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> dc = app;
             double dd = (cobase + 5d);
@@ -369,7 +369,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence dj = cd;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence ce = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             ce = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ce, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(db, dc, dd, de, df, dg, dh, di, dj, ce);
+            WriteEnergyPhaseComObj(db, dc, dd, de, df, dg, dh, di, dj, ce);
             System.Xml.Xsl.Runtime.XmlQueryRuntime dk = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> dl = app;
             double dm = (cobase + 9d);
@@ -383,7 +383,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence ds = cf;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence cg = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             cg = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(cg, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(dk, dl, dm, dn, @do, dp, dq, dr, ds, cg);
+            WriteEnergyPhaseComObj(dk, dl, dm, dn, @do, dp, dq, dr, ds, cg);
             System.Xml.Xsl.Runtime.XmlQueryRuntime dt = j;
             System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> du = app;
             double dv = (cobase + 13d);
@@ -397,7 +397,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             System.Xml.Xsl.Runtime.XmlQueryItemSequence eb = ch;
             System.Xml.Xsl.Runtime.XmlQueryItemSequence ci = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
             ci = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(ci, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, j))));
-            r(dt, du, dv, dw, dx, dy, dz, ea, eb, ci);
+            WriteEnergyPhaseComObj(dt, du, dv, dw, dx, dy, dz, ea, eb, ci);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     
     public static partial class PRIVALIN {
         
-        private static void bj(XmlQueryRuntime runtime, XPathNavigator function, IList<XPathNavigator> block, IList<XPathNavigator> app) {
+        private static void WriteFunctionName(XmlQueryRuntime runtime, XPathNavigator function, IList<XPathNavigator> block, IList<XPathNavigator> app) {
             XmlQueryOutput output = runtime.Output;
             // Function codes are compared as exact ordinal strings, so "01" or " 1" matches no
             // branch and falls through to "UNKNOWN".
@@ -45,7 +45,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                         else {
                                             if (string.Equals(function.Value, "9")) {
                                                 // Code 9 builds the name from two lookups. This
-                                                // outer tree receives the size value that d writes;
+                                                // outer tree receives the size value that WriteParameterValue writes;
                                                 // the tree opened next holds only the lookup key.
                                                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Functions.xsl", out output);
                                                 XmlQueryRuntime sizeRuntime = runtime;
@@ -64,9 +64,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                 sizeKeyOutput.WriteStringUnchecked(((sizeIndex >= block.Count) ? "" : block[sizeIndex].Value));
                                                 output.WriteStringUnchecked("_Input_Size");
                                                 // Ending the inner tree here hands the finished key
-                                                // to d. The next end then closes the outer tree that
-                                                // d wrote the size into.
-                                                d(sizeRuntime, sizeApp, runtime.EndRtfConstruction(out output));
+                                                // to WriteParameterValue. The next end then closes the outer tree that
+                                                // WriteParameterValue wrote the size into.
+                                                WriteParameterValue(sizeRuntime, sizeApp, runtime.EndRtfConstruction(out output));
                                                 XPathNavigator size = runtime.EndRtfConstruction(out output);
                                                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Functions.xsl", out output);
                                                 // Sizes "0" to "4" map to a width name, for example
@@ -112,7 +112,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                 formatKeyOutput.WriteStringUnchecked(((formatIndex >= block.Count) ? "" : block[formatIndex].Value));
                                                 output.WriteStringUnchecked("_Input_Format_");
                                                 output.WriteStringUnchecked(sizeName.Value);
-                                                d(formatRuntime, formatApp, runtime.EndRtfConstruction(out output));
+                                                WriteParameterValue(formatRuntime, formatApp, runtime.EndRtfConstruction(out output));
                                                 // After this end, output is the writer the method
                                                 // was called with again. The text below therefore
                                                 // goes to the caller and not into any temporary
@@ -200,12 +200,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         /// <summary>
-        /// Forwards to bm with the project and device arguments in reverse order. Keep this order
-        /// in step with bm's parameters.
+        /// Forwards to WriteKnxInstallation with the project and device arguments in reverse order. Keep this order
+        /// in step with WriteKnxInstallation's parameters.
         /// </summary>
-        private static void bl(XmlQueryRuntime runtime, IList<XPathNavigator> ProjectId, IList<XPathNavigator> ProjectName, IList<XPathNavigator> AppDev, XPathNavigator node) {
+        private static void CallWriteKnxInstallation(XmlQueryRuntime runtime, IList<XPathNavigator> ProjectId, IList<XPathNavigator> ProjectName, IList<XPathNavigator> AppDev, XPathNavigator node) {
             XmlQueryOutput output = runtime.Output;
-            bm(runtime, node, AppDev, ProjectName, ProjectId);
+            WriteKnxInstallation(runtime, node, AppDev, ProjectName, ProjectId);
         }
         
         /// <summary>
@@ -213,7 +213,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// use XPath general equality, so a sequence matches if any of its items equals the
         /// literal.
         /// </summary>
-        private static void bp(XmlQueryRuntime runtime, IList<XPathItem> function, IList<XPathItem> value, IList<XPathNavigator> contextNodes, XPathNavigator firstNode, XPathNavigator secondNode, IList<XPathNavigator> groupNodes, XPathNavigator thirdNode, XPathNavigator fourthNode, IList<XPathNavigator> itemNodes, IList<XPathNavigator> ProjectId, IList<XPathNavigator> ProjectName, IList<XPathNavigator> AppDev, XPathNavigator fifthNode) {
+        private static void WriteFunctionElement(XmlQueryRuntime runtime, IList<XPathItem> function, IList<XPathItem> value, IList<XPathNavigator> contextNodes, XPathNavigator firstNode, XPathNavigator secondNode, IList<XPathNavigator> groupNodes, XPathNavigator thirdNode, XPathNavigator fourthNode, IList<XPathNavigator> itemNodes, IList<XPathNavigator> ProjectId, IList<XPathNavigator> ProjectName, IList<XPathNavigator> AppDev, XPathNavigator fifthNode) {
             XmlQueryOutput output = runtime.Output;
             XsltLibrary library = runtime.XsltFunctions;
             // Operator code 1 is used only for this outer test. The code-by-code tests below use
@@ -267,7 +267,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         IList<XPathItem> function3 = function;
                         three = XmlQueryItemSequence.CreateOrReuse(three, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("3", 2, runtime))));
                         if (library3.EqualityOperator(equal3, function3, three)) {
-                            ab(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                            LightTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                         }
                         else {
                             XsltLibrary library4 = runtime.XsltFunctions;
@@ -275,7 +275,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                             IList<XPathItem> function4 = function;
                             four = XmlQueryItemSequence.CreateOrReuse(four, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("4", 2, runtime))));
                             if (library4.EqualityOperator(equal4, function4, four)) {
-                                ac(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                RelayTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                             }
                             else {
                                 XsltLibrary library5 = runtime.XsltFunctions;
@@ -283,7 +283,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                 IList<XPathItem> function5 = function;
                                 five = XmlQueryItemSequence.CreateOrReuse(five, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("5", 2, runtime))));
                                 if (library5.EqualityOperator(equal5, function5, five)) {
-                                    ad(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                    ShutterTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                                 }
                                 else {
                                     XsltLibrary library6 = runtime.XsltFunctions;
@@ -291,7 +291,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                     IList<XPathItem> function6 = function;
                                     six = XmlQueryItemSequence.CreateOrReuse(six, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("6", 2, runtime))));
                                     if (library6.EqualityOperator(equal6, function6, six)) {
-                                        ae(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                        VenetianTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                                     }
                                     else {
                                         XsltLibrary library7 = runtime.XsltFunctions;
@@ -299,7 +299,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                         IList<XPathItem> function7 = function;
                                         seven = XmlQueryItemSequence.CreateOrReuse(seven, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("7", 2, runtime))));
                                         if (library7.EqualityOperator(equal7, function7, seven)) {
-                                            af(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                            MasterHvacTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                                         }
                                         else {
                                             XsltLibrary library8 = runtime.XsltFunctions;
@@ -307,7 +307,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                             IList<XPathItem> function8 = function;
                                             eight = XmlQueryItemSequence.CreateOrReuse(eight, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("8", 2, runtime))));
                                             if (library8.EqualityOperator(equal8, function8, eight)) {
-                                                ag(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                                MasterSetpointTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                                             }
                                             else {
                                                 XsltLibrary library9 = runtime.XsltFunctions;
@@ -318,7 +318,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                     // Code 9's handler takes its item nodes as XPathItem
                                                     // values, so they are converted here. All other
                                                     // handlers receive the navigators directly.
-                                                    ah(runtime, AppDev, XmlILStorageConverter.NavigatorsToItems(itemNodes), groupNodes, contextNodes);
+                                                    GenericInputTemplate(runtime, AppDev, XmlILStorageConverter.NavigatorsToItems(itemNodes), groupNodes, contextNodes);
                                                 }
                                                 else {
                                                     XsltLibrary library10 = runtime.XsltFunctions;
@@ -326,7 +326,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                     IList<XPathItem> function10 = function;
                                                     ten = XmlQueryItemSequence.CreateOrReuse(ten, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("10", 2, runtime))));
                                                     if (library10.EqualityOperator(equal10, function10, ten)) {
-                                                        ai(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                                        GenericOutputTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                                                     }
                                                     else {
                                                         XsltLibrary library11 = runtime.XsltFunctions;
@@ -334,7 +334,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                         IList<XPathItem> function11 = function;
                                                         eleven = XmlQueryItemSequence.CreateOrReuse(eleven, ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("11", 2, runtime))));
                                                         if (library11.EqualityOperator(equal11, function11, eleven)) {
-                                                            aj(runtime, AppDev, itemNodes, groupNodes, contextNodes);
+                                                            GenericInputOutputTemplate(runtime, AppDev, itemNodes, groupNodes, contextNodes);
                                                         }
                                                     }
                                                 }
@@ -354,19 +354,19 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         private static int Init(XmlQueryRuntime runtime) {
             // Registers the script namespace with the runtime. The result is kept in global slot
-            // 13 by br.
+            // 13 by EnsureInit.
             return (runtime.XsltFunctions.CheckScriptNamespace("http://www.zenbeto.com/Schemas/KNXApp_v10.xsd/scripts") + 0);
         }
         
         /// <summary>
-        /// Matches the built-in XSLT template behaviour. The root goes to b, elements recurse into
+        /// Matches the built-in XSLT template behaviour. The root goes to RootNodeTemplate, elements recurse into
         /// their children, and other nodes may write their text.
         /// </summary>
-        private static void bq(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void ApplyBuiltInTemplates(XmlQueryRuntime runtime, XPathNavigator node) {
             XmlQueryOutput output = runtime.Output;
             if (((XPathNodeType.Root != node.NodeType) 
                         == false)) {
-                b(runtime, node);
+                RootNodeTemplate(runtime, node);
                 return;
             }
             ContentIterator children = default(ContentIterator);
@@ -375,7 +375,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             if (((1 << (int)(node.NodeType)) & 508) == 0) {
                 children.Create(node);
                 for (; children.MoveNext(); ) {
-                    bq(runtime, children.Current);
+                    ApplyBuiltInTemplates(runtime, children.Current);
                 }
             }
             else {
@@ -392,7 +392,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// Computed once per transformation and cached in global slot 13. Later calls return the
         /// stored value converted to int.
         /// </summary>
-        private static int br(XmlQueryRuntime runtime) {
+        private static int EnsureInit(XmlQueryRuntime runtime) {
             if (!runtime.IsGlobalComputed(13)) {
                 runtime.SetGlobalValue(13, Init(runtime));
             }
@@ -622,9 +622,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Builds and caches in slot 19 a tree made by WriteNumberedElements from MAX_ZONES with the names "item" and
-        /// "n". bt and bu do the same for rooms and elements in slots 20 and 21.
+        /// "n". RoomsSet and AllElementsSet do the same for rooms and elements in slots 20 and 21.
         /// </summary>
-        private static XPathNavigator bs(XmlQueryRuntime runtime) {
+        private static XPathNavigator ZonesSet(XmlQueryRuntime runtime) {
             if (!runtime.IsGlobalComputed(19)) {
                 XmlQueryRuntime target = runtime;
                 int slot = 19;
@@ -636,7 +636,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             return ((XPathNavigator)(runtime.GetGlobalValue(19)));
         }
         
-        private static XPathNavigator bt(XmlQueryRuntime runtime) {
+        private static XPathNavigator RoomsSet(XmlQueryRuntime runtime) {
             if (!runtime.IsGlobalComputed(20)) {
                 XmlQueryRuntime target = runtime;
                 int slot = 20;
@@ -648,7 +648,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             return ((XPathNavigator)(runtime.GetGlobalValue(20)));
         }
         
-        private static XPathNavigator bu(XmlQueryRuntime runtime) {
+        private static XPathNavigator AllElementsSet(XmlQueryRuntime runtime) {
             if (!runtime.IsGlobalComputed(21)) {
                 XmlQueryRuntime target = runtime;
                 int slot = 21;

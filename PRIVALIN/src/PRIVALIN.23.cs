@@ -13,7 +13,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// the Value of the device's ParameterInstanceRef that refers to it through a
         /// ParameterRef, or else the Value the application program gives the parameter.
         /// </summary>
-        private static void d(XmlQueryRuntime runtime, IList<XPathNavigator> app, XPathNavigator name) {
+        private static void WriteParameterValue(XmlQueryRuntime runtime, IList<XPathNavigator> app, XPathNavigator name) {
             XmlQueryOutput output = runtime.Output;
             ElementContentIterator rootIterator = default(ElementContentIterator);
             ElementContentIterator dataIterator = default(ElementContentIterator);
@@ -118,7 +118,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// GroupAddressRefId, looked up among the project's GroupAddresses. Several addresses are
         /// separated by a space; an object that is not connected writes nothing.
         /// </summary>
-        private static void l(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathItem> num) {
+        private static void WriteComObjGroupAddresses(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathItem> num) {
             XmlQueryOutput output = runtime.Output;
             ElementContentIterator rootIterator = default(ElementContentIterator);
             ElementContentIterator dataIterator = default(ElementContentIterator);
@@ -258,9 +258,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
         /// <summary>
         /// The "/" template: binds the project id, the project name and the device instances of
-        /// the application's products, then writes the configuration through bl.
+        /// the application's products, then writes the configuration through CallWriteKnxInstallation.
         /// </summary>
-        private static void b(XmlQueryRuntime runtime, XPathNavigator node) {
+        private static void RootNodeTemplate(XmlQueryRuntime runtime, XPathNavigator node) {
             ElementContentIterator rootIterator = default(ElementContentIterator);
             ElementContentIterator projectIterator = default(ElementContentIterator);
             ElementContentIterator informationIterator = default(ElementContentIterator);
@@ -310,7 +310,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     }
                 }
             }
-            bl(runtime, ProjectId, ProjectName, AppDev, node);
+            CallWriteKnxInstallation(runtime, ProjectId, ProjectName, AppDev, node);
         }
         
         /// <summary>
@@ -319,7 +319,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// object first, with its function and associated room), the burglar alarm, the
         /// notifications, the scenes and the energy counters.
         /// </summary>
-        private static void bm(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathNavigator> AppDev, IList<XPathNavigator> ProjectName, IList<XPathNavigator> ProjectId) {
+        private static void WriteKnxInstallation(XmlQueryRuntime runtime, XPathNavigator node, IList<XPathNavigator> AppDev, IList<XPathNavigator> ProjectName, IList<XPathNavigator> ProjectId) {
             XmlQueryOutput output = runtime.Output;
             Script1 script = (Script1)runtime.GetEarlyBoundObject(0);
             NodeKindContentIterator elementIterator = default(NodeKindContentIterator);
@@ -341,7 +341,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             Options(runtime, node, AppDev);
             
             // Blocks: s:setFunction, s:setAssociatedRoom and s:appendElement for each block in use.
-            elementIterator.Create(XsltConvert.ToNodeSet(bu(runtime))[0], XPathNodeType.Element);
+            elementIterator.Create(XsltConvert.ToNodeSet(AllElementsSet(runtime))[0], XPathNodeType.Element);
             while (elementIterator.MoveNext()) {
                 XmlQueryNodeSequence block = XmlQueryNodeSequence.CreateOrReuse(null);
                 attribute = SyncToNavigator(attribute, elementIterator.Current);
@@ -369,7 +369,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             
             // Zones, their rooms (Room_<n>_Associated_Zone) and the rooms' blocks.
             output.WriteStartElement("", "zones", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
-            zoneIterator.Create(XsltConvert.ToNodeSet(bs(runtime))[0], XPathNodeType.Element);
+            zoneIterator.Create(XsltConvert.ToNodeSet(ZonesSet(runtime))[0], XPathNodeType.Element);
             while (zoneIterator.MoveNext()) {
                 XPathNavigator zone = zoneIterator.Current.Clone();
                 zone.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
@@ -378,17 +378,17 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked(zone.Value);
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("name");
-                d(runtime, AppDev, runtime.TextRtfConstruction("Zone_" + zone.Value + "_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
+                WriteParameterValue(runtime, AppDev, runtime.TextRtfConstruction("Zone_" + zone.Value + "_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
                 output.WriteStringUnchecked("\n");
-                d(runtime, AppDev, runtime.TextRtfConstruction("Zone_" + zone.Value + "_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
+                WriteParameterValue(runtime, AppDev, runtime.TextRtfConstruction("Zone_" + zone.Value + "_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartElement("", "rooms", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
-                roomIterator.Create(XsltConvert.ToNodeSet(bt(runtime))[0], XPathNodeType.Element);
+                roomIterator.Create(XsltConvert.ToNodeSet(RoomsSet(runtime))[0], XPathNodeType.Element);
                 while (roomIterator.MoveNext()) {
                     XPathNavigator room = roomIterator.Current.Clone();
                     room.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl", out output);
-                    d(runtime, AppDev, runtime.TextRtfConstruction("Room_" + room.Value + "_Associated_Zone", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
+                    WriteParameterValue(runtime, AppDev, runtime.TextRtfConstruction("Room_" + room.Value + "_Associated_Zone", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
                     if (!String.Equals(runtime.EndRtfConstruction(out output).Value, zone.Value)) {
                         continue;
                     }
@@ -397,9 +397,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     output.WriteStringUnchecked(room.Value);
                     output.WriteEndAttributeUnchecked();
                     output.WriteStartAttributeUnchecked("name");
-                    d(runtime, AppDev, runtime.TextRtfConstruction("Room_" + room.Value + "_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
+                    WriteParameterValue(runtime, AppDev, runtime.TextRtfConstruction("Room_" + room.Value + "_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
                     output.WriteStringUnchecked("\n");
-                    d(runtime, AppDev, runtime.TextRtfConstruction("Room_" + room.Value + "_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
+                    WriteParameterValue(runtime, AppDev, runtime.TextRtfConstruction("Room_" + room.Value + "_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/PRIVALIN.xsl"));
                     output.WriteEndAttributeUnchecked();
                     output.WriteStartElement("", "elements", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
                     elementIterator.Create(elements, XPathNodeType.Element);
@@ -413,7 +413,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         XmlQueryItemSequence function = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(System.Convert.ToString(script.getFunction(attribute.Value)), 2, runtime));
                         XmlQueryItemSequence value = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(room.Value, 2, runtime));
                         XmlQueryNodeSequence roomId = XmlQueryNodeSequence.CreateOrReuse(null, room);
-                        bp(runtime, function, value, block, zone, room, roomId, elementIterator.Current, elements, block, ProjectId, ProjectName, AppDev, node);
+                        WriteFunctionElement(runtime, function, value, block, zone, room, roomId, elementIterator.Current, elements, block, ProjectId, ProjectName, AppDev, node);
                         script.increment("processed-elements");
                         script.updateProgress();
                     }
@@ -436,7 +436,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             while (itemIterator.MoveNext()) {
                 attribute = SyncToNavigator(attribute, itemIterator.Current);
                 attribute.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
-                y(runtime, AppDev, XmlQueryNodeSequence.CreateOrReuse(null, attribute));
+                WriteNotification(runtime, AppDev, XmlQueryNodeSequence.CreateOrReuse(null, attribute));
             }
             output.WriteEndElement();
             
@@ -447,7 +447,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             while (itemIterator.MoveNext()) {
                 attribute = SyncToNavigator(attribute, itemIterator.Current);
                 attribute.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
-                w(runtime, AppDev, XmlQueryNodeSequence.CreateOrReuse(null, attribute));
+                WriteScene(runtime, AppDev, XmlQueryNodeSequence.CreateOrReuse(null, attribute));
             }
             output.WriteEndElement();
             
@@ -458,9 +458,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             while (itemIterator.MoveNext()) {
                 attribute = SyncToNavigator(attribute, itemIterator.Current);
                 attribute.MoveToAttribute(runtime.GetAtomizedName(18), runtime.GetAtomizedName(9));
-                s(runtime, AppDev, XmlQueryNodeSequence.CreateOrReuse(null, attribute));
+                ElectricEnergyCounter(runtime, AppDev, XmlQueryNodeSequence.CreateOrReuse(null, attribute));
             }
-            t(runtime, AppDev);
+            WaterCounter(runtime, AppDev);
             WATER_GAS_COUNTER_Group(runtime, AppDev);
             output.WriteEndElement();
             
@@ -468,7 +468,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         /// <summary>
-        /// Writes one area per item of areas, each with one sector per item of sectors; bd writes
+        /// Writes one area per item of areas, each with one sector per item of sectors; AlarmSectorSensors writes
         /// a sector's sensors from the block list slots_n.
         /// </summary>
         private static void AlarmAreas_Group(XmlQueryRuntime runtime, XPathNavigator sectors, XPathNavigator areas, XPathNavigator mask, XPathNavigator disarming, XPathNavigator globalControl, XPathNavigator slots_n, IList<XPathNavigator> app) {
@@ -491,7 +491,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     output.WriteStartAttributeUnchecked("id");
                     output.WriteStringUnchecked(sector.Value);
                     output.WriteEndAttributeUnchecked();
-                    bd(runtime, sectorIterator.Current, XmlQueryNodeSequence.CreateOrReuse(null, sector), mask, globalControl, XmlQueryNodeSequence.CreateOrReuse(null, area), disarming, areaIterator.Current, sectors, areas, mask, slots_n, app);
+                    AlarmSectorSensors(runtime, sectorIterator.Current, XmlQueryNodeSequence.CreateOrReuse(null, sector), mask, globalControl, XmlQueryNodeSequence.CreateOrReuse(null, area), disarming, areaIterator.Current, sectors, areas, mask, slots_n, app);
                     output.WriteEndElement();
                 }
                 output.WriteEndElement();

@@ -24,32 +24,32 @@ public static partial class PRIVALIN {
       output.WriteStringUnchecked("Dimmer");
       output.WriteEndAttribute();
       output.WriteStartAttributeLocalName("name");
-      // Each name line is built as a key "Block_<id>_Name_Dimmer_Line_n" and resolved through d.
+      // Each name line is built as a key "Block_<id>_Name_Dimmer_Line_n" and resolved through WriteParameterValue.
       // Line 2 follows a newline, so the name attribute always holds two lines, even when either
       // one resolves to nothing.
       runtime.StartRtfConstruction(DimmerStylesheet, out output);
       output.WriteStringUnchecked("Block_");
       output.WriteStringUnchecked((block.Count == 0) ? "" : block[0].Value);
       output.WriteStringUnchecked("_Name_Dimmer_Line_1");
-      d(runtime, context, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(runtime, context, runtime.EndRtfConstruction(out output));
       output.WriteStringUnchecked("\n");
       runtime.StartRtfConstruction(DimmerStylesheet, out output);
       output.WriteStringUnchecked("Block_");
       output.WriteStringUnchecked((block.Count == 0) ? "" : block[0].Value);
       output.WriteStringUnchecked("_Name_Dimmer_Line_2");
-      d(runtime, context, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(runtime, context, runtime.EndRtfConstruction(out output));
       output.WriteEndAttribute();
 
       // Two fragments are opened on purpose. The inner one builds the key
-      // "Block_<id>_Dimmer_Shortcut_Command" and hands it to d, which writes its result into the
-      // outer fragment. Closing the outer fragment then leaves shortcut holding what d produced,
+      // "Block_<id>_Dimmer_Shortcut_Command" and hands it to WriteParameterValue, which writes its result into the
+      // outer fragment. Closing the outer fragment then leaves shortcut holding what WriteParameterValue produced,
       // not the key itself.
       runtime.StartRtfConstruction(DimmerStylesheet, out output);
       runtime.StartRtfConstruction(DimmerStylesheet, out output);
       output.WriteStringUnchecked("Block_");
       output.WriteStringUnchecked((block.Count == 0) ? "" : block[0].Value);
       output.WriteStringUnchecked("_Dimmer_Shortcut_Command");
-      d(runtime, context, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(runtime, context, runtime.EndRtfConstruction(out output));
       XPathNavigator shortcut = runtime.EndRtfConstruction(out output);
 
       // Communication object numbers are laid out per block: block N starts at (N - 1) *
@@ -63,7 +63,7 @@ public static partial class PRIVALIN {
       XmlQueryItemSequence onOff3 = emptyItem();
       runtime.StartRtfConstruction(DimmerStylesheet, out output);
       // OnOff gets its default and enabled flags only when the shortcut command reads "1".
-      // Otherwise both fragments stay empty and q receives empty node sequences.
+      // Otherwise both fragments stay empty and WriteComObj receives empty node sequences.
       if (string.Equals(shortcut.Value, "1")) {
          output.WriteStringUnchecked("default");
       }
@@ -73,20 +73,20 @@ public static partial class PRIVALIN {
          output.WriteStringUnchecked("true");
       }
       XmlQueryNodeSequence onOffEnabled = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
-      // The last number passed to q is 1 for OnOff and Lock and 2 for PriorityOnOff. The RGB
+      // The last number passed to WriteComObj is 1 for OnOff and Lock and 2 for PriorityOnOff. The RGB
       // objects pass 24.
-      q(runtime, context, onOffIndex, onOffName, onOff1, onOff2, onOff3, onOffDefault, onOffEnabled, emptyItem(), emptyItem(), "", numberItem(1d), emptyItem());
+      WriteComObj(runtime, context, onOffIndex, onOffName, onOff1, onOff2, onOff3, onOffDefault, onOffEnabled, emptyItem(), emptyItem(), "", numberItem(1d), emptyItem());
 
       double lockIndex = (XsltConvert.ToDouble((block.Count == 0) ? "" : block[0].Value) - 1d) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 1d;
       XPathNavigator lockName = runtime.TextRtfConstruction("Lock", DimmerStylesheet);
-      q(runtime, context, lockIndex, lockName, emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "", numberItem(1d), emptyItem());
+      WriteComObj(runtime, context, lockIndex, lockName, emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "", numberItem(1d), emptyItem());
 
       double priorityIndex = (XsltConvert.ToDouble((block.Count == 0) ? "" : block[0].Value) - 1d) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 2d;
       XPathNavigator priorityName = runtime.TextRtfConstruction("PriorityOnOff", DimmerStylesheet);
-      q(runtime, context, priorityIndex, priorityName, emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "", numberItem(2d), emptyItem());
+      WriteComObj(runtime, context, priorityIndex, priorityName, emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "", numberItem(2d), emptyItem());
 
       // shortcut is passed on so the remaining dimmer objects can follow the same setting.
-      ba(runtime, shortcut, block, group, channel, context);
+      DimmerComObjs3To6(runtime, shortcut, block, group, channel, context);
    }
 
    /* xsl:template match="Mapping_Function_RGBDimmer_Config/Dimmer" */
@@ -106,23 +106,23 @@ public static partial class PRIVALIN {
       output.WriteStringUnchecked("Block_");
       output.WriteStringUnchecked((block.Count == 0) ? "" : block[0].Value);
       output.WriteStringUnchecked("_Name_RGB_Line_1");
-      d(runtime, context, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(runtime, context, runtime.EndRtfConstruction(out output));
       output.WriteStringUnchecked("\n");
       runtime.StartRtfConstruction(RgbDimmerStylesheet, out output);
       output.WriteStringUnchecked("Block_");
       output.WriteStringUnchecked((block.Count == 0) ? "" : block[0].Value);
       output.WriteStringUnchecked("_Name_RGB_Line_2");
-      d(runtime, context, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(runtime, context, runtime.EndRtfConstruction(out output));
       output.WriteEndAttribute();
 
-      // This uses the same nested fragment pattern as the dimmer. shortcut ends up holding what d
+      // This uses the same nested fragment pattern as the dimmer. shortcut ends up holding what WriteParameterValue
       // resolved for "Block_<id>_RGB_Shortcut_Command".
       runtime.StartRtfConstruction(RgbDimmerStylesheet, out output);
       runtime.StartRtfConstruction(RgbDimmerStylesheet, out output);
       output.WriteStringUnchecked("Block_");
       output.WriteStringUnchecked((block.Count == 0) ? "" : block[0].Value);
       output.WriteStringUnchecked("_RGB_Shortcut_Command");
-      d(runtime, context, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(runtime, context, runtime.EndRtfConstruction(out output));
       XPathNavigator shortcut = runtime.EndRtfConstruction(out output);
 
       double valueIndex = (XsltConvert.ToDouble((block.Count == 0) ? "" : block[0].Value) - 1d) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 0d;
@@ -142,7 +142,7 @@ public static partial class PRIVALIN {
          output.WriteStringUnchecked("true");
       }
       XmlQueryNodeSequence valueEnabled = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
-      q(runtime, context, valueIndex, valueName, value1, value2, value3, valueDefault, valueEnabled, emptyItem(), emptyItem(), "", numberItem(24d), emptyItem());
+      WriteComObj(runtime, context, valueIndex, valueName, value1, value2, value3, valueDefault, valueEnabled, emptyItem(), emptyItem(), "", numberItem(24d), emptyItem());
 
       // The status object sits at offset 5 in the block's range. With 10 objects per element,
       // block 2 puts RGBValue at 171 and this object at 176. Offsets 1 to 4 are not written here.
@@ -153,7 +153,7 @@ public static partial class PRIVALIN {
       // and enabled in positions four and five.
       XmlQueryNodeSequence statusEnabled = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", RgbDimmerStylesheet));
       XmlQueryNodeSequence statusValue = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("RGBValue", RgbDimmerStylesheet));
-      q(runtime, context, statusIndex, statusName, statusEnabled, statusValue, emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "", numberItem(24d), emptyItem());
+      WriteComObj(runtime, context, statusIndex, statusName, statusEnabled, statusValue, emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "", numberItem(24d), emptyItem());
    }
 }
 }

@@ -9,7 +9,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
 {
     public static partial class PRIVALIN
     {
-        private static void ab(XmlQueryRuntime runtime, IList<XPathNavigator> current, IList<XPathNavigator> first, IList<XPathNavigator> second, IList<XPathNavigator> blockIds)
+        private static void LightTemplate(XmlQueryRuntime runtime, IList<XPathNavigator> current, IList<XPathNavigator> first, IList<XPathNavigator> second, IList<XPathNavigator> blockIds)
         {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
@@ -36,7 +36,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     blockOutput.WriteStringUnchecked(index >= blockIds.Count ? "" : blockIds[index].Value);
                 }
                 output.WriteStringUnchecked("_Name_Light_Line_1");
-                d(nameRuntime, nameCurrent, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(nameRuntime, nameCurrent, runtime.EndRtfConstruction(out output));
             }
             output.WriteStringUnchecked("\n");
             {
@@ -51,7 +51,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     blockOutput.WriteStringUnchecked(index >= blockIds.Count ? "" : blockIds[index].Value);
                 }
                 output.WriteStringUnchecked("_Name_Light_Line_2");
-                d(nameRuntime, nameCurrent, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(nameRuntime, nameCurrent, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttribute();
             {
@@ -144,7 +144,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     optionLast,
                     ((XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime))
                     );
-                q(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
+                WriteComObj(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
             }
             {
                 XmlQueryRuntime callRuntime = runtime;
@@ -236,7 +236,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     optionLast,
                     ((XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime))
                     );
-                q(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
+                WriteComObj(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
             }
             {
                 XmlQueryRuntime callRuntime = runtime;
@@ -328,7 +328,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     optionLast,
                     ((XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime))
                     );
-                q(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
+                WriteComObj(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
             }
             {
                 XmlQueryRuntime callRuntime = runtime;
@@ -428,7 +428,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
                     optionLast,
                     ((XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime))
                     );
-                q(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
+                WriteComObj(callRuntime, callCurrent, objectNumber, objectName, option1, option2, option3, option4, option5, option6, option7, optionText, optionNumber, optionLast);
             }
         }
     }

@@ -12,14 +12,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 		/// open. Only the first node of blockNumber is read. If it is empty, the id and name keys
 		/// get an empty block part.
 		/// </summary>
-		private static void ac(XmlQueryRuntime	runtime,
+		private static void RelayTemplate(XmlQueryRuntime	runtime,
 			IList<XPathNavigator>	app,
 			IList<XPathNavigator>	i,
 			IList<XPathNavigator>	j,
 			IList<XPathNavigator>	blockNumber) {
 			XmlQueryOutput output = runtime.Output;
-			// Attributes must all be written before q adds any content, so this order cannot move
-			// below the q calls.
+			// Attributes must all be written before WriteComObj adds any content, so this order cannot move
+			// below the WriteComObj calls.
 			output.WriteStartAttributeLocalName("id");
 			output.WriteStringUnchecked((0 < blockNumber.Count ? blockNumber[0].Value : ""));
 			output.WriteEndAttribute();
@@ -38,7 +38,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			output.WriteStringUnchecked("Block_");
 			output.WriteStringUnchecked((0 < blockNumber.Count ? blockNumber[0].Value : ""));
 			output.WriteStringUnchecked("_Name_Relay_Line_1");
-			d(runtime, app, runtime.EndRtfConstruction(out output));
+			WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
 			// This runs after EndRtfConstruction, so the newline goes into the name attribute
 			// between the two lines.
 			output.WriteStringUnchecked("\n");
@@ -48,14 +48,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 			output.WriteStringUnchecked("Block_");
 			output.WriteStringUnchecked((0 < blockNumber.Count ? blockNumber[0].Value : ""));
 			output.WriteStringUnchecked("_Name_Relay_Line_2");
-			d(runtime, app, runtime.EndRtfConstruction(out output));
+			WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
 			// Closes the name attribute.
 			output.WriteEndAttribute();
 			// Object number is (block − 1) × NUM_ELEMENT_COMOBJS + 161 + offset. For example,
 			// block 3 with NUM_ELEMENT_COMOBJS = 4 gives 2 × 4 + 161 + 0 = 169. Offsets must stay
 			// below NUM_ELEMENT_COMOBJS, or blocks overlap. An empty or non-numeric block number
 			// converts to NaN, so every number here becomes NaN.
-			q(
+			WriteComObj(
 				runtime,
 				app,
 				(XsltConvert.ToDouble((0 < blockNumber.Count ? blockNumber[0].Value : "")) -
@@ -74,7 +74,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 				XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
 			// Offset 1. This call has the same arguments as the one above apart from the name
 			// text.
-			q(
+			WriteComObj(
 				runtime,
 				app,
 				(XsltConvert.ToDouble((0 < blockNumber.Count ? blockNumber[0].Value : "")) -
@@ -93,7 +93,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 				XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
 			// Offset 2. This is the only call that passes 2 instead of 1 in the numeric argument
 			// near the end.
-			q(
+			WriteComObj(
 				runtime,
 				app,
 				(XsltConvert.ToDouble((0 < blockNumber.Count ? blockNumber[0].Value : "")) -
@@ -112,7 +112,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 				XmlQueryItemSequence.CreateOrReuse(null, (XPathItem)XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
 			// Offset 3. Unlike the other three calls, this one fills the first two optional slots,
 			// with "true" and "OnOff". The rest stay empty.
-			q(
+			WriteComObj(
 				runtime,
 				app,
 				(XsltConvert.ToDouble((0 < blockNumber.Count ? blockNumber[0].Value : "")) -

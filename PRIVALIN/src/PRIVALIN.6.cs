@@ -7,7 +7,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform
         /// communication objects. Only the first item of blockIndex is used; an empty blockIndex
         /// gives an empty id and block number.
         /// </summary>
-        private static void ad(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> app, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> firstNodes, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> secondNodes, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> blockIndex)
+        private static void ShutterTemplate(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> app, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> firstNodes, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> secondNodes, global::System.Collections.Generic.IList<global::System.Xml.XPath.XPathNavigator> blockIndex)
         {
             const string baseUri = "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Shutter.xsl";
             global::System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
@@ -22,20 +22,20 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             output.WriteStartAttributeLocalName("name");
             runtime.StartRtfConstruction(baseUri, out output);
             output.WriteStringUnchecked("Block_" + block + "_Name_Shutter_Line_1");
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             output.WriteStringUnchecked("\n");
             runtime.StartRtfConstruction(baseUri, out output);
             output.WriteStringUnchecked("Block_" + block + "_Name_Shutter_Line_2");
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             output.WriteEndAttribute();
 
             // The shortcut setting is built as a nested tree: the inner tree holds the lookup key,
-            // and d writes the looked-up value into the outer tree, so shortcutCommand holds that
+            // and WriteParameterValue writes the looked-up value into the outer tree, so shortcutCommand holds that
             // value and not the key.
             runtime.StartRtfConstruction(baseUri, out output);
             runtime.StartRtfConstruction(baseUri, out output);
             output.WriteStringUnchecked("Block_" + block + "_Shutter_Shortcut_Command");
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             global::System.Xml.XPath.XPathNavigator shortcutCommand = runtime.EndRtfConstruction(out output);
 
             global::System.Func<global::System.Xml.Xsl.Runtime.XmlQueryItemSequence> emptyItem = () => global::System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, global::System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
@@ -61,21 +61,21 @@ namespace Zenbeto.KNXApp.Configuration.Transform
             // 1 and 2 for up/down, stop and position. For example, with block "2" and 10 objects
             // per block, up/down is (2-1)*10+161 = 171. A non-numeric block converts to NaN and so
             // does the number.
-            q(runtime, app, (global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(block) - 1d) * global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 0d, runtime.TextRtfConstruction("UpDown", baseUri), upDownFirst, upDownSecond, upDownThird, upDownDefault, upDownEnabled, emptyItem(), emptyItem(), "duration", numberItem(1d), emptyItem());
+            WriteComObj(runtime, app, (global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(block) - 1d) * global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 0d, runtime.TextRtfConstruction("UpDown", baseUri), upDownFirst, upDownSecond, upDownThird, upDownDefault, upDownEnabled, emptyItem(), emptyItem(), "duration", numberItem(1d), emptyItem());
 
             // Stop takes no part in the shortcut choice, so its default and enabled slots are
             // always empty.
-            q(runtime, app, (global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(block) - 1d) * global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 1d, runtime.TextRtfConstruction("StopMove", baseUri), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "duration", numberItem(1d), emptyItem());
+            WriteComObj(runtime, app, (global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(block) - 1d) * global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 1d, runtime.TextRtfConstruction("StopMove", baseUri), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), emptyItem(), "duration", numberItem(1d), emptyItem());
 
             global::System.Xml.Xsl.Runtime.XmlQueryItemSequence positionFirst = emptyItem(), positionSecond = emptyItem(), positionThird = emptyItem();
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence positionDefault = whenShortcut("1", "default");
             global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence positionEnabled = whenShortcut("1", "true");
             // Position is the only object given a duration of 8 and the "normalized100" value,
             // where up/down and stop use 1.
-            q(runtime, app, (global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(block) - 1d) * global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 2d, runtime.TextRtfConstruction("RollingShutterPosition", baseUri), positionFirst, positionSecond, positionThird, positionDefault, positionEnabled, emptyItem(), emptyItem(), "duration", numberItem(8d), global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("normalized100", baseUri)));
+            WriteComObj(runtime, app, (global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(block) - 1d) * global::System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161d + 2d, runtime.TextRtfConstruction("RollingShutterPosition", baseUri), positionFirst, positionSecond, positionThird, positionDefault, positionEnabled, emptyItem(), emptyItem(), "duration", numberItem(8d), global::System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("normalized100", baseUri)));
 
             // Gets the same shortcut value, so it must be built before this call.
-            az(runtime, shortcutCommand, blockIndex, secondNodes, firstNodes, app);
+            ShutterComObjs3To7(runtime, shortcutCommand, blockIndex, secondNodes, firstNodes, app);
         }
     }
 }

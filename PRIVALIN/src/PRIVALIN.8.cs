@@ -11,10 +11,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// Writes id, type "HVACSetPointMaster" and the two-line name, then derives the setpoint
-        /// units and passes them to ao. The attributes go first because they must precede any
+        /// units and passes them to MasterSetpointComObjs1To4. The attributes go first because they must precede any
         /// content written to the element.
         /// </summary>
-        private static void ag(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
+        private static void MasterSetpointTemplate(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             // An empty blockId yields an empty id here and keys such as
@@ -28,16 +28,16 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             {
                 XmlQueryRuntime lookupRuntime = runtime;
                 IList<XPathNavigator> lookupApp = appNodes;
-                // The lookup key is built as a text fragment and handed to d together with the
+                // The lookup key is built as a text fragment and handed to WriteParameterValue together with the
                 // application nodes. For example, id "7" gives
                 // "Block_7_Name_Master_Setpoint_Line_1".
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl", out output);
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_Master_Setpoint_Line_1");
-                // EndRtfConstruction hands output back to the name attribute writer before d is
-                // called, so runtime output during d belongs to the attribute.
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                // EndRtfConstruction hands output back to the name attribute writer before WriteParameterValue is
+                // called, so runtime output during WriteParameterValue belongs to the attribute.
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             // The name attribute holds two lines: the first lookup, a newline, then the second
             // lookup.
@@ -49,10 +49,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_Master_Setpoint_Line_2");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttribute();
-            // This outer fragment stays open while the key is built and d runs. Anything d emits
+            // This outer fragment stays open while the key is built and WriteParameterValue runs. Anything WriteParameterValue emits
             // is therefore captured into feedbackUnit instead of the document, and its string
             // value is what the comparisons below test.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl", out output);
@@ -63,7 +63,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Master_Setpoint_Feedbacks_Unit");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             XPathNavigator feedbackUnit = runtime.EndRtfConstruction(out output);
             // Same capture pattern as the feedback unit, producing regulationMode from the lookup.
@@ -75,7 +75,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Functioning_Setpoint_Regulation_Mode");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             XPathNavigator regulationMode = runtime.EndRtfConstruction(out output);
             {
@@ -86,7 +86,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // block "1" always gets 161. An empty or non-numeric id converts to NaN, which
                 // carries through to the whole number. No fragment is open here, so runtime output
                 // is the element being built.
-                q(lookupRuntime, lookupApp, ((((XsltConvert.ToDouble(((0 >= blockId.Count) ? "" : blockId[0].Value)) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161) + 0), runtime.TextRtfConstruction("HVACMode", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))));
+                WriteComObj(lookupRuntime, lookupApp, ((((XsltConvert.ToDouble(((0 >= blockId.Count) ? "" : blockId[0].Value)) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161) + 0), runtime.TextRtfConstruction("HVACMode", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl"), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime)))), XmlQueryItemSequence.CreateOrReuse(default(XmlQueryItemSequence), ((XPathItem)(XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))));
             }
             // Regulation mode 1 to 4 maps to C, K, F or STEP.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_SetPoint.xsl", out output);
@@ -123,18 +123,18 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     }
                     // C# evaluates arguments left to right. EndRtfConstruction therefore closes
                     // the feedback-unit fragment and points output back at the element writer
-                    // before ao is entered. ao receives both the mapped letters and the raw codes.
-                    ao(modeRuntime, regulationUnit, runtime.EndRtfConstruction(out output), regulationMode, feedbackUnit, blockId, context, current, appNodes);
+                    // before MasterSetpointComObjs1To4 is entered. MasterSetpointComObjs1To4 receives both the mapped letters and the raw codes.
+                    MasterSetpointComObjs1To4(modeRuntime, regulationUnit, runtime.EndRtfConstruction(out output), regulationMode, feedbackUnit, blockId, context, current, appNodes);
                 }
             }
         }
         
         /// <summary>
         /// Same layout for a "GenericInput" block: size code, size name, a format looked up per
-        /// size name, and the bit width, all passed to an. Unlike its siblings, current here is a
+        /// size name, and the bit width, all passed to GenericInputComObj. Unlike its siblings, current here is a
         /// list of XPathItem.
         /// </summary>
-        private static void ah(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathItem> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
+        private static void GenericInputTemplate(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathItem> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
@@ -150,7 +150,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_Input_Line_1");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteStringUnchecked("\n");
             {
@@ -160,7 +160,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_Input_Line_2");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttribute();
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInput.xsl", out output);
@@ -171,7 +171,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Input_Size");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             XPathNavigator inputSize = runtime.EndRtfConstruction(out output);
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInput.xsl", out output);
@@ -208,7 +208,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         // give "Block_5_Input_Format_2_Byte". An unrecognised size leaves the key
                         // ending in "_Format_".
                         output.WriteStringUnchecked(inputSizeName.Value);
-                        d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                        WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
                     }
                     XPathNavigator inputFormat = runtime.EndRtfConstruction(out output);
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInput.xsl", out output);
@@ -233,7 +233,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         }
                         // The width fragment is closed during argument evaluation, so output is
                         // back on the element writer when an starts.
-                        an(formatRuntime, inputFormat, runtime.EndRtfConstruction(out output), inputSizeName, inputSize, blockId, context, current, appNodes);
+                        GenericInputComObj(formatRuntime, inputFormat, runtime.EndRtfConstruction(out output), inputSizeName, inputSize, blockId, context, current, appNodes);
                     }
                 }
             }
@@ -241,9 +241,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         
         /// <summary>
         /// The "GenericOutput" block has a seven-code size table and no format or bit-width step.
-        /// am receives only the size name and the raw code.
+        /// GenericOutputComObj receives only the size name and the raw code.
         /// </summary>
-        private static void ai(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
+        private static void GenericOutputTemplate(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
@@ -259,7 +259,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_Output_Line_1");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteStringUnchecked("\n");
             {
@@ -269,7 +269,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_Output_Line_2");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttribute();
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
@@ -280,7 +280,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Output_Size");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             XPathNavigator outputSize = runtime.EndRtfConstruction(out output);
             {
@@ -289,7 +289,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentOutput.xsl", out output);
                 // Output size codes differ from the input and combined tables: 0 = 1_Bit, 1 =
                 // 2_Bit, 2 = 4_Bit, then 3 to 6 = 1_Byte to 4_Byte. So code "1" means 2_Bit here
-                // but 1_Byte in ah and aj. Anything else gives an empty name.
+                // but 1_Byte in GenericInputTemplate and GenericInputOutputTemplate. Anything else gives an empty name.
                 if (string.Equals(outputSize.Value, "0")) {
                     output.WriteStringUnchecked("1_Bit");
                 }
@@ -311,8 +311,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 else if (string.Equals(outputSize.Value, "6")) {
                     output.WriteStringUnchecked("4_Byte");
                 }
-                // The size-name fragment closes as an argument, restoring output before am runs.
-                am(sizeRuntime, runtime.EndRtfConstruction(out output), outputSize, blockId, context, current, appNodes);
+                // The size-name fragment closes as an argument, restoring output before GenericOutputComObj runs.
+                GenericOutputComObj(sizeRuntime, runtime.EndRtfConstruction(out output), outputSize, blockId, context, current, appNodes);
             }
         }
         
@@ -320,7 +320,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// The "GenericInputOutput" block uses the same size codes, format key pattern and widths
         /// as the input block, but its keys use "CombinedObj".
         /// </summary>
-        private static void aj(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
+        private static void GenericInputOutputTemplate(XmlQueryRuntime runtime, IList<XPathNavigator> appNodes, IList<XPathNavigator> current, IList<XPathNavigator> context, IList<XPathNavigator> blockId) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
@@ -336,7 +336,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_CombinedObj_Line_1");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteStringUnchecked("\n");
             {
@@ -346,7 +346,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_Name_CombinedObj_Line_2");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttribute();
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out output);
@@ -357,7 +357,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Block_");
                 output.WriteStringUnchecked(((0 >= blockId.Count) ? "" : blockId[0].Value));
                 output.WriteStringUnchecked("_CombinedObj_Size");
-                d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
             }
             XPathNavigator objectSize = runtime.EndRtfConstruction(out output);
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out output);
@@ -391,7 +391,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         // "Block_5_CombinedObj_Format_4_Byte".
                         output.WriteStringUnchecked("_CombinedObj_Format_");
                         output.WriteStringUnchecked(objectSizeName.Value);
-                        d(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
+                        WriteParameterValue(lookupRuntime, lookupApp, runtime.EndRtfConstruction(out output));
                     }
                     XPathNavigator objectFormat = runtime.EndRtfConstruction(out output);
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out output);
@@ -413,9 +413,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         else if (string.Equals(objectSize.Value, "4")) {
                             output.WriteStringUnchecked("32");
                         }
-                        // As in ah, the width fragment is closed during argument evaluation, so
-                        // output is back on the element writer when ak starts.
-                        ak(formatRuntime, objectFormat, runtime.EndRtfConstruction(out output), objectSizeName, objectSize, blockId, context, current, appNodes);
+                        // As in GenericInputTemplate, the width fragment is closed during argument evaluation, so
+                        // output is back on the element writer when GenericInputOutputFeedbackComObj starts.
+                        GenericInputOutputFeedbackComObj(formatRuntime, objectFormat, runtime.EndRtfConstruction(out output), objectSizeName, objectSize, blockId, context, current, appNodes);
                     }
                 }
             }

@@ -9,7 +9,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// size group and typeIndex selects the entry within it. Any pair not listed writes
         /// nothing, so the type or unit is empty.
         /// </summary>
-        private static void ak(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator typeIndex, System.Xml.XPath.XPathNavigator bitSize, System.Xml.XPath.XPathNavigator valueA, System.Xml.XPath.XPathNavigator valueB, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> blockNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listB, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listA, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
+        private static void GenericInputOutputFeedbackComObj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator typeIndex, System.Xml.XPath.XPathNavigator bitSize, System.Xml.XPath.XPathNavigator valueA, System.Xml.XPath.XPathNavigator valueB, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> blockNumber, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listB, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listA, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app) {
             System.Xml.Xsl.Runtime.XmlQueryOutput resultSeq1_ItemsOut = runtime.Output;
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
             // bitSize is compared as a number, so text such as "8.0" also matches. typeIndex is
@@ -51,7 +51,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             }
             else {
                 // The 8-, 16- and 32-bit groups reuse the names "UnsignedValue" and "SignedValue",
-                // so the type name alone does not give the size. bitSize is also passed to q
+                // so the type name alone does not give the size. bitSize is also passed to WriteComObj
                 // alongside it.
                 if ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(bitSize.Value) == 8)) {
                     if (String.Equals(typeIndex.Value, "0")) {
@@ -135,12 +135,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     }
                 }
             }
-            // eltValue_0 holds the type name. It is passed to q as the object name and again as
-            // the type, and it is passed on to al.
+            // eltValue_0 holds the type name. It is passed to WriteComObj as the object name and again as
+            // the type, and it is passed on to GenericInputOutputCommandComObj.
             System.Xml.XPath.XPathNavigator eltValue_0 = runtime.EndRtfConstruction(out resultSeq1_ItemsOut);
             // The unit fragment is filled in for only some cases. 8-bit percent types (2 and 3)
             // get "%", and 8-bit type 5 gets "°". 8-bit types 0 and 1, and all 16- and 32-bit
-            // blocks, register a text object through d instead. 1- and 24-bit blocks leave the
+            // blocks, register a text object through WriteParameterValue instead. 1- and 24-bit blocks leave the
             // unit empty.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
             if ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(bitSize.Value) == 8)) {
@@ -160,9 +160,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     // type name chosen above for typeIndex 0 is "UnsignedValue".
                     resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_1_Byte_Signed_Value_Text");
                     // The text name is "Block_<n><suffix>", for example
-                    // "Block_3_CombinedObj_1_Byte_Signed_Value_Text" for block 3, and d receives
+                    // "Block_3_CombinedObj_1_Byte_Signed_Value_Text" for block 3, and WriteParameterValue receives
                     // it as a finished fragment.
-                    d(n0, app0, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                    WriteParameterValue(n0, app0, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                 }
                 else {
                     if (String.Equals(typeIndex.Value, "1")) {
@@ -177,7 +177,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_1_Byte_Unsigned_Value_Text");
                         // typeIndex 1 is given the unsigned suffix, while its type name above is
                         // "SignedValue".
-                        d(n1, app1, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                        WriteParameterValue(n1, app1, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                     }
                     else {
                         if ((String.Equals(typeIndex.Value, "2") || String.Equals(typeIndex.Value, "3"))) {
@@ -204,7 +204,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     pos2 = (pos2 + 1);
                     resultSeq1_ItemsOut2.WriteStringUnchecked(((pos2 >= blockNumber.Count) ? "" : blockNumber[pos2].Value));
                     resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_2_Byte_Value_Text");
-                    d(n2, app2, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                    WriteParameterValue(n2, app2, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                 }
                 else {
                     // 32-bit blocks register the 4-byte text for every typeIndex. 1- and 24-bit
@@ -219,7 +219,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         pos3 = (pos3 + 1);
                         resultSeq1_ItemsOut3.WriteStringUnchecked(((pos3 >= blockNumber.Count) ? "" : blockNumber[pos3].Value));
                         resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_4_Byte_Value_Text");
-                        d(n3, app3, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                        WriteParameterValue(n3, app3, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                     }
                 }
             }
@@ -229,22 +229,22 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // each block owns a run of numbers starting at 161. For example, block 3 with 2
             // objects per block gives (3 - 1) * 2 + 161 = 165. An empty blockNumber converts "" to
             // NaN, so the number becomes NaN rather than failing.
-            q(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((blockNumber.Count == 0) ? "" : blockNumber[0].Value)) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 0, eltValue_0, new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl")), new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(eltValue_0), new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(eltValue_1), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(bitSize), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
-            // al runs only after the first object is registered. It receives the finished type and
+            WriteComObj(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((blockNumber.Count == 0) ? "" : blockNumber[0].Value)) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 0, eltValue_0, new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl")), new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(eltValue_0), new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(eltValue_1), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(bitSize), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
+            // GenericInputOutputCommandComObj runs only after the first object is registered. It receives the finished type and
             // unit fragments, so the second object gets the same data type and unit as the first.
-            al(runtime, eltValue_1, eltValue_0, app, listA, listB, blockNumber, valueB, valueA, bitSize, typeIndex);
+            GenericInputOutputCommandComObj(runtime, eltValue_1, eltValue_0, app, listA, listB, blockNumber, valueB, valueA, bitSize, typeIndex);
         }
         
         /// <summary>
         /// Registers the second object of an independent input/output block. It passes the type
-        /// name into the same position ak uses for its own name, and the unit fragment as the unit.
+        /// name into the same position GenericInputOutputFeedbackComObj uses for its own name, and the unit fragment as the unit.
         /// </summary>
-        private static void al(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unit, System.Xml.XPath.XPathNavigator type, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listA, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listB, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> blockNumber, System.Xml.XPath.XPathNavigator valueB, System.Xml.XPath.XPathNavigator valueA, System.Xml.XPath.XPathNavigator bitSize, System.Xml.XPath.XPathNavigator typeIndex) {
+        private static void GenericInputOutputCommandComObj(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unit, System.Xml.XPath.XPathNavigator type, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listA, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> listB, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> blockNumber, System.Xml.XPath.XPathNavigator valueB, System.Xml.XPath.XPathNavigator valueA, System.Xml.XPath.XPathNavigator bitSize, System.Xml.XPath.XPathNavigator typeIndex) {
             System.Xml.Xsl.Runtime.XmlQueryOutput resultSeq_ItemsOut = runtime.Output;
-            // The second object uses the same base as the one in ak plus 1. For example, block 3
+            // The second object uses the same base as the one in GenericInputOutputFeedbackComObj plus 1. For example, block 3
             // with 2 objects per block gives 166. Both calls must keep the same formula, or a
             // block's two objects stop being adjacent.
-            q(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((blockNumber.Count == 0) ? "" : blockNumber[0].Value)) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 1, type, new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(unit), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(bitSize), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
+            WriteComObj(runtime, app, ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(((blockNumber.Count == 0) ? "" : blockNumber[0].Value)) - 1) * System.Xml.Xsl.Runtime.XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime))) + 161 + 1, type, new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(unit), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), "", new System.Xml.Xsl.Runtime.XmlQueryNodeSequence(bitSize), new System.Xml.Xsl.Runtime.XmlQueryItemSequence(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)));
         }
     }
 }

@@ -24,14 +24,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         }
         
         private static void Execute(XmlQueryRuntime runtime) {
-            br(runtime);
+            EnsureInit(runtime);
             Root(runtime);
         }
         
         private static void Root(XmlQueryRuntime runtime) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartRoot();
-            bq(runtime, runtime.ExternalContext.DefaultDataSource);
+            ApplyBuiltInTemplates(runtime, runtime.ExternalContext.DefaultDataSource);
             output.WriteEndRoot();
         }
         
@@ -122,7 +122,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndElementUnchecked("", "knx-ip-server", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
             output.WriteStartElement("", "send-date-time", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl", out output);
-            d(runtime, app, runtime.TextRtfConstruction("DayHour_Enable", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"));
+            WriteParameterValue(runtime, app, runtime.TextRtfConstruction("DayHour_Enable", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"));
             XPathNavigator enabled = runtime.EndRtfConstruction(out output);
             WriteBooleanAttribute(runtime, runtime.TextRtfConstruction("at-startup", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"), String.Equals(enabled.Value, "1"));
             XPathNavigator afterModification = runtime.TextRtfConstruction(
@@ -131,21 +131,21 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             Boolean sendAfterModification = false;
             if (String.Equals(enabled.Value, "1")) {
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl", out output);
-                d(runtime, app, runtime.TextRtfConstruction("DayHour_Sending_Conditions", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"));
+                WriteParameterValue(runtime, app, runtime.TextRtfConstruction("DayHour_Sending_Conditions", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"));
                 sendAfterModification = (XsltConvert.ToDouble(runtime.EndRtfConstruction(out output).Value) > 0d);
             }
             WriteBooleanAttribute(runtime, afterModification, sendAfterModification);
-            q(runtime, app, 0d, 
+            WriteComObj(runtime, app, 0d, 
                     runtime.TextRtfConstruction("Date", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"), 
                     EmptyStringSequence(runtime), EmptyStringSequence(runtime), EmptyStringSequence(runtime), 
                     EmptyStringSequence(runtime), EmptyStringSequence(runtime), EmptyStringSequence(runtime), 
                     EmptyStringSequence(runtime), "", EmptyStringSequence(runtime), EmptyStringSequence(runtime));
-            q(runtime, app, 1d, 
+            WriteComObj(runtime, app, 1d, 
                     runtime.TextRtfConstruction("TimeOfDay", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"), 
                     EmptyStringSequence(runtime), EmptyStringSequence(runtime), EmptyStringSequence(runtime), 
                     EmptyStringSequence(runtime), EmptyStringSequence(runtime), EmptyStringSequence(runtime), 
                     EmptyStringSequence(runtime), "", EmptyStringSequence(runtime), EmptyStringSequence(runtime));
-            q(runtime, app, 2d, 
+            WriteComObj(runtime, app, 2d, 
                     runtime.TextRtfConstruction("SendAsDst", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Options.xsl"), 
                     EmptyStringSequence(runtime), EmptyStringSequence(runtime), EmptyStringSequence(runtime), 
                     EmptyStringSequence(runtime), EmptyStringSequence(runtime), EmptyStringSequence(runtime), 
@@ -175,7 +175,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             rtf.WriteStringUnchecked("Block_");
             rtf.WriteStringUnchecked(((block.Count > 0) ? block[0].Value : ""));
             rtf.WriteStringUnchecked("_Function");
-            d(runtime, app, runtime.EndRtfConstruction(out rtf));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out rtf));
             output.WriteStringUnchecked(runtime.EndRtfConstruction(out rtf).Value);
         }
         
@@ -186,21 +186,21 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStringUnchecked("_Associated_Room_");
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Functions.xsl", out output);
             WriteBlockFunction(runtime, app, block);
-            bj(runtime, runtime.EndRtfConstruction(out output), block, app);
+            WriteFunctionName(runtime, runtime.EndRtfConstruction(out output), block, app);
         }
         
         private static void WriteBlockAssociatedRoomParameter(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> block) {
             XmlQueryOutput output = runtime.Output;
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Functions.xsl", out output);
             WriteBlockAssociatedRoom(runtime, app, block);
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
         }
         
         private static void ForEachNumber(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathItem> nums) {
             String numbers = XsltConvert.ToString(nums);
             if ((numbers.Length != 0)) {
                 XPathNavigator list = runtime.TextRtfConstruction((!XsltFunctions.Contains(numbers, " ") ? String.Concat(numbers, " ") : numbers), "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_GroupAddresses.xsl");
-                l(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(
+                WriteComObjGroupAddresses(runtime, app, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue(
                                     XsltFunctions.SubstringBefore(list.Value, " "), 
                                     2, 
                                     runtime)));

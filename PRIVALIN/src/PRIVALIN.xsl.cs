@@ -10,19 +10,19 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// and learn parameters. With no argument the id is empty, so every built parameter name
         /// becomes e.g. "Scene__Index".
         /// </summary>
-        private static void w(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> args) {
+        private static void WriteScene(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> args) {
             XmlQueryOutput output = runtime.Output;
             // Two nested result-tree fragments are opened: the inner one builds the parameter
-            // name, the outer one captures what d writes for it, so the value can be tested before
+            // name, the outer one captures what WriteParameterValue writes for it, so the value can be tested before
             // anything reaches the real output.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Scenes.xsl", out output);
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Scenes.xsl", out output);
             output.WriteStringUnchecked("Scene_");
             output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
             output.WriteStringUnchecked("_Enabling");
-            // Closing the inner fragment hands the built name, e.g. "Scene_3_Enabling", to d; d's
+            // Closing the inner fragment hands the built name, e.g. "Scene_3_Enabling", to WriteParameterValue; WriteParameterValue's
             // output lands in the outer fragment, not in the file.
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             // Only a value of exactly "1" writes the scene; any other value, or an empty one,
             // writes nothing for this id.
             if (string.Equals(runtime.EndRtfConstruction(out output).Value, "1")) {
@@ -38,7 +38,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Scene_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Name_Line_1");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 // The two name lines share one attribute, separated by a newline, so line 1 must
                 // be written before line 2.
                 output.WriteStringUnchecked("\n");
@@ -46,28 +46,28 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Scene_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Name_Line_2");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("index");
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Scenes.xsl", out output);
                 output.WriteStringUnchecked("Scene_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Index");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("enable-learn");
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Scenes.xsl", out output);
                 output.WriteStringUnchecked("Scene_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Learn_Enabling");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
                 output.WriteEndAttributeUnchecked();
                 // The id is shifted into a numeric block starting at 125: scene 1 gives 125, scene
                 // 3 gives 127. A non-numeric id gives NaN here.
                 double parameterIndex = XsltConvert.ToDouble(args.Count == 0 ? "" : args[0].Value) - 1d + 125d;
                 XPathNavigator objectType = runtime.TextRtfConstruction("Scene", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Scenes.xsl");
-                // q takes fixed positional arguments; the empty values fill slots a scene does not
-                // use, so their count and order must match q's parameter list.
+                // WriteComObj takes fixed positional arguments; the empty values fill slots a scene does not
+                // use, so their count and order must match WriteComObj's parameter list.
                 XmlQueryItemSequence emptyValue1 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 XmlQueryItemSequence emptyValue2 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 XmlQueryItemSequence emptyValue3 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
@@ -78,37 +78,37 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 string emptyText = "";
                 XmlQueryItemSequence emptyValue8 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
                 XmlQueryItemSequence emptyValue9 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                // Called while the scene element is still open, so whatever q writes becomes
+                // Called while the scene element is still open, so whatever WriteComObj writes becomes
                 // content of that element.
-                q(runtime, app, parameterIndex, objectType, emptyValue1, emptyValue2, emptyValue3, emptyValue4, emptyValue5, emptyValue6, emptyValue7, emptyText, emptyValue8, emptyValue9);
+                WriteComObj(runtime, app, parameterIndex, objectType, emptyValue1, emptyValue2, emptyValue3, emptyValue4, emptyValue5, emptyValue6, emptyValue7, emptyText, emptyValue8, emptyValue9);
                 output.WriteEndElement();
             }
         }
         
         /// <summary>
-        /// Writes one notification element for the id in args[0], but only when it is enabled and m
-        /// produces some text for it; otherwise nothing is written.
+        /// Writes one notification element for the id in args[0], but only when it is enabled and
+        /// WriteComObjGroupAddresses produces some text for it; otherwise nothing is written.
         /// </summary>
-        private static void y(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> args) {
+        private static void WriteNotification(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> args) {
             XmlQueryOutput output = runtime.Output;
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl", out output);
             // Same nested capture as for scenes: the inner fragment names the parameter, the outer
-            // one holds d's result for the "1" test.
+            // one holds WriteParameterValue's result for the "1" test.
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl", out output);
             output.WriteStringUnchecked("Notification_");
             output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
             output.WriteStringUnchecked("_Enabling");
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             // Stays false when the notification is not enabled, so the early return covers both
             // the disabled and the no-condition cases.
             bool hasConditions = false;
             if (string.Equals(runtime.EndRtfConstruction(out output).Value, "1")) {
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl", out output);
-                // l gets the id shifted into the block starting at 145, e.g. notification 2 gives
-                // 146; the same offset is used for q below.
+                // WriteComObjGroupAddresses gets the id shifted into the block starting at 145, e.g. notification 2 gives
+                // 146; the same offset is used for WriteComObj below.
                 XmlQueryItemSequence conditionIndex = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(args.Count == 0 ? "" : args[0].Value) - 1d + 145d, 1, runtime));
-                l(runtime, app, conditionIndex);
-                // Any non-empty text written by l counts as having conditions; its content is not
+                WriteComObjGroupAddresses(runtime, app, conditionIndex);
+                // Any non-empty text written by WriteComObjGroupAddresses counts as having conditions; its content is not
                 // inspected.
                 hasConditions = runtime.EndRtfConstruction(out output).Value.Length > 0;
             }
@@ -122,7 +122,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteStringUnchecked("Notification_");
             output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
             output.WriteStringUnchecked("_Display_Conditions");
-            d(runtime, app, runtime.EndRtfConstruction(out output));
+            WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             XPathNavigator displayConditions = runtime.EndRtfConstruction(out output);
             output.WriteStartElement("", "notification", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
             output.WriteNamespaceDeclaration("k", "http://knx.org/xml/project/11");
@@ -139,21 +139,21 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Notification_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Text_From_0_To_1_Single_Variation");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             }
             else if (string.Equals(displayConditions.Value, "1")) {
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl", out output);
                 output.WriteStringUnchecked("Notification_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Text_From_1_To_0_Single_Variation");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             }
             else if (string.Equals(displayConditions.Value, "2")) {
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl", out output);
                 output.WriteStringUnchecked("Notification_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Text_From_0_To_1_Double_Variation");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttributeUnchecked();
             // Only the "2" case has a second text for the return edge; for "0" and "1" this
@@ -164,7 +164,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Notification_");
                 output.WriteStringUnchecked(args.Count == 0 ? "" : args[0].Value);
                 output.WriteStringUnchecked("_Text_From_1_To_0_Double_Variation");
-                d(runtime, app, runtime.EndRtfConstruction(out output));
+                WriteParameterValue(runtime, app, runtime.EndRtfConstruction(out output));
             }
             output.WriteEndAttributeUnchecked();
             // The edge mirrors the text choice: "0" gives 0-1, "1" gives 1-0, "2" gives both;
@@ -182,8 +182,8 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndAttributeUnchecked();
             double parameterIndex = XsltConvert.ToDouble(args.Count == 0 ? "" : args[0].Value) - 1d + 145d;
             XPathNavigator objectType = runtime.TextRtfConstruction("OnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl");
-            // Unlike scenes, notifications pass a "true" node and a numeric 1 in their slots of q,
-            // with the object type "OnOff"; the positions must match q's parameters.
+            // Unlike scenes, notifications pass a "true" node and a numeric 1 in their slots of WriteComObj,
+            // with the object type "OnOff"; the positions must match WriteComObj's parameters.
             XmlQueryNodeSequence trueValue = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Notifications.xsl"));
             XmlQueryItemSequence emptyValue1 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
             XmlQueryItemSequence emptyValue2 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
@@ -194,9 +194,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             string emptyText = "";
             XmlQueryItemSequence oneValue = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1d, 1, runtime));
             XmlQueryItemSequence emptyValue7 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-            // Called before the element is closed, so q's output becomes content of the
+            // Called before the element is closed, so WriteComObj's output becomes content of the
             // notification element.
-            q(runtime, app, parameterIndex, objectType, trueValue, emptyValue1, emptyValue2, emptyValue3, emptyValue4, emptyValue5, emptyValue6, emptyText, oneValue, emptyValue7);
+            WriteComObj(runtime, app, parameterIndex, objectType, trueValue, emptyValue1, emptyValue2, emptyValue3, emptyValue4, emptyValue5, emptyValue6, emptyText, oneValue, emptyValue7);
             output.WriteEndElement();
         }
     }

@@ -16,7 +16,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
             // Gas counter enabling parameter
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl", out output);
-            d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
+            WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
             // The concatenated parameter value is captured as a result tree fragment, so it is
             // compared by its string value and never written to the output.
             XPathNavigator enabling = runtime.EndRtfConstruction(out output);
@@ -35,22 +35,22 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteStringUnchecked("Gas");
                 output.WriteEndAttributeUnchecked();
                 output.WriteStartAttributeUnchecked("name");
-                d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
+                WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_1", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
                 output.WriteStringUnchecked("\n");
-                d(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
+                WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Energy_Gas_Name_Line_2", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
                 // The two name lines are joined with a newline inside the single name attribute,
                 // so the name is one attribute value spanning two lines.
                 output.WriteEndAttributeUnchecked();
 
                 XPathNavigator content = runtime.TextRtfConstruction("ConsumedGas", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl");
                 // One empty atomic string stands in for every unused optional argument of
-                // q below.
+                // WriteComObj below.
                 XPathItem empty = XmlILStorageConverter.StringToAtomicValue("", 2, runtime);
                 XmlQueryNodeSequence unit = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("m^3", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Energy_WaterGasCounter.xsl"));
-                // The eleven optional arguments of q are positional; only the
+                // The eleven optional arguments of WriteComObj are positional; only the
                 // fourth (the "m^3" unit here) carries a value, so moving it would attach the unit
                 // to a different field.
-                q(runtime, app, 124.0, content,
+                WriteComObj(runtime, app, 124.0, content,
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     unit,
@@ -84,11 +84,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
 
             // Global control parameter
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-            d(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Control", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
+            WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Control", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
             GENERAL_CHN_1_CHN_2_PARAM_GLOBAL_ALARMS_COMPANION1 = runtime.EndRtfConstruction(out output);
             // Disarming command enabling parameter
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
-            d(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Disarming_Command_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
+            WriteParameterValue(runtime, app, runtime.TextRtfConstruction("Burglar_Global_Disarming_Command_Enabling", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"));
             nav0 = runtime.EndRtfConstruction(out output);
             // Disarming mask
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl", out output);
@@ -106,7 +106,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
                 output.WriteNamespaceDeclaration("exslt", "http://exslt.org/common");
                 XPathItem empty = XmlILStorageConverter.StringToAtomicValue("", 2, runtime);
-                q(runtime, app, 5.0, runtime.TextRtfConstruction("CanEnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                WriteComObj(runtime, app, 5.0, runtime.TextRtfConstruction("CanEnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -119,7 +119,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     XmlQueryItemSequence.CreateOrReuse(null, empty));
                 // The disarming command enabling value becomes the literal "true" only when its
                 // parameter is exactly "1"; any other value yields "false".
-                q(runtime, app, 4.0, runtime.TextRtfConstruction("EnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                WriteComObj(runtime, app, 4.0, runtime.TextRtfConstruction("EnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -132,7 +132,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     XmlQueryItemSequence.CreateOrReuse(null, empty));
                 // OnOff names EnableAlarm in its third argument, so renaming the EnableAlarm
                 // object would break that reference.
-                q(runtime, app, 3.0, runtime.TextRtfConstruction("OnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                WriteComObj(runtime, app, 3.0, runtime.TextRtfConstruction("OnOff", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("EnableAlarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
@@ -143,7 +143,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     "",
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty));
-                q(runtime, app, 6.0, runtime.TextRtfConstruction("Alarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
+                WriteComObj(runtime, app, 6.0, runtime.TextRtfConstruction("Alarm", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl"),
                     XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_BurglarAlarms.xsl")),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),
                     XmlQueryItemSequence.CreateOrReuse(null, empty),

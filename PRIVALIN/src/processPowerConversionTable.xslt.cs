@@ -7,13 +7,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
   
   public static partial class PRIVALIN {
     /// <summary>
-    /// Builds one independent-input channel's communication-object values and passes them to q.
+    /// Builds one independent-input channel's communication-object values and passes them to WriteComObj.
     /// Only the first node of blockNumber is read, and an empty blockNumber gives an empty block
     /// number. Every text value is built as a result tree fragment, so each
     /// runtime.StartRtfConstruction must be paired with exactly one EndRtfConstruction in the same
     /// order.
     /// </summary>
-    private static void an(XmlQueryRuntime runtime, XPathNavigator valueType, XPathNavigator valueSize, XPathNavigator reservedNode1, XPathNavigator reservedNode2, IList<XPathNavigator> blockNumber, IList<XPathNavigator> reservedList, IList<XPathItem> reservedItems, IList<XPathNavigator> application) {
+    private static void GenericInputComObj(XmlQueryRuntime runtime, XPathNavigator valueType, XPathNavigator valueSize, XPathNavigator reservedNode1, XPathNavigator reservedNode2, IList<XPathNavigator> blockNumber, IList<XPathNavigator> reservedList, IList<XPathItem> reservedItems, IList<XPathNavigator> application) {
       XmlQueryNodeSequence trueSeq = default(XmlQueryNodeSequence);
       XmlQueryItemSequence emptyItemSeq = default(XmlQueryItemSequence);
       XmlQueryNodeSequence unitSeq = default(XmlQueryNodeSequence);
@@ -25,7 +25,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       XmlQueryNodeSequence encodingSeq = default(XmlQueryNodeSequence);
       XmlQueryOutput output = runtime.Output;
       // This outer fragment is left open while the inner key fragment below is built and closed.
-      // It catches whatever d writes for the key, and that text becomes sectorText at line 35.
+      // It catches whatever WriteParameterValue writes for the key, and that text becomes sectorText at line 35.
       runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInput.xsl", out output);
       XmlQueryRuntime sectorRuntime = runtime;
       IList<XPathNavigator> sectorApplication = application;
@@ -38,7 +38,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       sectorIndex++;
       sectorOutput.WriteStringUnchecked(sectorIndex >= blockNumber.Count?"":blockNumber[sectorIndex].Value);
       output.WriteStringUnchecked("_Input_1_Bit_Sensor_Installation_Sector");
-      d(sectorRuntime, sectorApplication, runtime.EndRtfConstruction(out output));
+      WriteParameterValue(sectorRuntime, sectorApplication, runtime.EndRtfConstruction(out output));
       XPathNavigator sectorText = runtime.EndRtfConstruction(out output);
       // The alarm area and sector values are produced only for type "8". For every other type the
       // four alarm values are empty fragments, not missing arguments.
@@ -97,7 +97,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       "",  2, runtime));
       XmlQueryItemSequence emptyValue = emptyItemSeq;
       // The unit fragment is kept in unitSeq through CreateOrReuse. For types 0 and 1 and sizes 16
-      // and 32, the unit is whatever text d writes for the per-block key, not a fixed string.
+      // and 32, the unit is whatever text WriteParameterValue writes for the per-block key, not a fixed string.
       XmlQueryNodeSequence previousUnit = unitSeq;
       runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInput.xsl", out output);
       if (XsltConvert.ToDouble(valueSize.Value) == 8) {
@@ -111,7 +111,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
           signedIndex++;
           signedOutput.WriteStringUnchecked(signedIndex >= blockNumber.Count?"":blockNumber[signedIndex].Value);
           output.WriteStringUnchecked("_Input_1_Byte_Signed_Value_Text");
-          d(signedRuntime, signedApplication, runtime.EndRtfConstruction(out output));
+          WriteParameterValue(signedRuntime, signedApplication, runtime.EndRtfConstruction(out output));
           
         } else if (string.Equals(valueType.Value, "1")) {
           XmlQueryRuntime unsignedRuntime = runtime;
@@ -123,7 +123,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
           unsignedIndex++;
           unsignedOutput.WriteStringUnchecked(unsignedIndex >= blockNumber.Count?"":blockNumber[unsignedIndex].Value);
           output.WriteStringUnchecked("_Input_1_Byte_Unsigned_Value_Text");
-          d(unsignedRuntime, unsignedApplication, runtime.EndRtfConstruction(out output));
+          WriteParameterValue(unsignedRuntime, unsignedApplication, runtime.EndRtfConstruction(out output));
           
         } else if (string.Equals(valueType.Value, "2")||string.Equals(valueType.Value, "3")) {
           // Types 2 and 3 share the percent unit, which matches their shared Percent function.
@@ -147,7 +147,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
           twoByteIndex++;
           twoByteOutput.WriteStringUnchecked(twoByteIndex >= blockNumber.Count?"":blockNumber[twoByteIndex].Value);
           output.WriteStringUnchecked("_Input_2_Byte_Value_Text");
-          d(twoByteRuntime, twoByteApplication, runtime.EndRtfConstruction(out output));
+          WriteParameterValue(twoByteRuntime, twoByteApplication, runtime.EndRtfConstruction(out output));
           
         } else if (XsltConvert.ToDouble(valueSize.Value) == 32) {
           XmlQueryRuntime fourByteRuntime = runtime;
@@ -159,7 +159,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
           fourByteIndex++;
           fourByteOutput.WriteStringUnchecked(fourByteIndex >= blockNumber.Count?"":blockNumber[fourByteIndex].Value);
           output.WriteStringUnchecked("_Input_4_Byte_Value_Text");
-          d(fourByteRuntime, fourByteApplication, runtime.EndRtfConstruction(out output));
+          WriteParameterValue(fourByteRuntime, fourByteApplication, runtime.EndRtfConstruction(out output));
           
         }
         
@@ -269,10 +269,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
       }
       
       encodingSeq = XmlQueryNodeSequence.CreateOrReuse(previousEncoding, runtime.EndRtfConstruction(out output));
-      // The argument order is positional and must match q. The values "true", the empty atomic
+      // The argument order is positional and must match WriteComObj. The values "true", the empty atomic
       // string and emptyText fill fixed slots, and the area/sector slots alternate between tag and
       // number.
-      q(callRuntime,  callApplication,  comObjectNumber,  functionText,  trueValue,  emptyValue,  unitValue,  areaTag,  areaNumber,  sectorTag,  sectorNumber,  emptyText,  sizeValue,  encodingSeq);
+      WriteComObj(callRuntime,  callApplication,  comObjectNumber,  functionText,  trueValue,  emptyValue,  unitValue,  areaTag,  areaNumber,  sectorTag,  sectorNumber,  emptyText,  sizeValue,  encodingSeq);
       return;
       
     }
