@@ -51,7 +51,7 @@ namespace OnvifNET
                         System.Diagnostics.Debug.Print("[{0}] Testing {1}...", DateTime.Now, x);
                         client.ReceiveTimeout = 2000;
                         // Port zero means the URI gave none, so HTTP port 80 is assumed.
-                        var connectTask = client.ConnectAsync(x.Host, x.Port == 0 ? 80 : x.Port);
+                        var connectTask = client.ConnectAsync(x.Host, x.Port == 0 ? OnvifClient.DEFAULT_PORT : x.Port);
                         bool connected = connectTask.Wait(client.ReceiveTimeout);
                         System.Diagnostics.Debug.Print("[{0}] Completed testing {1}: connect={2}...", DateTime.Now, x, connected);
                         return connected;

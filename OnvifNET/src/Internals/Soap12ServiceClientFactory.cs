@@ -31,11 +31,9 @@ namespace OnvifNET.Internals
             // A timeout of zero or less leaves the default send timeout.
             if (timeoutSecs > 0) binding.SendTimeout = TimeSpan.FromSeconds(timeoutSecs);
 
-            var client = (T)(typeof(T)
+            return (T)(typeof(T)
                 .GetConstructor(new Type[] { typeof(Binding), typeof(EndpointAddress) })
                 .Invoke(new object[] { binding, new EndpointAddress(url) }));
-
-            return client;
         }
     }
 }
