@@ -20,15 +20,15 @@ namespace Zenbeto.KNXApp.XMLGenerator
             var ie2 = b.GetEnumerator();
             // Reads b one step ahead, so a shorter b fails inside the loop and a longer b fails at
             // the end.
-            var emptyNext = ie2.MoveNext();
+            var hasNext = ie2.MoveNext();
             while (ie1.MoveNext())
             {
-                if (!emptyNext || !comparer(ie1.Current, ie2.Current))
+                if (!hasNext || !comparer(ie1.Current, ie2.Current))
                     return false;
-                emptyNext = ie2.MoveNext();
+                hasNext = ie2.MoveNext();
             }
 
-            return !emptyNext;
+            return !hasNext;
         }
     }
 

@@ -129,11 +129,10 @@ namespace Zenbeto.KNXApp.XMLGenerator
                         meta = new[] { new metatag { name = metadata.setpointtype, value = "programmed" } }
                     };
 
-                    var cur = a.comobj;
                     // The query is lazy and re-evaluated for each element, but only the element
                     // being iterated is replaced, so this reassignment does not disturb the
                     // enumeration.
-                    a.comobj = cur.Concat(Enumerable.Repeat(nsp, 1)).ToArray();
+                    a.comobj = a.comobj.Concat(Enumerable.Repeat(nsp, 1)).ToArray();
                 }
             }
             var setpoint_wrk = inst.zones.SelectMany(z => z.rooms, (z, r) => new { z, r })
@@ -168,8 +167,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                         meta = new[] { new metatag { name = metadata.setpointtype, value = "working" } }
                     };
 
-                    var cur = a.comobj;
-                    a.comobj = cur.Concat(Enumerable.Repeat(nsp, 1)).ToArray();
+                    a.comobj = a.comobj.Concat(Enumerable.Repeat(nsp, 1)).ToArray();
                 }
             }
             var setpoints = inst.zones.SelectMany(z => z.rooms, (z, r) => new { z, r })
@@ -196,7 +194,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
         public static IEnumerable<ValidationFailedElement> GetMissingMandatoryComObjs(knxinstallation conf)
         {
-            var result = KNXInstallationExtentions.GetAllElements(conf)
+            return KNXInstallationExtentions.GetAllElements(conf)
                 .Where(e => e.comobj != null)
                 .Select(e => new { e, element_comobjs = e.comobj.Select(x => new Tuple<comobjtype, bool>(x.name, x.isfeedback)) })
                 .Select(a => new { a, compobjs1 = RequiredConnections.Instance.GetPrimaryObjects(a.e.type) })
@@ -210,8 +208,6 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     KnxElement = a.a.a.a.a.a.e.id,
                     Message = string.Format(Resources.Missing, a.a.a.a.a.a.e.name.ToString().Replace('\n', ' '), m.Item1 + (m.Item2 ? Resources.Feedback : ""))
                 });
-
-            return result;
         }
 
         public static void RemoveEmptyZonesRooms(this knxinstallation conf)
@@ -238,8 +234,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// </summary>
         public static void RemoveExcludedItems(knxinstallation conf_export)
         {
-            var conf = conf_export.energy.Where(x => !x.exclude);
-            conf_export.energy = conf.ToArray<knxinstallationCounter>();
+            var energy = conf_export.energy.Where(x => !x.exclude);
+            conf_export.energy = energy.ToArray<knxinstallationCounter>();
 
             if (conf_export.burglaralarm != null && conf_export.burglaralarm.area != null)
             {
@@ -288,11 +284,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
             var zones = conf_export.zones.Where(x => !x.exclude);
             conf_export.zones = zones.ToArray<knxinstallationZone>();
-            foreach (var tmp in conf_export.zones)
+            foreach (var zone in conf_export.zones)
             {
-                var tmp1 = tmp.rooms.Where(x => !x.exclude);
-                tmp.rooms = tmp1.ToArray();
-                foreach (var room in tmp.rooms)
+                var rooms = zone.rooms.Where(x => !x.exclude);
+                zone.rooms = rooms.ToArray();
+                foreach (var room in zone.rooms)
                 {
                     var elements = room.elements.Where(x => !x.exclude);
                     room.elements = elements.ToArray<knxinstallationZoneRoomElement>();
@@ -347,14 +343,12 @@ namespace Zenbeto.KNXApp.XMLGenerator
                         // A null icon is left as it is and never passed to the process delegate.
                         if (icon != null)
                         {
-                            var newicon = process(icon);
-                            f.SetValue(obj, newicon, null);
+                            f.SetValue(obj, process(icon), null);
                         }
                     }
                     else if (!f.PropertyType.IsValueType)
                     {
-                        var subobj = f.GetValue(obj, null);
-                        ProcessIconLocations(subobj, process);
+                        ProcessIconLocations(f.GetValue(obj, null), process);
                     }
                 }
             }

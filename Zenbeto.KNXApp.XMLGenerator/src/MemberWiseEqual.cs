@@ -79,11 +79,11 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     pred = Expression.Equal( Expression.Property( xT, p ), Expression.Property( yT, p ) );
                 }
 
-                MethodInfo pi = typeof(System.Diagnostics.Debug).GetMethod("Print", new Type[] { typeof(string) } );
+                MethodInfo debugPrint = typeof(System.Diagnostics.Debug).GetMethod("Print", new Type[] { typeof(string) } );
                 // When a property differs, its type and name are printed to the debug output, and
                 // the block still returns the same result.
                 pred = Expression.Block(typeof(bool), 
-                    Expression.IfThen( Expression.IsFalse(pred), Expression.Call( pi, Expression.Constant( "#= " + t.Name + "." + p.Name + " [" + p.PropertyType.Name + "]" ) ) ), 
+                    Expression.IfThen( Expression.IsFalse(pred), Expression.Call( debugPrint, Expression.Constant( "#= " + t.Name + "." + p.Name + " [" + p.PropertyType.Name + "]" ) ) ), 
                     pred );
 
                 if (total == null) total = pred;

@@ -170,8 +170,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
                 // Elements are matched by id only; when ids repeat, the first is taken and the
                 // rest show up as Added.
-                var newCompList = newElList.Where(x => x.id == oldEl.id);
-                var newEl = newCompList.FirstOrDefault();
+                var newEl = newElList.Where(x => x.id == oldEl.id).FirstOrDefault();
                 if (newEl != null)
                 {
                     var newRoomZone = confNew.GetElementRoomZone(newEl);
@@ -181,15 +180,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
                     }
                     else
                     {
-                        bool equal;
-                        bool equalGroupConnectionsWithoutFlags = ComObjUtils.SequenceEqual(oldEl.comobj, newEl.comobj, out equal);
+                        bool groupAddressesEqual;
+                        bool settingsEqual = ComObjUtils.SequenceEqual(oldEl.comobj, newEl.comobj, out groupAddressesEqual);
                         // Both results have to be true; the out value tracks the group addresses,
                         // and the returned value feeds settingsChanged.
-                        bool result = equalGroupConnectionsWithoutFlags && equal;
-
-                        if (!result)
+                        if (!(settingsEqual && groupAddressesEqual))
                         {
-                            diffs.Add(new Difference(oldEl, newEl, oldRoomZone, newRoomZone) { reason = Difference.Reason.ComObjsChanged, groupAddressesChanged = !equal, settingsChanged = !equalGroupConnectionsWithoutFlags});
+                            diffs.Add(new Difference(oldEl, newEl, oldRoomZone, newRoomZone) { reason = Difference.Reason.ComObjsChanged, groupAddressesChanged = !groupAddressesEqual, settingsChanged = !settingsEqual});
                         }
                     }
 

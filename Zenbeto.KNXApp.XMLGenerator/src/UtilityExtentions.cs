@@ -84,17 +84,17 @@ namespace Zenbeto.KNXApp.XMLGenerator
         {
             // Appends only when no zone with the same id exists; otherwise the existing zone is
             // left unchanged and the new one is dropped.
-            var tmp = conf.GetZone(newZone, true);
+            conf.GetZone(newZone, true);
         }
         public static void RemoveZone(this knxinstallation conf, knxinstallationZone zoneToRemove)
         {
             // Resolves by id first, so the stored instance is the one removed even if the caller
             // passes a different object with the same id.
-            var tmp = conf.GetZone(zoneToRemove, false);
-            if (tmp != null)
+            var existing = conf.GetZone(zoneToRemove, false);
+            if (existing != null)
             {
                 var l = new List<knxinstallationZone>(conf.zones);
-                l.Remove(tmp);
+                l.Remove(existing);
                 conf.zones = l.ToArray();
             }
         }
@@ -116,15 +116,15 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
         public static void AddRoom(this knxinstallationZone z, knxinstallationZoneRoom newRoom)
         {
-            var tmp = z.GetRoom(newRoom, true);
+            z.GetRoom(newRoom, true);
         }
         public static void RemoveRoom(this knxinstallationZone z, knxinstallationZoneRoom roomToRemove)
         {
-            var tmp = z.GetRoom(roomToRemove, false);
-            if (tmp != null)
+            var existing = z.GetRoom(roomToRemove, false);
+            if (existing != null)
             {
                 var l = new List<knxinstallationZoneRoom>(z.rooms);
-                l.Remove(tmp);
+                l.Remove(existing);
                 z.rooms = l.ToArray();
             }
         }
@@ -147,15 +147,15 @@ namespace Zenbeto.KNXApp.XMLGenerator
         }
         public static void AddElement(this knxinstallationZoneRoom r, knxinstallationZoneRoomElement newElem)
         {
-            var tmp = r.GetElement(newElem, true);
+            r.GetElement(newElem, true);
         }
         public static void RemoveElement(this knxinstallationZoneRoom r, knxinstallationZoneRoomElement elemToRemove)
         {
-            var tmp = r.GetElement(elemToRemove, false);
-            if (tmp != null)
+            var existing = r.GetElement(elemToRemove, false);
+            if (existing != null)
             {
                 var l = new List<knxinstallationZoneRoomElement>(r.elements);
-                l.Remove(tmp);
+                l.Remove(existing);
                 r.elements = l.ToArray();
             }
         }

@@ -49,23 +49,23 @@ namespace Zenbeto.KNXApp.XMLGenerator
 				ssdpDevices.Clear();
 				try
 				{
-					dynamic NetHood = Activator.CreateInstance(Type.GetTypeFromProgID("Shell.Application"));
-					dynamic Ret = NetHood.NameSpace(18);
+					dynamic shell = Activator.CreateInstance(Type.GetTypeFromProgID("Shell.Application"));
+					dynamic network = shell.NameSpace(18);
 					IPAddress mDiscovered;
-					System.Collections.IEnumerable devices = Ret.Items;
+					System.Collections.IEnumerable devices = network.Items;
 					foreach (dynamic Shelldevice in devices)
 					{
 						// Stops once the main form has been disposed.
 						if (Program.MainForm.IsDisposed)
 							return;
 
-						var s = Ret.GetDetailsOf(Shelldevice, 4 /* Type */) as string;
-						if (s == "SSDP" && IPAddress.TryParse((string)Ret.GetDetailsOf(Shelldevice, 6 /* IP Address */), out mDiscovered) && mDiscovered?.MapToIPv4() != null)
+						var s = network.GetDetailsOf(Shelldevice, 4 /* Type */) as string;
+						if (s == "SSDP" && IPAddress.TryParse((string)network.GetDetailsOf(Shelldevice, 6 /* IP Address */), out mDiscovered) && mDiscovered?.MapToIPv4() != null)
 						{
 							var addr = mDiscovered.MapToIPv4().ToString();
 							lock (ssdpDevices)
 							{
-								ssdpDevices[addr] = "[" + Ret.GetDetailsOf(Shelldevice, 5 /* Model */) + "] \u2006" + Shelldevice.Name;
+								ssdpDevices[addr] = "[" + network.GetDetailsOf(Shelldevice, 5 /* Model */) + "] \u2006" + Shelldevice.Name;
 								Debug.Print($"* SSDP Device found in Network Places: {addr} = {ssdpDevices[addr]}");
 							}
 						}
@@ -304,13 +304,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
 						{
 							//   instance      service    domain         
 							// E145B2A1F41E [Secure Device]._rtsp._tcp.local
-							foreach (var aa in ev.Message.AdditionalRecords.OfType<ARecord>())
+							foreach (var aRecord in ev.Message.AdditionalRecords.OfType<ARecord>())
 							{
 								// Each address is recorded after its probe whether or not it has
 								// ONVIF, so a host is probed at most once per form.
-								if (alreadyDiscovered.Contains(aa.Address.ToString())) continue;
+								if (alreadyDiscovered.Contains(aRecord.Address.ToString())) continue;
 								// Check if this device has an ONVIF Webservice
-								var onvifAddr = new UriBuilder("http", aa.Address.ToString(), 80, "/onvif/device_service").Uri;
+								var onvifAddr = new UriBuilder("http", aRecord.Address.ToString(), OnvifClient.DEFAULT_PORT, OnvifUtils.DEVICE_MGMT_STANDARD_PATH).Uri;
 								bool hasONVIF;
 								try
 								{
@@ -363,7 +363,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 									// on the UI thread.
 									Invoke(new Action<Uri, string, string>(onCameraFound), onvifAddr, manufacturer, name);
 								}
-								alreadyDiscovered.Add(aa.Address.ToString());
+								alreadyDiscovered.Add(aRecord.Address.ToString());
 							}
 						};
 					}
@@ -375,7 +375,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 				txtLoginPassword_TextChanged(null, EventArgs.Empty);
 				// ONVIF cameras go on to profile setup. Others go to the page for typing stream
 				// links.
-				wpAuth.NextPage = mIsOnvifCamera ? wpConfigProfiles : (WizardPage)wpRTSPURLs;
+				wpAuth.NextPage = mIsOnvifCamera ? wpConfigProfiles : wpRTSPURLs;
 			}
 			else if (wc.SelectedPage == wpConfigProfiles)
 			{
@@ -697,11 +697,9 @@ namespace Zenbeto.KNXApp.XMLGenerator
 					(isLow ? lblQualityLow : lblQualityHigh).Text = profile.VideoEncoderConfiguration?.Quality.ToString();
 					(isLow ? lblAudioLow : lblAudioHigh).Text = profile.AudioSourceConfiguration?.Name ?? "--";
 					
-					string streamIp;
 					var streamUrl = await cli.GetMediaUriAsync(profile.token);
 					var builder = new UriBuilder(streamUrl);
-					streamIp = new Uri(cli.MediaServiceUrl).Host;
-					builder.Host = streamIp;
+					builder.Host = new Uri(cli.MediaServiceUrl).Host;
 					// Slot 0 holds the low stream and slot 1 the high stream. wc_Finished reads
 					// them in the same order. A slot is written only after GetMediaUriAsync
 					// succeeds.
@@ -874,13 +872,12 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			ctxMenuSSDPDevices.Show(ctl, ctl.Width, 1);
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void PtzPanRight_Click(object sender, EventArgs e)
 		{
 			string ptzToken = cli.CameraProfiles[0].PTZConfiguration.token;
 			var caps = cli.PTZ.GetNode(cli.CameraProfiles[0].PTZConfiguration.NodeToken).SupportedPTZSpaces;
 
-			var panSpace = caps.RelativePanTiltTranslationSpace[0];
-			var panSpaceURI = panSpace.URI;
+			var panSpaceURI = caps.RelativePanTiltTranslationSpace[0].URI;
 
 			cli.PTZ.RelativeMove(ptzToken, new OnvifNET.Onvif.PTZ.PTZVector { PanTilt = new OnvifNET.Onvif.PTZ.Vector2D { x = 0.5f, y = 0, space = panSpaceURI }}, null);
 		}
@@ -907,8 +904,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 		{
 			try
 			{
-				var rp = cli.RecordingService; 
-				await rp.CreateRecordingJobAsync(new CreateRecordingJobRequest
+				await cli.RecordingService.CreateRecordingJobAsync(new CreateRecordingJobRequest
 				{
 					JobConfiguration = new RecordingJobConfiguration
 					{

@@ -41,8 +41,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
 		void AppendRow(ref int j, comobj i)
 		{
-			var ri = dgvComobjs.Rows;
-			var a = ri.Add(new object[] {
+			var rowIndex = dgvComobjs.Rows.Add(new object[] {
 				++j,
 				i.name.ToString(),
 				i.isfeedback ? "R" : "W",
@@ -52,9 +51,9 @@ namespace Zenbeto.KNXApp.XMLGenerator
 				i.meta == null ? "" : string.Join(", ", i.meta.Select(x => $"{x.name}={x.value}"))
 			});
 			// The tooltip shows the raw numeric addresses next to the formatted text in the cell.
-			dgvComobjs.Rows[a].Cells[4].ToolTipText = string.Join(", ", i.groupaddress.Select(x => x.ToString()));
+			dgvComobjs.Rows[rowIndex].Cells[4].ToolTipText = string.Join(", ", i.groupaddress.Select(x => x.ToString()));
 			// CellEndEdit reads the object back from the row's Tag.
-			dgvComobjs.Rows[a].Tag = i;
+			dgvComobjs.Rows[rowIndex].Tag = i;
 		}
 
 		void Populate(IEnumerable<comobj> cos)

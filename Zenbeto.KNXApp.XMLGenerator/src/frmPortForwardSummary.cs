@@ -72,7 +72,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
         /// Orders by external port only, so a SortedSet using this comparer silently drops a later
         /// entry whose external port matches one already added, including the ONVIF entry.
         /// </summary>
-        private class InternalDescriPortTupleComparer : IComparer<CameraPortDescription>
+        private class ExternalPortComparer : IComparer<CameraPortDescription>
         {
             public int Compare(CameraPortDescription x, CameraPortDescription y)
                 => x.ExternalPort.CompareTo(y.ExternalPort);
@@ -179,16 +179,16 @@ namespace Zenbeto.KNXApp.XMLGenerator
             if (conf.cameras != null)
             {
                 var invalidCamProfiles = new List<knxinstallationCamera>();
-                foreach (var conn in conf.cameras.Where(x => x.exclude == false))
+                foreach (var camera in conf.cameras.Where(x => x.exclude == false))
                 {
                     string host;
                     bool internalPortRetrivalFailed;
-                    var ports = GetCameraExternalPorts(conn, out host, out internalPortRetrivalFailed);
-                    if (internalPortRetrivalFailed) invalidCamProfiles.Add(conn);
+                    var ports = GetCameraExternalPorts(camera, out host, out internalPortRetrivalFailed);
+                    if (internalPortRetrivalFailed) invalidCamProfiles.Add(camera);
                     foreach (var port in ports)
                     {
                         AddLine(host, port.InternalPort, IPProtocols.TCP,
-                            conn.name + ": " + port.Description, port.ExternalPort);
+                            camera.name + ": " + port.Description, port.ExternalPort);
                     }
                 }
                 // All cameras that failed are reported in one message, one name per line.
@@ -200,7 +200,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 
         private ISet<CameraPortDescription> GetCameraExternalPorts(knxinstallationCamera cam, out string lanHost, out bool internalPortRetrivalFailed)
         {
-            var retSet = new SortedSet<CameraPortDescription>(new InternalDescriPortTupleComparer());
+            var retSet = new SortedSet<CameraPortDescription>(new ExternalPortComparer());
             ushort port;
             int contRepeats = 0;
             ushort predExtPort = 0;
@@ -209,7 +209,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
             if (!String.IsNullOrEmpty(cam?.onvifhost?.Value))
             {
                 lanHost = HostPort.GetHost(cam.onvifhost.Value);
-                ushort onvifPort = HostPort.GetPort(cam.onvifhost.Value, 80);
+                ushort onvifPort = HostPort.GetPort(cam.onvifhost.Value, OnvifClient.DEFAULT_PORT);
                 ushort onvifExtPort = (cam.onvifhost.externalportSpecified && cam.onvifhost.externalport > 0) ?
                                     cam.onvifhost.externalport :
                                     onvifPort;
@@ -263,8 +263,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
                             }
                             if (mediaUrl != "")
                             {
-                                var streamUrl = new UriBuilder(mediaUrl);
-                                port = UriRtspPort.GetRtspPort(streamUrl);
+                                port = UriRtspPort.GetRtspPort(new UriBuilder(mediaUrl));
                                 stream.SetInternalPort(port);
                             } else throw new Exception("Unable to retrieve the URL");
                         } 

@@ -201,13 +201,13 @@ namespace Zenbeto.KNXApp.XMLGenerator
             // For a leaf, the parent follows its children: checked if any is, cleared if none is.
             if (e?.Node?.Parent != null && e.Node.Nodes.Count == 0)
             {
-                bool tmpChecked = e.Node.Parent.Nodes.Cast<TreeNode>().Any(x => x.Checked);
-                bool tmpUnchecked = e.Node.Parent.Nodes.Cast<TreeNode>().All(x => !x.Checked);
+                bool anyChildChecked = e.Node.Parent.Nodes.Cast<TreeNode>().Any(x => x.Checked);
+                bool noChildChecked = e.Node.Parent.Nodes.Cast<TreeNode>().All(x => !x.Checked);
 
-                if (tmpChecked)
+                if (anyChildChecked)
                     e.Node.Parent.Checked = true;
 
-                if (tmpUnchecked)
+                if (noChildChecked)
                     e.Node.Parent.Checked = false;
             }
 

@@ -210,8 +210,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
             try
             {
                 Cursor = Cursors.WaitCursor;
-                var auth = await onvif.ConnectAsync();
-                if (!auth)
+                if (!await onvif.ConnectAsync())
                     throw new InvalidOperationException("Connection failed");
 
                 var streamName = EnumUtils.Parse<camerastreamnames>(ctl.Tag.ToString());
@@ -293,8 +292,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
         private async void cmbProfiles_DropDown(object sender, EventArgs e)
         {
             var cmb = sender as ComboBox;
-            var url = OnvifUtils.GetDeviceMgmtUrl(txtOnvifIP.Text);
-            var onvif = new OnvifClient(url, txtLogin.Text, txtPassword.Text);
+            var onvif = new OnvifClient(OnvifUtils.GetDeviceMgmtUrl(txtOnvifIP.Text), txtLogin.Text, txtPassword.Text);
             // The list is cleared before the host check, so an empty host leaves no stale
             // profiles.
             cmb.Items.Clear();
@@ -302,8 +300,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
             try
             {
                 Cursor = Cursors.WaitCursor;
-                var auth = await onvif.ConnectAsync();
-                if (!auth)
+                if (!await onvif.ConnectAsync())
                     throw new InvalidOperationException("Connection failed");
 
                 var profiles = await onvif.GetProfilesAsync();

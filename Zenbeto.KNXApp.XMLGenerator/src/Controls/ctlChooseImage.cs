@@ -78,8 +78,8 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
             foreach (var iconPath in related ? IconUtil.EnumRelatedIcons(Destination) : IconUtil.AllIcons)
             {
                 if (i % CELLS_PER_ROW == 0) dgvImages.Rows.Add();
-                var currCellValue = dgvImages.Rows[i / CELLS_PER_ROW].Cells[i % CELLS_PER_ROW];
-                currCellValue.Value = IconUtil.CreateButton(IconUtil.LoadPicture(iconPath), 0.6, Properties.Settings.Default.HideNamesInList ? "" : Destination.name);
+                var cell = dgvImages.Rows[i / CELLS_PER_ROW].Cells[i % CELLS_PER_ROW];
+                cell.Value = IconUtil.CreateButton(IconUtil.LoadPicture(iconPath), 0.6, Properties.Settings.Default.HideNamesInList ? "" : Destination.name);
                 dgvImages.Rows[i / CELLS_PER_ROW].Cells[i % CELLS_PER_ROW].Tag = iconPath;
                 if (iconPath.Equals(Destination.icon, StringComparison.CurrentCultureIgnoreCase)) { currCell = dgvImages.Rows[i / CELLS_PER_ROW].Cells[i % CELLS_PER_ROW]; }
                 i++;

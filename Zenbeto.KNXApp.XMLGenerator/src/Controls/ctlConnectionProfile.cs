@@ -194,16 +194,16 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
 			// Moves the controls in columns 0 and 1 of every row below c up one row. Other columns
 			// are not moved.
 			int row = tlpGrid.GetRow(c);
-			Control dummy;
+			Control ctl;
 
 			for (int i = row + 1; i < tlpGrid.RowCount; i++)
 			{
-				dummy = tlpGrid.GetControlFromPosition(0, i);
-				if (dummy != null)
-					tlpGrid.SetRow(dummy, i - 1);
-				dummy = tlpGrid.GetControlFromPosition(1, i);
-				if (dummy != null)
-					tlpGrid.SetRow(dummy, i - 1);
+				ctl = tlpGrid.GetControlFromPosition(0, i);
+				if (ctl != null)
+					tlpGrid.SetRow(ctl, i - 1);
+				ctl = tlpGrid.GetControlFromPosition(1, i);
+				if (ctl != null)
+					tlpGrid.SetRow(ctl, i - 1);
 			}
 		}
 
@@ -234,9 +234,7 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
 		/// <param name="c">Control to be armed or disarmed</param>
 		private void SetRowVisible(Control c)
 		{
-			bool b = c.Visible;
-			int row = FindRow(c);
-			showRow[row] = b;
+			showRow[FindRow(c)] = c.Visible;
 		}
 
 		/// <summary>
@@ -458,8 +456,8 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
 					while (descriptions.hasNext())
 					{
 						Description knxDescription = (Description)descriptions.next();
-						// The first object of type 11 is used. If none is found, objIndex stays 0.
-						if (knxDescription.getObjectType() == 11)
+						// The first IP object (type IPObjType) is used. If none is found, objIndex stays 0.
+						if (knxDescription.getObjectType() == CalimeroUtils.IPObjType)
 						{
 							objIndex = knxDescription.getObjectIndex();
 							break;
@@ -501,10 +499,9 @@ namespace Zenbeto.KNXApp.XMLGenerator.Controls
 						// byte.Parse throws for text that is not a number from 0 to 255. The
 						// address, mask and gateway written just before stay written.
 						pc.setProperty(objIndex, 67, 1, 1, new byte[] { byte.Parse(frm.txtTTL.Text) });
-						var r = frm.rbDHCP.Checked ? CalimeroUtils.IPAssignments.DHCP : CalimeroUtils.IPAssignments.Manual;
 						// The array read from property 55 is updated and written back, so the
 						// write uses the same buffer that was read.
-						CalimeroUtils.SetIPAssignment(ipAssignmentArray, r);
+						CalimeroUtils.SetIPAssignment(ipAssignmentArray, frm.rbDHCP.Checked ? CalimeroUtils.IPAssignments.DHCP : CalimeroUtils.IPAssignments.Manual);
 						pc.setProperty(objIndex, 55, 1, 1, ipAssignmentArray);
 					}
 					catch (Exception exc)
