@@ -145,7 +145,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
             if ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(bitSize.Value) == 8)) {
                 if (String.Equals(typeIndex.Value, "0")) {
-                    System.Xml.Xsl.Runtime.XmlQueryRuntime n0 = runtime;
+                    System.Xml.Xsl.Runtime.XmlQueryRuntime runtime0 = runtime;
                     System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app0 = app;
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
                     resultSeq1_ItemsOut.WriteStringUnchecked("Block_");
@@ -162,11 +162,11 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     // The text name is "Block_<n><suffix>", for example
                     // "Block_3_CombinedObj_1_Byte_Signed_Value_Text" for block 3, and WriteParameterValue receives
                     // it as a finished fragment.
-                    WriteParameterValue(n0, app0, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                    WriteParameterValue(runtime0, app0, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                 }
                 else {
                     if (String.Equals(typeIndex.Value, "1")) {
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime n1 = runtime;
+                        System.Xml.Xsl.Runtime.XmlQueryRuntime runtime1 = runtime;
                         System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app1 = app;
                         runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
                         resultSeq1_ItemsOut.WriteStringUnchecked("Block_");
@@ -177,7 +177,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_1_Byte_Unsigned_Value_Text");
                         // typeIndex 1 is given the unsigned suffix, while its type name above is
                         // "SignedValue".
-                        WriteParameterValue(n1, app1, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                        WriteParameterValue(runtime1, app1, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                     }
                     else {
                         if ((String.Equals(typeIndex.Value, "2") || String.Equals(typeIndex.Value, "3"))) {
@@ -195,7 +195,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // 16-bit blocks register the 2-byte text for every typeIndex, even those that have
                 // no type name above.
                 if ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(bitSize.Value) == 16)) {
-                    System.Xml.Xsl.Runtime.XmlQueryRuntime n2 = runtime;
+                    System.Xml.Xsl.Runtime.XmlQueryRuntime runtime2 = runtime;
                     System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app2 = app;
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
                     resultSeq1_ItemsOut.WriteStringUnchecked("Block_");
@@ -204,13 +204,13 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                     pos2 = (pos2 + 1);
                     resultSeq1_ItemsOut2.WriteStringUnchecked(((pos2 >= blockNumber.Count) ? "" : blockNumber[pos2].Value));
                     resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_2_Byte_Value_Text");
-                    WriteParameterValue(n2, app2, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                    WriteParameterValue(runtime2, app2, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                 }
                 else {
                     // 32-bit blocks register the 4-byte text for every typeIndex. 1- and 24-bit
                     // blocks fall through and register no text.
                     if ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble(bitSize.Value) == 32)) {
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime n3 = runtime;
+                        System.Xml.Xsl.Runtime.XmlQueryRuntime runtime3 = runtime;
                         System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app3 = app;
                         runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_IndipendentInputOutput.xsl", out resultSeq1_ItemsOut);
                         resultSeq1_ItemsOut.WriteStringUnchecked("Block_");
@@ -219,7 +219,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                         pos3 = (pos3 + 1);
                         resultSeq1_ItemsOut3.WriteStringUnchecked(((pos3 >= blockNumber.Count) ? "" : blockNumber[pos3].Value));
                         resultSeq1_ItemsOut.WriteStringUnchecked("_CombinedObj_4_Byte_Value_Text");
-                        WriteParameterValue(n3, app3, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
+                        WriteParameterValue(runtime3, app3, runtime.EndRtfConstruction(out resultSeq1_ItemsOut));
                     }
                 }
             }

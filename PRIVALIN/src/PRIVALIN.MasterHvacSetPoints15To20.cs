@@ -22,270 +22,269 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// channel share a number.
         /// </summary>
         private static void MasterHvacSetPoints15To17(
-        XmlQueryRuntime n, 
-        XPathNavigator x, 
-        XPathNavigator @as, 
-        XPathNavigator bv, 
-        XPathNavigator bw, 
-        XPathNavigator bx, 
-        IList<XPathNavigator> k, 
-        IList<XPathNavigator> j, 
-        IList<XPathNavigator> i, 
+        XmlQueryRuntime runtime, 
+        XPathNavigator current, 
+        XPathNavigator functionNode, 
+        XPathNavigator secondNode, 
+        XPathNavigator thirdNode, 
+        XPathNavigator fourthNode, 
+        IList<XPathNavigator> channelNumbers, 
+        IList<XPathNavigator> secondList, 
+        IList<XPathNavigator> thirdList, 
         IList<XPathNavigator> app) {
             // Output writer from the runtime. These steps write only through WriteComObj, but it is read
             // here as in every step.
-            XmlQueryOutput by = n.Output;
-            XmlQueryRuntime dd = n;
-            IList<XPathNavigator> de = app;
-            // The counter goes from -1 to 0 before use, so only the first item of k is ever read
+            XmlQueryOutput output = runtime.Output;
+            XmlQueryRuntime comfRuntime = runtime;
+            IList<XPathNavigator> comfApp = app;
+            // The counter goes from -1 to 0 before use, so only the first item of channelNumbers is ever read
             // here and in every later block.
-            int bz = -1;
-            bz++;
-            // Object number for this setpoint: (k[0] − 1) × NUM_ELEMENT_COMOBJS + 161 + 15. With
-            // k[0] = "2" and 50 objects per channel that gives 50 + 161 + 15 = 226. Each channel
-            // gets its own block, and within it the offset picks the preset slot. If k is empty
+            int comfIndex = -1;
+            comfIndex++;
+            // Object number for this setpoint: (channelNumbers[0] − 1) × NUM_ELEMENT_COMOBJS + 161 + 15. With
+            // channelNumbers[0] = "2" and 50 objects per channel that gives 50 + 161 + 15 = 226. Each channel
+            // gets its own block, and within it the offset picks the preset slot. If channelNumbers is empty
             // the empty string converts to NaN, so the number is NaN instead of an error.
-            double dg = ((XsltConvert.ToDouble((((int)(bz)) >= k.Count) ? ("") : (k[((int)(bz))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 15;
-            XPathNavigator dh = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
-            XmlQueryItemSequence ca = null;
+            double comfNumber = ((XsltConvert.ToDouble((((int)(comfIndex)) >= channelNumbers.Count) ? ("") : (channelNumbers[((int)(comfIndex))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 15;
+            XPathNavigator comfName = runtime.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
+            XmlQueryItemSequence comfFlagSeq = null;
             // This first call passes an empty value where the next two pass a "true" fragment, so
             // this object is built differently from its neighbours.
-            ca = XmlQueryItemSequence.CreateOrReuse(ca, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence di = ca;
-            XmlQueryItemSequence cb = null;
-            cb = XmlQueryItemSequence.CreateOrReuse(cb, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence dj = cb;
-            XmlQueryNodeSequence cc = null;
-            // Only this first setpoint takes x as its node argument. The other two take @as.
-            cc = XmlQueryNodeSequence.CreateOrReuse(cc, x);
-            XmlQueryNodeSequence dk = cc;
-            XmlQueryNodeSequence cd = null;
-            cd = XmlQueryNodeSequence.CreateOrReuse(cd, n.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dl = cd;
-            XmlQueryNodeSequence ce = null;
-            ce = XmlQueryNodeSequence.CreateOrReuse(ce, n.TextRtfConstruction(@"Comf",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dm = ce;
-            XmlQueryNodeSequence cf = null;
-            cf = XmlQueryNodeSequence.CreateOrReuse(cf, n.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dn = cf;
-            XmlQueryNodeSequence cg = null;
-            cg = XmlQueryNodeSequence.CreateOrReuse(cg, n.TextRtfConstruction(@"Cool",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence @do = cg;
-            string dp = "";
-            XmlQueryItemSequence ch = null;
+            comfFlagSeq = XmlQueryItemSequence.CreateOrReuse(comfFlagSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence comfFlag = comfFlagSeq;
+            XmlQueryItemSequence comfDefaultSeq = null;
+            comfDefaultSeq = XmlQueryItemSequence.CreateOrReuse(comfDefaultSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence comfDefault = comfDefaultSeq;
+            XmlQueryNodeSequence comfNodeSeq = null;
+            // Only this first setpoint takes current as its node argument. The other two take functionNode.
+            comfNodeSeq = XmlQueryNodeSequence.CreateOrReuse(comfNodeSeq, current);
+            XmlQueryNodeSequence comfNode = comfNodeSeq;
+            XmlQueryNodeSequence comfPresetTypeSeq = null;
+            comfPresetTypeSeq = XmlQueryNodeSequence.CreateOrReuse(comfPresetTypeSeq, runtime.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfPresetType = comfPresetTypeSeq;
+            XmlQueryNodeSequence comfPresetSeq = null;
+            comfPresetSeq = XmlQueryNodeSequence.CreateOrReuse(comfPresetSeq, runtime.TextRtfConstruction(@"Comf",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfPreset = comfPresetSeq;
+            XmlQueryNodeSequence comfModeTypeSeq = null;
+            comfModeTypeSeq = XmlQueryNodeSequence.CreateOrReuse(comfModeTypeSeq, runtime.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfModeType = comfModeTypeSeq;
+            XmlQueryNodeSequence comfModeSeq = null;
+            comfModeSeq = XmlQueryNodeSequence.CreateOrReuse(comfModeSeq, runtime.TextRtfConstruction(@"Cool",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfMode = comfModeSeq;
+            string comfText = "";
+            XmlQueryItemSequence comfSizeSeq = null;
             // Every setpoint in both methods passes the same 16 with type "float". Changing one
             // leaves the presets out of step.
-            ch = XmlQueryItemSequence.CreateOrReuse(ch, XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
-            XmlQueryItemSequence dq = ch;
-            XmlQueryNodeSequence ci = null;
-            ci = XmlQueryNodeSequence.CreateOrReuse(ci, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            comfSizeSeq = XmlQueryItemSequence.CreateOrReuse(comfSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime));
+            XmlQueryItemSequence comfSize = comfSizeSeq;
+            XmlQueryNodeSequence comfFormat = null;
+            comfFormat = XmlQueryNodeSequence.CreateOrReuse(comfFormat, runtime.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
             // WriteComObj receives the runtime, app, the computed number, the "SetPoint" name, two flag
             // values, a node, then the preset/mode name–value pairs, a string, the value and its
             // type. Its arguments are positional, so the order must match WriteComObj exactly.
-            WriteComObj(dd, de, dg, dh, di, dj, dk, dl, dm, dn, @do, dp, dq, ci);
-            XmlQueryRuntime dr = n;
-            IList<XPathNavigator> ds = app;
-            int cj = -1;
-            cj++;
+            WriteComObj(comfRuntime, comfApp, comfNumber, comfName, comfFlag, comfDefault, comfNode, comfPresetType, comfPreset, comfModeType, comfMode, comfText, comfSize, comfFormat);
+            XmlQueryRuntime offRuntime = runtime;
+            IList<XPathNavigator> offApp = app;
+            int offIndex = -1;
+            offIndex++;
             // Same channel base as above with offset 16, one past the previous object.
-            double du = ((XsltConvert.ToDouble((((int)(cj)) >= k.Count) ? ("") : (k[((int)(cj))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 16;
-            XPathNavigator dv = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
-            XmlQueryNodeSequence ck = null;
-            ck = XmlQueryNodeSequence.CreateOrReuse(ck, n.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dw = ck;
-            XmlQueryItemSequence cl = null;
-            cl = XmlQueryItemSequence.CreateOrReuse(cl, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence dx = cl;
-            XmlQueryNodeSequence cm = null;
-            cm = XmlQueryNodeSequence.CreateOrReuse(cm, @as);
-            XmlQueryNodeSequence dy = cm;
-            XmlQueryNodeSequence cn = null;
-            cn = XmlQueryNodeSequence.CreateOrReuse(cn, n.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dz = cn;
-            XmlQueryNodeSequence co = null;
-            co = XmlQueryNodeSequence.CreateOrReuse(co, n.TextRtfConstruction(@"Off",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ea = co;
-            XmlQueryNodeSequence cp = null;
-            cp = XmlQueryNodeSequence.CreateOrReuse(cp, n.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence eb = cp;
-            XmlQueryNodeSequence cq = null;
-            cq = XmlQueryNodeSequence.CreateOrReuse(cq, n.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ec = cq;
-            string ed = "";
-            XmlQueryItemSequence cr = null;
-            cr = XmlQueryItemSequence.CreateOrReuse(cr, XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
-            XmlQueryItemSequence ee = cr;
-            XmlQueryNodeSequence cs = null;
-            cs = XmlQueryNodeSequence.CreateOrReuse(cs, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            WriteComObj(dr, ds, du, dv, dw, dx, dy, dz, ea, eb, ec, ed, ee, cs);
-            XmlQueryRuntime ef = n;
-            IList<XPathNavigator> eg = app;
-            int ct = -1;
-            ct++;
+            double offNumber = ((XsltConvert.ToDouble((((int)(offIndex)) >= channelNumbers.Count) ? ("") : (channelNumbers[((int)(offIndex))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 16;
+            XPathNavigator offName = runtime.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
+            XmlQueryNodeSequence offFlagSeq = null;
+            offFlagSeq = XmlQueryNodeSequence.CreateOrReuse(offFlagSeq, runtime.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offFlag = offFlagSeq;
+            XmlQueryItemSequence offDefaultSeq = null;
+            offDefaultSeq = XmlQueryItemSequence.CreateOrReuse(offDefaultSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence offDefault = offDefaultSeq;
+            XmlQueryNodeSequence offNodeSeq = null;
+            offNodeSeq = XmlQueryNodeSequence.CreateOrReuse(offNodeSeq, functionNode);
+            XmlQueryNodeSequence offNode = offNodeSeq;
+            XmlQueryNodeSequence offPresetTypeSeq = null;
+            offPresetTypeSeq = XmlQueryNodeSequence.CreateOrReuse(offPresetTypeSeq, runtime.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offPresetType = offPresetTypeSeq;
+            XmlQueryNodeSequence offPresetSeq = null;
+            offPresetSeq = XmlQueryNodeSequence.CreateOrReuse(offPresetSeq, runtime.TextRtfConstruction(@"Off",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offPreset = offPresetSeq;
+            XmlQueryNodeSequence offModeTypeSeq = null;
+            offModeTypeSeq = XmlQueryNodeSequence.CreateOrReuse(offModeTypeSeq, runtime.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offModeType = offModeTypeSeq;
+            XmlQueryNodeSequence offModeSeq = null;
+            offModeSeq = XmlQueryNodeSequence.CreateOrReuse(offModeSeq, runtime.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offMode = offModeSeq;
+            string offText = "";
+            XmlQueryItemSequence offSizeSeq = null;
+            offSizeSeq = XmlQueryItemSequence.CreateOrReuse(offSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime));
+            XmlQueryItemSequence offSize = offSizeSeq;
+            XmlQueryNodeSequence offFormat = null;
+            offFormat = XmlQueryNodeSequence.CreateOrReuse(offFormat, runtime.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            WriteComObj(offRuntime, offApp, offNumber, offName, offFlag, offDefault, offNode, offPresetType, offPreset, offModeType, offMode, offText, offSize, offFormat);
+            XmlQueryRuntime ecoRuntime = runtime;
+            IList<XPathNavigator> ecoApp = app;
+            int ecoIndex = -1;
+            ecoIndex++;
             // Offset 17, the last slot filled in this method. Slot 18 onward is filled in MasterHvacSetPoints18To20.
-            double ei = ((XsltConvert.ToDouble((((int)(ct)) >= k.Count) ? ("") : (k[((int)(ct))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 17;
-            XPathNavigator ej = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
-            XmlQueryNodeSequence cu = null;
-            cu = XmlQueryNodeSequence.CreateOrReuse(cu, n.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ek = cu;
-            XmlQueryItemSequence cv = null;
-            cv = XmlQueryItemSequence.CreateOrReuse(cv, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence el = cv;
-            XmlQueryNodeSequence cw = null;
-            cw = XmlQueryNodeSequence.CreateOrReuse(cw, @as);
-            XmlQueryNodeSequence em = cw;
-            XmlQueryNodeSequence cx = null;
-            cx = XmlQueryNodeSequence.CreateOrReuse(cx, n.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence en = cx;
-            XmlQueryNodeSequence cy = null;
-            cy = XmlQueryNodeSequence.CreateOrReuse(cy, n.TextRtfConstruction(@"Eco",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence eo = cy;
-            XmlQueryNodeSequence cz = null;
-            cz = XmlQueryNodeSequence.CreateOrReuse(cz, n.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ep = cz;
-            XmlQueryNodeSequence da = null;
-            da = XmlQueryNodeSequence.CreateOrReuse(da, n.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence eq = da;
-            string er = "";
-            XmlQueryItemSequence db = null;
-            db = XmlQueryItemSequence.CreateOrReuse(db, XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
-            XmlQueryItemSequence es = db;
-            XmlQueryNodeSequence dc = null;
-            dc = XmlQueryNodeSequence.CreateOrReuse(dc, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            WriteComObj(ef, eg, ei, ej, ek, el, em, en, eo, ep, eq, er, es, dc);
-            // MasterHvacSetPoints18To20 takes its node and list parameters in a different order from MasterHvacSetPoints15To17. Its x receives
-            // this bx, its @as this bw, its bw this @as and its bx this x, while bv maps straight
-            // through. The lists arrive as app, i, j, k. Reordering either signature silently
+            double ecoNumber = ((XsltConvert.ToDouble((((int)(ecoIndex)) >= channelNumbers.Count) ? ("") : (channelNumbers[((int)(ecoIndex))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 17;
+            XPathNavigator ecoName = runtime.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
+            XmlQueryNodeSequence ecoFlagSeq = null;
+            ecoFlagSeq = XmlQueryNodeSequence.CreateOrReuse(ecoFlagSeq, runtime.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence ecoFlag = ecoFlagSeq;
+            XmlQueryItemSequence ecoDefaultSeq = null;
+            ecoDefaultSeq = XmlQueryItemSequence.CreateOrReuse(ecoDefaultSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence ecoDefault = ecoDefaultSeq;
+            XmlQueryNodeSequence ecoNodeSeq = null;
+            ecoNodeSeq = XmlQueryNodeSequence.CreateOrReuse(ecoNodeSeq, functionNode);
+            XmlQueryNodeSequence ecoNode = ecoNodeSeq;
+            XmlQueryNodeSequence ecoPresetTypeSeq = null;
+            ecoPresetTypeSeq = XmlQueryNodeSequence.CreateOrReuse(ecoPresetTypeSeq, runtime.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence ecoPresetType = ecoPresetTypeSeq;
+            XmlQueryNodeSequence ecoPresetSeq = null;
+            ecoPresetSeq = XmlQueryNodeSequence.CreateOrReuse(ecoPresetSeq, runtime.TextRtfConstruction(@"Eco",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence ecoPreset = ecoPresetSeq;
+            XmlQueryNodeSequence ecoModeTypeSeq = null;
+            ecoModeTypeSeq = XmlQueryNodeSequence.CreateOrReuse(ecoModeTypeSeq, runtime.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence ecoModeType = ecoModeTypeSeq;
+            XmlQueryNodeSequence ecoModeSeq = null;
+            ecoModeSeq = XmlQueryNodeSequence.CreateOrReuse(ecoModeSeq, runtime.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence ecoMode = ecoModeSeq;
+            string ecoText = "";
+            XmlQueryItemSequence ecoSizeSeq = null;
+            ecoSizeSeq = XmlQueryItemSequence.CreateOrReuse(ecoSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime));
+            XmlQueryItemSequence ecoSize = ecoSizeSeq;
+            XmlQueryNodeSequence ecoFormat = null;
+            ecoFormat = XmlQueryNodeSequence.CreateOrReuse(ecoFormat, runtime.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            WriteComObj(ecoRuntime, ecoApp, ecoNumber, ecoName, ecoFlag, ecoDefault, ecoNode, ecoPresetType, ecoPreset, ecoModeType, ecoMode, ecoText, ecoSize, ecoFormat);
+            // MasterHvacSetPoints18To20 takes its node and list parameters in a different order from
+            // MasterHvacSetPoints15To17; each argument goes to the parameter of its own name. Reordering either signature silently
             // swaps inputs; the compiler catches nothing, since all nodes and all lists share one
             // type.
-            MasterHvacSetPoints18To20(n, app, i, j, k, bx, bw, bv, @as, x);
+            MasterHvacSetPoints18To20(runtime, app, thirdList, secondList, channelNumbers, fourthNode, thirdNode, secondNode, functionNode, current);
         }
         
         private static void MasterHvacSetPoints18To20(
-        XmlQueryRuntime n, 
+        XmlQueryRuntime runtime, 
         IList<XPathNavigator> app, 
-        IList<XPathNavigator> i, 
-        IList<XPathNavigator> j, 
-        IList<XPathNavigator> k, 
-        XPathNavigator x, 
-        XPathNavigator @as, 
-        XPathNavigator bv, 
-        XPathNavigator bw, 
-        XPathNavigator bx) {
-            XmlQueryOutput by = n.Output;
-            XmlQueryRuntime dd = n;
-            IList<XPathNavigator> de = app;
-            int bz = -1;
-            bz++;
-            // Offset 18 continues directly after MasterHvacSetPoints15To17's last slot (17). With k[0] = "1" and any
+        IList<XPathNavigator> thirdList, 
+        IList<XPathNavigator> secondList, 
+        IList<XPathNavigator> channelNumbers, 
+        XPathNavigator fourthNode, 
+        XPathNavigator thirdNode, 
+        XPathNavigator secondNode, 
+        XPathNavigator functionNode, 
+        XPathNavigator current) {
+            XmlQueryOutput output = runtime.Output;
+            XmlQueryRuntime precomRuntime = runtime;
+            IList<XPathNavigator> precomApp = app;
+            int precomIndex = -1;
+            precomIndex++;
+            // Offset 18 continues directly after MasterHvacSetPoints15To17's last slot (17). With channelNumbers[0] = "1" and any
             // object count, this is 161 + 18 = 179.
-            double dg = ((XsltConvert.ToDouble((((int)(bz)) >= k.Count) ? ("") : (k[((int)(bz))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 18;
-            XPathNavigator dh = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
-            XmlQueryNodeSequence ca = null;
+            double precomNumber = ((XsltConvert.ToDouble((((int)(precomIndex)) >= channelNumbers.Count) ? ("") : (channelNumbers[((int)(precomIndex))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 18;
+            XPathNavigator precomName = runtime.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
+            XmlQueryNodeSequence precomFlagSeq = null;
             // All three calls in this method pass the "true" fragment as the first flag.
-            ca = XmlQueryNodeSequence.CreateOrReuse(ca, n.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence di = ca;
-            XmlQueryItemSequence cb = null;
-            cb = XmlQueryItemSequence.CreateOrReuse(cb, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence dj = cb;
-            XmlQueryNodeSequence cc = null;
-            // bw here is the node that MasterHvacSetPoints15To17 received as @as, so these three objects use the same
-            // node as MasterHvacSetPoints15To17's second and third setpoints.
-            cc = XmlQueryNodeSequence.CreateOrReuse(cc, bw);
-            XmlQueryNodeSequence dk = cc;
-            XmlQueryNodeSequence cd = null;
-            cd = XmlQueryNodeSequence.CreateOrReuse(cd, n.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dl = cd;
-            XmlQueryNodeSequence ce = null;
-            ce = XmlQueryNodeSequence.CreateOrReuse(ce, n.TextRtfConstruction(@"Precom",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dm = ce;
-            XmlQueryNodeSequence cf = null;
-            cf = XmlQueryNodeSequence.CreateOrReuse(cf, n.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dn = cf;
-            XmlQueryNodeSequence cg = null;
-            cg = XmlQueryNodeSequence.CreateOrReuse(cg, n.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence @do = cg;
-            string dp = "";
-            XmlQueryItemSequence ch = null;
-            ch = XmlQueryItemSequence.CreateOrReuse(ch, XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
-            XmlQueryItemSequence dq = ch;
-            XmlQueryNodeSequence ci = null;
-            ci = XmlQueryNodeSequence.CreateOrReuse(ci, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            WriteComObj(dd, de, dg, dh, di, dj, dk, dl, dm, dn, @do, dp, dq, ci);
-            XmlQueryRuntime dr = n;
-            IList<XPathNavigator> ds = app;
-            int cj = -1;
-            cj++;
+            precomFlagSeq = XmlQueryNodeSequence.CreateOrReuse(precomFlagSeq, runtime.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence precomFlag = precomFlagSeq;
+            XmlQueryItemSequence precomDefaultSeq = null;
+            precomDefaultSeq = XmlQueryItemSequence.CreateOrReuse(precomDefaultSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence precomDefault = precomDefaultSeq;
+            XmlQueryNodeSequence precomNodeSeq = null;
+            // These three objects use the same functionNode as MasterHvacSetPoints15To17's second and
+            // third setpoints.
+            precomNodeSeq = XmlQueryNodeSequence.CreateOrReuse(precomNodeSeq, functionNode);
+            XmlQueryNodeSequence precomNode = precomNodeSeq;
+            XmlQueryNodeSequence precomPresetTypeSeq = null;
+            precomPresetTypeSeq = XmlQueryNodeSequence.CreateOrReuse(precomPresetTypeSeq, runtime.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence precomPresetType = precomPresetTypeSeq;
+            XmlQueryNodeSequence precomPresetSeq = null;
+            precomPresetSeq = XmlQueryNodeSequence.CreateOrReuse(precomPresetSeq, runtime.TextRtfConstruction(@"Precom",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence precomPreset = precomPresetSeq;
+            XmlQueryNodeSequence precomModeTypeSeq = null;
+            precomModeTypeSeq = XmlQueryNodeSequence.CreateOrReuse(precomModeTypeSeq, runtime.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence precomModeType = precomModeTypeSeq;
+            XmlQueryNodeSequence precomModeSeq = null;
+            precomModeSeq = XmlQueryNodeSequence.CreateOrReuse(precomModeSeq, runtime.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence precomMode = precomModeSeq;
+            string precomText = "";
+            XmlQueryItemSequence precomSizeSeq = null;
+            precomSizeSeq = XmlQueryItemSequence.CreateOrReuse(precomSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime));
+            XmlQueryItemSequence precomSize = precomSizeSeq;
+            XmlQueryNodeSequence precomFormat = null;
+            precomFormat = XmlQueryNodeSequence.CreateOrReuse(precomFormat, runtime.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            WriteComObj(precomRuntime, precomApp, precomNumber, precomName, precomFlag, precomDefault, precomNode, precomPresetType, precomPreset, precomModeType, precomMode, precomText, precomSize, precomFormat);
+            XmlQueryRuntime comfRuntime = runtime;
+            IList<XPathNavigator> comfApp = app;
+            int comfIndex = -1;
+            comfIndex++;
             // Offset 19 in the same channel block.
-            double du = ((XsltConvert.ToDouble((((int)(cj)) >= k.Count) ? ("") : (k[((int)(cj))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 19;
-            XPathNavigator dv = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
-            XmlQueryNodeSequence ck = null;
-            ck = XmlQueryNodeSequence.CreateOrReuse(ck, n.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dw = ck;
-            XmlQueryItemSequence cl = null;
-            cl = XmlQueryItemSequence.CreateOrReuse(cl, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence dx = cl;
-            XmlQueryNodeSequence cm = null;
-            cm = XmlQueryNodeSequence.CreateOrReuse(cm, bw);
-            XmlQueryNodeSequence dy = cm;
-            XmlQueryNodeSequence cn = null;
-            cn = XmlQueryNodeSequence.CreateOrReuse(cn, n.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence dz = cn;
-            XmlQueryNodeSequence co = null;
-            co = XmlQueryNodeSequence.CreateOrReuse(co, n.TextRtfConstruction(@"Comf",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ea = co;
-            XmlQueryNodeSequence cp = null;
-            cp = XmlQueryNodeSequence.CreateOrReuse(cp, n.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence eb = cp;
-            XmlQueryNodeSequence cq = null;
-            cq = XmlQueryNodeSequence.CreateOrReuse(cq, n.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ec = cq;
-            string ed = "";
-            XmlQueryItemSequence cr = null;
-            cr = XmlQueryItemSequence.CreateOrReuse(cr, XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
-            XmlQueryItemSequence ee = cr;
-            XmlQueryNodeSequence cs = null;
-            cs = XmlQueryNodeSequence.CreateOrReuse(cs, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            WriteComObj(dr, ds, du, dv, dw, dx, dy, dz, ea, eb, ec, ed, ee, cs);
-            XmlQueryRuntime ef = n;
-            IList<XPathNavigator> eg = app;
-            int ct = -1;
-            ct++;
+            double comfNumber = ((XsltConvert.ToDouble((((int)(comfIndex)) >= channelNumbers.Count) ? ("") : (channelNumbers[((int)(comfIndex))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 19;
+            XPathNavigator comfName = runtime.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
+            XmlQueryNodeSequence comfFlagSeq = null;
+            comfFlagSeq = XmlQueryNodeSequence.CreateOrReuse(comfFlagSeq, runtime.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfFlag = comfFlagSeq;
+            XmlQueryItemSequence comfDefaultSeq = null;
+            comfDefaultSeq = XmlQueryItemSequence.CreateOrReuse(comfDefaultSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence comfDefault = comfDefaultSeq;
+            XmlQueryNodeSequence comfNodeSeq = null;
+            comfNodeSeq = XmlQueryNodeSequence.CreateOrReuse(comfNodeSeq, functionNode);
+            XmlQueryNodeSequence comfNode = comfNodeSeq;
+            XmlQueryNodeSequence comfPresetTypeSeq = null;
+            comfPresetTypeSeq = XmlQueryNodeSequence.CreateOrReuse(comfPresetTypeSeq, runtime.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfPresetType = comfPresetTypeSeq;
+            XmlQueryNodeSequence comfPresetSeq = null;
+            comfPresetSeq = XmlQueryNodeSequence.CreateOrReuse(comfPresetSeq, runtime.TextRtfConstruction(@"Comf",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfPreset = comfPresetSeq;
+            XmlQueryNodeSequence comfModeTypeSeq = null;
+            comfModeTypeSeq = XmlQueryNodeSequence.CreateOrReuse(comfModeTypeSeq, runtime.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfModeType = comfModeTypeSeq;
+            XmlQueryNodeSequence comfModeSeq = null;
+            comfModeSeq = XmlQueryNodeSequence.CreateOrReuse(comfModeSeq, runtime.TextRtfConstruction(@"Heat",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence comfMode = comfModeSeq;
+            string comfText = "";
+            XmlQueryItemSequence comfSizeSeq = null;
+            comfSizeSeq = XmlQueryItemSequence.CreateOrReuse(comfSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime));
+            XmlQueryItemSequence comfSize = comfSizeSeq;
+            XmlQueryNodeSequence comfFormat = null;
+            comfFormat = XmlQueryNodeSequence.CreateOrReuse(comfFormat, runtime.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            WriteComObj(comfRuntime, comfApp, comfNumber, comfName, comfFlag, comfDefault, comfNode, comfPresetType, comfPreset, comfModeType, comfMode, comfText, comfSize, comfFormat);
+            XmlQueryRuntime offRuntime = runtime;
+            IList<XPathNavigator> offApp = app;
+            int offIndex = -1;
+            offIndex++;
             // Offset 20, the highest slot filled by these two methods. Any preset added after this
             // must use a number not already used by the following step.
-            double ei = ((XsltConvert.ToDouble((((int)(ct)) >= k.Count) ? ("") : (k[((int)(ct))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(n)) + 161 + 20;
-            XPathNavigator ej = n.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
-            XmlQueryNodeSequence cu = null;
-            cu = XmlQueryNodeSequence.CreateOrReuse(cu, n.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ek = cu;
-            XmlQueryItemSequence cv = null;
-            cv = XmlQueryItemSequence.CreateOrReuse(cv, XmlILStorageConverter.StringToAtomicValue("", 2, n));
-            XmlQueryItemSequence el = cv;
-            XmlQueryNodeSequence cw = null;
-            cw = XmlQueryNodeSequence.CreateOrReuse(cw, bw);
-            XmlQueryNodeSequence em = cw;
-            XmlQueryNodeSequence cx = null;
-            cx = XmlQueryNodeSequence.CreateOrReuse(cx, n.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence en = cx;
-            XmlQueryNodeSequence cy = null;
-            cy = XmlQueryNodeSequence.CreateOrReuse(cy, n.TextRtfConstruction(@"Off",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence eo = cy;
-            XmlQueryNodeSequence cz = null;
-            cz = XmlQueryNodeSequence.CreateOrReuse(cz, n.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence ep = cz;
-            XmlQueryNodeSequence da = null;
-            da = XmlQueryNodeSequence.CreateOrReuse(da, n.TextRtfConstruction(@"Cool",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            XmlQueryNodeSequence eq = da;
-            string er = "";
-            XmlQueryItemSequence db = null;
-            db = XmlQueryItemSequence.CreateOrReuse(db, XmlILStorageConverter.DoubleToAtomicValue(16, 1, n));
-            XmlQueryItemSequence es = db;
-            XmlQueryNodeSequence dc = null;
-            dc = XmlQueryNodeSequence.CreateOrReuse(dc, n.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
-            WriteComObj(ef, eg, ei, ej, ek, el, em, en, eo, ep, eq, er, es, dc);
-            // The argument order changes again for MasterHvacSetPoints21To23 (bx, bw, bv, @as, x, then k, j, i, app).
+            double offNumber = ((XsltConvert.ToDouble((((int)(offIndex)) >= channelNumbers.Count) ? ("") : (channelNumbers[((int)(offIndex))].Value))) - 1) * XsltConvert.ToDouble(NUM_ELEMENT_COMOBJS(runtime)) + 161 + 20;
+            XPathNavigator offName = runtime.TextRtfConstruction("SetPoint",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl");
+            XmlQueryNodeSequence offFlagSeq = null;
+            offFlagSeq = XmlQueryNodeSequence.CreateOrReuse(offFlagSeq, runtime.TextRtfConstruction(@"true",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offFlag = offFlagSeq;
+            XmlQueryItemSequence offDefaultSeq = null;
+            offDefaultSeq = XmlQueryItemSequence.CreateOrReuse(offDefaultSeq, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+            XmlQueryItemSequence offDefault = offDefaultSeq;
+            XmlQueryNodeSequence offNodeSeq = null;
+            offNodeSeq = XmlQueryNodeSequence.CreateOrReuse(offNodeSeq, functionNode);
+            XmlQueryNodeSequence offNode = offNodeSeq;
+            XmlQueryNodeSequence offPresetTypeSeq = null;
+            offPresetTypeSeq = XmlQueryNodeSequence.CreateOrReuse(offPresetTypeSeq, runtime.TextRtfConstruction(@"hvac-preset",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offPresetType = offPresetTypeSeq;
+            XmlQueryNodeSequence offPresetSeq = null;
+            offPresetSeq = XmlQueryNodeSequence.CreateOrReuse(offPresetSeq, runtime.TextRtfConstruction(@"Off",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offPreset = offPresetSeq;
+            XmlQueryNodeSequence offModeTypeSeq = null;
+            offModeTypeSeq = XmlQueryNodeSequence.CreateOrReuse(offModeTypeSeq, runtime.TextRtfConstruction(@"hvac-mode",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offModeType = offModeTypeSeq;
+            XmlQueryNodeSequence offModeSeq = null;
+            offModeSeq = XmlQueryNodeSequence.CreateOrReuse(offModeSeq, runtime.TextRtfConstruction(@"Cool",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            XmlQueryNodeSequence offMode = offModeSeq;
+            string offText = "";
+            XmlQueryItemSequence offSizeSeq = null;
+            offSizeSeq = XmlQueryItemSequence.CreateOrReuse(offSizeSeq, XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime));
+            XmlQueryItemSequence offSize = offSizeSeq;
+            XmlQueryNodeSequence offFormat = null;
+            offFormat = XmlQueryNodeSequence.CreateOrReuse(offFormat, runtime.TextRtfConstruction(@"float",@"file:///c:/Sviluppo/ZENBETO/XSLT/PRIVALIN/libPRIVALIN_Function_Thermo_HVAC.xsl"));
+            WriteComObj(offRuntime, offApp, offNumber, offName, offFlag, offDefault, offNode, offPresetType, offPreset, offModeType, offMode, offText, offSize, offFormat);
+            // The argument order changes again for MasterHvacSetPoints21To23 (current, functionNode, secondNode, thirdNode, fourthNode, then channelNumbers, secondList, thirdList, app).
             // Keep it aligned with MasterHvacSetPoints21To23's own parameter list.
-            MasterHvacSetPoints21To23(n, bx, bw, bv, @as, x, k, j, i, app);
+            MasterHvacSetPoints21To23(runtime, current, functionNode, secondNode, thirdNode, fourthNode, channelNumbers, secondList, thirdList, app);
         }
     }
 }
