@@ -14,15 +14,15 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// element already open on runtime.Output, then hands off to HvacSetPointMasterExtraComObjs. Attributes must come
         /// first, so the three WriteComObj calls and HvacSetPointMasterExtraComObjs must stay after the name attribute is closed.
         /// </summary>
-        private static void HvacSetPointMaster(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
+        private static void HvacSetPointMaster(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> app, IList<XPathNavigator> zoneId, IList<XPathNavigator> roomId, IList<XPathNavigator> elementId) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
             int idPosition = -1;
             idPosition++;
-            // Only the first item of k is read. When k is empty the id attribute is written as an
+            // Only the first item of elementId is read. When elementId is empty the id attribute is written as an
             // empty string rather than failing.
-            idOutput.WriteStringUnchecked(idPosition >= k.Count ? "" : k[idPosition].Value);
+            idOutput.WriteStringUnchecked(idPosition >= elementId.Count ? "" : elementId[idPosition].Value);
             output.WriteEndAttribute();
             output.WriteStartAttributeLocalName("type");
             output.WriteStringUnchecked("HVACSetPointMaster");
@@ -36,10 +36,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence firstNameIndexReuse = firstNameIndex;
             int firstNamePosition = -1;
             firstNamePosition++;
-            // The index passed to WriteChannelText is the number value of k's first item, minus 1, plus 2. For a
-            // k value of "5" that is 6. An empty or non-numeric k gives NaN, and the NaN is passed
+            // The index passed to WriteChannelText is the number value of elementId's first item, minus 1, plus 2. For a
+            // elementId value of "5" that is 6. An empty or non-numeric elementId gives NaN, and the NaN is passed
             // on unchanged.
-            firstNameIndex = XmlQueryItemSequence.CreateOrReuse(firstNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((firstNamePosition >= k.Count ? "" : k[firstNamePosition].Value))-1)+2), 1, runtime) ));
+            firstNameIndex = XmlQueryItemSequence.CreateOrReuse(firstNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((firstNamePosition >= elementId.Count ? "" : elementId[firstNamePosition].Value))-1)+2), 1, runtime) ));
             XmlQueryItemSequence firstNameIndexArg = firstNameIndex;
             XmlQueryItemSequence firstNamePart = default(XmlQueryItemSequence);
             // Part 1 selects the first half of the two-part name. The second call below passes 2
@@ -55,7 +55,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence secondNameIndexReuse = secondNameIndex;
             int secondNamePosition = -1;
             secondNamePosition++;
-            secondNameIndex = XmlQueryItemSequence.CreateOrReuse(secondNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((secondNamePosition >= k.Count ? "" : k[secondNamePosition].Value))-1)+2), 1, runtime) ));
+            secondNameIndex = XmlQueryItemSequence.CreateOrReuse(secondNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((secondNamePosition >= elementId.Count ? "" : elementId[secondNamePosition].Value))-1)+2), 1, runtime) ));
             XmlQueryItemSequence secondNameIndexArg = secondNameIndex;
             XmlQueryItemSequence secondNamePart = default(XmlQueryItemSequence);
             secondNamePart = XmlQueryItemSequence.CreateOrReuse(secondNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime) ));
@@ -67,10 +67,10 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             IList<XPathNavigator> modeApp = app;
             int modePosition = -1;
             modePosition++;
-            // Each channel repeats the same index arithmetic from k's first item as the name, so
+            // Each channel repeats the same index arithmetic from elementId's first item as the name, so
             // all channels and the name refer to the same position. If one is changed, the others
             // must be changed with it.
-            double modeIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((modePosition >= k.Count ? "" : k[modePosition].Value))-1)+2);
+            double modeIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((modePosition >= elementId.Count ? "" : elementId[modePosition].Value))-1)+2);
             // The channel kind and the communication object name are passed to WriteComObj as text
             // result-tree fragments built from fixed strings. The second argument is only the base
             // URI recorded for that fragment.
@@ -116,7 +116,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             IList<XPathNavigator> setPointApp = app;
             int setPointPosition = -1;
             setPointPosition++;
-            double setPointIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((setPointPosition >= k.Count ? "" : k[setPointPosition].Value))-1)+2);
+            double setPointIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((setPointPosition >= elementId.Count ? "" : elementId[setPointPosition].Value))-1)+2);
             XPathNavigator setPointKind = runtime.TextRtfConstruction("SetPoint", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl");
             XmlQueryNodeSequence setPointObject = default(XmlQueryNodeSequence);
             setPointObject = XmlQueryNodeSequence.CreateOrReuse(setPointObject, runtime.TextRtfConstruction("RoomTempSetpoint_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl"));
@@ -170,7 +170,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             IList<XPathNavigator> temperatureApp = app;
             int temperaturePosition = -1;
             temperaturePosition++;
-            double temperatureIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((temperaturePosition >= k.Count ? "" : k[temperaturePosition].Value))-1)+2);
+            double temperatureIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((temperaturePosition >= elementId.Count ? "" : elementId[temperaturePosition].Value))-1)+2);
             XPathNavigator temperatureKind = runtime.TextRtfConstruction("Temperature", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl");
             XmlQueryNodeSequence temperatureObject = default(XmlQueryNodeSequence);
             temperatureObject = XmlQueryNodeSequence.CreateOrReuse(temperatureObject, runtime.TextRtfConstruction("TempRoom_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Thermo_SetPoint.xsl"));
@@ -217,9 +217,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence temperatureSize = default(XmlQueryItemSequence);
             temperatureSize = XmlQueryItemSequence.CreateOrReuse(temperatureSize, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(16, 1, runtime) ));
             WriteComObj(temperatureRuntime, temperatureApp, temperatureIndex, temperatureKind, temperatureObjectArg, temperatureFlagArg, temperatureFormatArg, temperatureArg1, temperatureChildrenArg, temperatureArg2, temperatureArg3, temperatureArg4, temperatureArg5, temperatureText, temperatureSize);
-            // HvacSetPointMasterExtraComObjs runs after all three channels are written, with the lists passed in the order k,
-            // j, i rather than i, j, k.
-            HvacSetPointMasterExtraComObjs(runtime, context, k, j, i, app);
+            // HvacSetPointMasterExtraComObjs runs after all three channels are written, with the lists passed in the order elementId,
+            // roomId, zoneId rather than zoneId, roomId, elementId.
+            HvacSetPointMasterExtraComObjs(runtime, context, elementId, roomId, zoneId, app);
         }
         
         /// <summary>
@@ -227,14 +227,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// but takes the channel kind, size, type, unit and object name from the caller instead of
         /// fixed strings.
         /// </summary>
-        private static void GenericInput(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k, XPathNavigator name, double size, IList<XPathItem> type, IList<XPathItem> unit, XPathNavigator comobjname) {
+        private static void GenericInput(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> zoneId, IList<XPathNavigator> roomId, IList<XPathNavigator> elementId, XPathNavigator name, double size, IList<XPathItem> type, IList<XPathItem> unit, XPathNavigator comobjname) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             XmlQueryOutput idOutput = output;
             int idPosition = -1;
             idPosition++;
-            // As in HvacSetPointMaster, an empty k writes an empty id.
-            idOutput.WriteStringUnchecked(idPosition >= k.Count ? "" : k[idPosition].Value);
+            // As in HvacSetPointMaster, an empty elementId writes an empty id.
+            idOutput.WriteStringUnchecked(idPosition >= elementId.Count ? "" : elementId[idPosition].Value);
             output.WriteEndAttribute();
             output.WriteStartAttributeLocalName("type");
             output.WriteStringUnchecked("GenericInput");
@@ -246,9 +246,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence firstNameIndexReuse = firstNameIndex;
             int firstNamePosition = -1;
             firstNamePosition++;
-            // The index is k's first item as a number, minus 1, plus 2. A value of "3" gives 4,
+            // The index is elementId's first item as a number, minus 1, plus 2. A value of "3" gives 4,
             // and a non-numeric value gives NaN.
-            firstNameIndex = XmlQueryItemSequence.CreateOrReuse(firstNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((firstNamePosition >= k.Count ? "" : k[firstNamePosition].Value))-1)+2), 1, runtime) ));
+            firstNameIndex = XmlQueryItemSequence.CreateOrReuse(firstNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((firstNamePosition >= elementId.Count ? "" : elementId[firstNamePosition].Value))-1)+2), 1, runtime) ));
             XmlQueryItemSequence firstNameIndexArg = firstNameIndex;
             XmlQueryItemSequence firstNamePart = default(XmlQueryItemSequence);
             firstNamePart = XmlQueryItemSequence.CreateOrReuse(firstNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime) ));
@@ -260,7 +260,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             XmlQueryItemSequence secondNameIndexReuse = secondNameIndex;
             int secondNamePosition = -1;
             secondNamePosition++;
-            secondNameIndex = XmlQueryItemSequence.CreateOrReuse(secondNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((secondNamePosition >= k.Count ? "" : k[secondNamePosition].Value))-1)+2), 1, runtime) ));
+            secondNameIndex = XmlQueryItemSequence.CreateOrReuse(secondNameIndexReuse, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((secondNamePosition >= elementId.Count ? "" : elementId[secondNamePosition].Value))-1)+2), 1, runtime) ));
             XmlQueryItemSequence secondNameIndexArg = secondNameIndex;
             XmlQueryItemSequence secondNamePart = default(XmlQueryItemSequence);
             secondNamePart = XmlQueryItemSequence.CreateOrReuse(secondNamePart, ( XPathItem ) ( XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime) ));
@@ -270,7 +270,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             IList<XPathNavigator> inputApp = app;
             int inputPosition = -1;
             inputPosition++;
-            double inputIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((inputPosition >= k.Count ? "" : k[inputPosition].Value))-1)+2);
+            double inputIndex = ((System.Xml.Xsl.Runtime.XsltConvert.ToDouble((inputPosition >= elementId.Count ? "" : elementId[inputPosition].Value))-1)+2);
             // The caller's name node is passed to WriteComObj in the kind slot, where HvacSetPointMaster passes a fixed text
             // fragment.
             XPathNavigator inputName = name;

@@ -9,14 +9,14 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
         /// any child content is emitted, so the three attribute blocks have to stay ahead of the
         /// RTF and action blocks.
         /// </summary>
-        private static void VenetianBlind(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> i, IList<XPathNavigator> j, IList<XPathNavigator> k) {
+        private static void VenetianBlind(XmlQueryRuntime runtime, IList<XPathNavigator> app, IList<XPathNavigator> zoneId, IList<XPathNavigator> roomId, IList<XPathNavigator> elementId) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartAttributeLocalName("id");
             {
-                XmlQueryOutput q0 = output;
-                // The id comes from the first node of k as text. When k is empty, the attribute is
+                XmlQueryOutput idOutput = output;
+                // The id comes from the first node of elementId as text. When elementId is empty, the attribute is
                 // written empty instead of failing.
-                q0.WriteStringUnchecked((0 < k.Count) ? k[0].Value : "");
+                idOutput.WriteStringUnchecked((0 < elementId.Count) ? elementId[0].Value : "");
             }
             output.WriteEndAttribute();
             output.WriteStartAttributeLocalName("type");
@@ -24,126 +24,126 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             output.WriteEndAttribute();
             output.WriteStartAttributeLocalName("name");
             {
-                XmlQueryRuntime q1 = runtime;
-                IList<XPathNavigator> q2 = app;
-                // The index is k's value minus 1 plus 2, a net +1. For example, "4" gives 5. The
+                XmlQueryRuntime firstNameRuntime = runtime;
+                IList<XPathNavigator> firstNameApp = app;
+                // The index is elementId's value minus 1 plus 2, a net +1. For example, "4" gives 5. The
                 // same expression is repeated at every call below, so all of them get the same
                 // number.
-                XmlQueryItemSequence q4 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2, 1, runtime));
-                XmlQueryItemSequence q5 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
+                XmlQueryItemSequence firstNameChannelIndex = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble((0 < elementId.Count) ? elementId[0].Value : "") - 1 + 2, 1, runtime));
+                XmlQueryItemSequence firstNamePart = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
                 // The second number here is 1 and the one at the next call is 2. Both calls write
                 // into the still-open name attribute, which makes up the two parts of the name.
-                XEP.WriteChannelText(q1, q2, q4, q5);
+                XEP.WriteChannelText(firstNameRuntime, firstNameApp, firstNameChannelIndex, firstNamePart);
             }
             // The newline goes inside the name attribute and is the only separator between its two
             // parts.
             output.WriteStringUnchecked("\n");
             {
-                XmlQueryRuntime q7 = runtime;
-                IList<XPathNavigator> q8 = app;
-                XmlQueryItemSequence q10 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2, 1, runtime));
-                XmlQueryItemSequence q11 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime));
-                XEP.WriteChannelText(q7, q8, q10, q11);
+                XmlQueryRuntime secondNameRuntime = runtime;
+                IList<XPathNavigator> secondNameApp = app;
+                XmlQueryItemSequence secondNameChannelIndex = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble((0 < elementId.Count) ? elementId[0].Value : "") - 1 + 2, 1, runtime));
+                XmlQueryItemSequence secondNamePart = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(2, 1, runtime));
+                XEP.WriteChannelText(secondNameRuntime, secondNameApp, secondNameChannelIndex, secondNamePart);
             }
             output.WriteEndAttribute();
-            XPathNavigator q25;
+            XPathNavigator mode;
             {
                 // StartRtfConstruction redirects output, so what WriteChannelParameter writes lands in the fragment
-                // q25 rather than in the result. EndRtfConstruction at 47 hands output back.
+                // mode rather than in the result. EndRtfConstruction at 47 hands output back.
                 // Writing to the outer output between these calls would go to the wrong place.
                 runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl", out output);
-                XmlQueryRuntime q20 = runtime;
-                IList<XPathNavigator> q21 = app;
-                double q23 = XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2;
-                XmlQueryItemSequence q24 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(3, 1, runtime));
-                XEP.WriteChannelParameter(q20, q21, q23, q24);
-                // q25 is read twice below to decide the default and enabled flags. It is also
+                XmlQueryRuntime modeRuntime = runtime;
+                IList<XPathNavigator> modeApp = app;
+                double modeChannelIndex = XsltConvert.ToDouble((0 < elementId.Count) ? elementId[0].Value : "") - 1 + 2;
+                XmlQueryItemSequence modeParameterIndex = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(3, 1, runtime));
+                XEP.WriteChannelParameter(modeRuntime, modeApp, modeChannelIndex, modeParameterIndex);
+                // mode is read twice below to decide the default and enabled flags. It is also
                 // passed on to VenetianBlindPriorityComObj at the end, so it must stay alive until then.
-                q25 = runtime.EndRtfConstruction(out output);
-                XmlQueryRuntime q26 = runtime;
-                IList<XPathNavigator> q27 = app;
-                double q29 = XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2;
+                mode = runtime.EndRtfConstruction(out output);
+                XmlQueryRuntime upDownRuntime = runtime;
+                IList<XPathNavigator> upDownApp = app;
+                double upDownChannelIndex = XsltConvert.ToDouble((0 < elementId.Count) ? elementId[0].Value : "") - 1 + 2;
                 // The first action is the up/down one. It is the only one of the three whose two
-                // node arguments are built from q25. The stop and louvre-step calls pass empty
+                // node arguments are built from mode. The stop and louvre-step calls pass empty
                 // strings in those positions.
-                XPathNavigator q31 = runtime.TextRtfConstruction("UpDown", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl");
-                XmlQueryNodeSequence q32 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Move UpDown_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl"));
-                XmlQueryItemSequence q33 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q34 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q35 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q36 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryNodeSequence q37 = null;
-                XmlQueryNodeSequence q38 = null;
+                XPathNavigator upDownName = runtime.TextRtfConstruction("UpDown", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl");
+                XmlQueryNodeSequence upDownComObjName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Move UpDown_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl"));
+                XmlQueryItemSequence upDownIsFeedback = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence upDownType = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence upDownAssociatedCommand = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence upDownUnit = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryNodeSequence upDownDefault = null;
+                XmlQueryNodeSequence upDownTrue = null;
                 {
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl", out output);
-                    // The fragment gets "default" only when q25 converts to the number zero.
+                    // The fragment gets "default" only when mode converts to the number zero.
                     // Otherwise it stays empty, and the action is not marked as default.
-                    if ((XsltConvert.ToDouble(q25.Value)==0)) {
+                    if ((XsltConvert.ToDouble(mode.Value)==0)) {
                         output.WriteStringUnchecked("default");
                     }
-                    q37 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
+                    upDownDefault = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
                 }
                 {
                     runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl", out output);
                     // The same zero test yields "true" here, so the default marker and this flag
                     // are always set together or not at all.
-                    if ((XsltConvert.ToDouble(q25.Value)==0)) {
+                    if ((XsltConvert.ToDouble(mode.Value)==0)) {
                         output.WriteStringUnchecked("true");
                     }
-                    q38 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
+                    upDownTrue = XmlQueryNodeSequence.CreateOrReuse(null, runtime.EndRtfConstruction(out output));
                 }
-                XmlQueryItemSequence q53 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q54 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                string q56 = "";
-                XmlQueryItemSequence q57 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
+                XmlQueryItemSequence upDownSecondMetaName = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence upDownSecondMetaValue = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                string upDownFactor = "";
+                XmlQueryItemSequence upDownSize = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
                 // The argument order is fixed by position: runtime, app, index, action name,
                 // command text, four strings, two node sets, two strings, a string and a number.
                 // Keep the same order in all three calls.
-                XEP.WriteComObj(q26, q27, q29, q31, q32, q33, q34, q35, q36, q37, q38, q53, q54, q56, q57);
+                XEP.WriteComObj(upDownRuntime, upDownApp, upDownChannelIndex, upDownName, upDownComObjName, upDownIsFeedback, upDownType, upDownAssociatedCommand, upDownUnit, upDownDefault, upDownTrue, upDownSecondMetaName, upDownSecondMetaValue, upDownFactor, upDownSize);
             }
             {
-                XmlQueryRuntime q58 = runtime;
-                IList<XPathNavigator> q59 = app;
-                double q61 = XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2;
-                XPathNavigator q63 = runtime.TextRtfConstruction("StopMove", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl");
+                XmlQueryRuntime stopRuntime = runtime;
+                IList<XPathNavigator> stopApp = app;
+                double stopChannelIndex = XsltConvert.ToDouble((0 < elementId.Count) ? elementId[0].Value : "") - 1 + 2;
+                XPathNavigator stopName = runtime.TextRtfConstruction("StopMove", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl");
                 // Stop and louvre-step share the same command text and differ only in the action
                 // name.
-                XmlQueryNodeSequence q64 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("StepStop UpDown_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl"));
-                XmlQueryItemSequence q65 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q66 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q67 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q68 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q69 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q70 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q71 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q72 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                string q76 = "";
-                XmlQueryItemSequence q77 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
+                XmlQueryNodeSequence stopComObjName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("StepStop UpDown_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl"));
+                XmlQueryItemSequence stopIsFeedback = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopType = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopAssociatedCommand = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopUnit = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopMetaName = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopMetaValue = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopSecondMetaName = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence stopSecondMetaValue = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                string stopFactor = "";
+                XmlQueryItemSequence stopSize = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
                 // These three calls run in a fixed order, and the actions are written in that
                 // order: up/down, stop, then louvre step.
-                XEP.WriteComObj(q58, q59, q61, q63, q64, q65, q66, q67, q68, q69, q70, q71, q72, q76, q77);
+                XEP.WriteComObj(stopRuntime, stopApp, stopChannelIndex, stopName, stopComObjName, stopIsFeedback, stopType, stopAssociatedCommand, stopUnit, stopMetaName, stopMetaValue, stopSecondMetaName, stopSecondMetaValue, stopFactor, stopSize);
             }
             {
-                XmlQueryRuntime q78 = runtime;
-                IList<XPathNavigator> q79 = app;
-                double q81 = XsltConvert.ToDouble((0 < k.Count) ? k[0].Value : "") - 1 + 2;
-                XPathNavigator q83 = runtime.TextRtfConstruction("LouvresStep", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl");
-                XmlQueryNodeSequence q84 = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("StepStop UpDown_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl"));
-                XmlQueryItemSequence q85 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q86 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q87 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q88 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q89 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q90 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q91 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                XmlQueryItemSequence q92 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
-                string q96 = "";
-                XmlQueryItemSequence q97 = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
-                XEP.WriteComObj(q78, q79, q81, q83, q84, q85, q86, q87, q88, q89, q90, q91, q92, q96, q97);
+                XmlQueryRuntime louvresStepRuntime = runtime;
+                IList<XPathNavigator> louvresStepApp = app;
+                double louvresStepChannelIndex = XsltConvert.ToDouble((0 < elementId.Count) ? elementId[0].Value : "") - 1 + 2;
+                XPathNavigator louvresStepName = runtime.TextRtfConstruction("LouvresStep", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl");
+                XmlQueryNodeSequence louvresStepComObjName = XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("StepStop UpDown_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Function_Venetian.xsl"));
+                XmlQueryItemSequence louvresStepIsFeedback = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepType = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepAssociatedCommand = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepUnit = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepMetaName = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepMetaValue = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepSecondMetaName = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                XmlQueryItemSequence louvresStepSecondMetaValue = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime));
+                string louvresStepFactor = "";
+                XmlQueryItemSequence louvresStepSize = XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.DoubleToAtomicValue(1, 1, runtime));
+                XEP.WriteComObj(louvresStepRuntime, louvresStepApp, louvresStepChannelIndex, louvresStepName, louvresStepComObjName, louvresStepIsFeedback, louvresStepType, louvresStepAssociatedCommand, louvresStepUnit, louvresStepMetaName, louvresStepMetaValue, louvresStepSecondMetaName, louvresStepSecondMetaValue, louvresStepFactor, louvresStepSize);
             }
-            // VenetianBlindPriorityComObj runs last, after all actions are written. It receives q25 and the input lists in
-            // reverse order: k, j, i, app.
-            XEP.VenetianBlindPriorityComObj(runtime, q25, k, j, i, app);
+            // VenetianBlindPriorityComObj runs last, after all actions are written. It receives mode and the input lists in
+            // reverse order: elementId, roomId, zoneId, app.
+            XEP.VenetianBlindPriorityComObj(runtime, mode, elementId, roomId, zoneId, app);
         }
     }
 }

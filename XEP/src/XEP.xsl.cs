@@ -94,9 +94,9 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             while (zoneItemIter.MoveNext()) {
                 XPathNavigator zoneNumber = zoneItemIter.Current.Clone();
                 zoneNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
-                XmlQueryNodeSequence i = XmlQueryNodeSequence.CreateOrReuse(null, zoneNumber);
+                XmlQueryNodeSequence zoneId = XmlQueryNodeSequence.CreateOrReuse(null, zoneNumber);
                 for (int projectIdx = 0; projectIdx < project.Count; projectIdx++) {
-                    // Project/Zones/Zone[@Number = $i]
+                    // Project/Zones/Zone[@Number = $zoneId]
                     zonesIter.Create(project[projectIdx], runtime.GetAtomizedName(18), runtime.GetAtomizedName(1));
                     while (zonesIter.MoveNext()) {
                         zoneIter.Create(zonesIter.Current, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
@@ -116,12 +116,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                 output.WriteEndAttributeUnchecked();
                             }
                             output.WriteStartElement("", "rooms", outNs);
-                            // for-each $WOROOM/item: Project/Rooms/Room[@Number = $j][@Zone = $i]
+                            // for-each $WOROOM/item: Project/Rooms/Room[@Number = $roomId][@Zone = $zoneId]
                             roomItemIter.Create(XsltConvert.ToNode(WOROOM(runtime)), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
                             while (roomItemIter.MoveNext()) {
                                 XPathNavigator roomNumber = roomItemIter.Current.Clone();
                                 roomNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
-                                XmlQueryNodeSequence j = XmlQueryNodeSequence.CreateOrReuse(null, roomNumber);
+                                XmlQueryNodeSequence roomId = XmlQueryNodeSequence.CreateOrReuse(null, roomNumber);
                                 roomsIter.Create(project[projectIdx], runtime.GetAtomizedName(19), runtime.GetAtomizedName(1));
                                 while (roomsIter.MoveNext()) {
                                     roomIter.Create(roomsIter.Current, runtime.GetAtomizedName(17), runtime.GetAtomizedName(1));
@@ -145,12 +145,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                             output.WriteEndAttributeUnchecked();
                                         }
                                         output.WriteStartElement("", "elements", outNs);
-                                        // for-each $WOELEMENT/item: $AppDev/Channel[@Number = $k + 1][@Room = $j]
+                                        // for-each $WOELEMENT/item: $AppDev/Channel[@Number = $elementId + 1][@Room = $roomId]
                                         elementItemIter.Create(XsltConvert.ToNode(WOELEMENT(runtime)), runtime.GetAtomizedName(14), runtime.GetAtomizedName(8));
                                         while (elementItemIter.MoveNext()) {
                                             XPathNavigator elementNumber = elementItemIter.Current.Clone();
                                             elementNumber.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(8));
-                                            XmlQueryNodeSequence k = XmlQueryNodeSequence.CreateOrReuse(null, elementNumber);
+                                            XmlQueryNodeSequence elementId = XmlQueryNodeSequence.CreateOrReuse(null, elementNumber);
                                             for (int appIdx = 0; appIdx < app.Count; appIdx++) {
                                                 channelIter.Create(app[appIdx], runtime.GetAtomizedName(6), runtime.GetAtomizedName(1));
                                                 while (channelIter.MoveNext()) {
@@ -167,40 +167,40 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                                                     output.WriteStartElement("", "element", outNs);
                                                     // xsl:choose on the channel's function
                                                     if (function == "LightOnOff") {
-                                                        LightOnOff(runtime, app, i, j, k);
+                                                        LightOnOff(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "Relay") {
-                                                        Relay(runtime, app, i, j, k);
+                                                        Relay(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "Dimmer") {
-                                                        Dimmer(runtime, app, i, j, k);
+                                                        Dimmer(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "AbsDimmer") {
-                                                        AbsDimmer(runtime, app, i, j, k);
+                                                        AbsDimmer(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "RGBDimmer") {
-                                                        RgbDimmer(runtime, app, i, j, k);
+                                                        RgbDimmer(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "Shutter") {
-                                                        Shutter(runtime, app, i, j, k);
+                                                        Shutter(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "Venetian") {
-                                                        VenetianBlind(runtime, app, i, j, k);
+                                                        VenetianBlind(runtime, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "Thermo_HVAC") {
-                                                        HvacMaster(runtime, channelIter.Current, app, i, j, k);
+                                                        HvacMaster(runtime, channelIter.Current, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "Thermo_SetPoint") {
-                                                        HvacSetPointMaster(runtime, channelIter.Current, app, i, j, k);
+                                                        HvacSetPointMaster(runtime, channelIter.Current, app, zoneId, roomId, elementId);
                                                     }
                                                     else if (function == "IndipendentInput") {
-                                                        GenericInput(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), runtime.TextRtfConstruction("Input_App", baseUri));
+                                                        GenericInput(runtime, app, zoneId, roomId, elementId, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), runtime.TextRtfConstruction("Input_App", baseUri));
                                                     }
                                                     else if (function == "IndipendentOutput") {
-                                                        GenericOutput(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Output_App", baseUri)));
+                                                        GenericOutput(runtime, app, zoneId, roomId, elementId, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryItemSequence.CreateOrReuse(null, XmlILStorageConverter.StringToAtomicValue("", 2, runtime)), XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("Output_App", baseUri)));
                                                     }
                                                     else if (function == "IndipendentInputOutput") {
-                                                        GenericInputOutput(runtime, app, i, j, k, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, "", "", runtime.TextRtfConstruction("Input_App", baseUri), runtime.TextRtfConstruction("Output_App", baseUri));
+                                                        GenericInputOutput(runtime, app, zoneId, roomId, elementId, runtime.TextRtfConstruction("TrueFalse", baseUri), 1, "", "", runtime.TextRtfConstruction("Input_App", baseUri), runtime.TextRtfConstruction("Output_App", baseUri));
                                                     }
                                                     output.WriteEndElement();
                                                 }

@@ -12,30 +12,30 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
     public static partial class XEP {
         
         /// <summary>
-        /// Writes one single-phase counter for channel channelindex from the node j. Nothing is
+        /// Writes one single-phase counter for channel channelindex from the node context. Nothing is
         /// written when the channel name is empty, unless DEBUG_COMOBJ is on. The caller must
-        /// already have an element open on i.Output, since this writes a child element and its
+        /// already have an element open on runtime.Output, since this writes a child element and its
         /// attributes there.
         /// </summary>
-        private static void MonophaseCounter(System.Xml.Xsl.Runtime.XmlQueryRuntime i, System.Xml.XPath.XPathNavigator j, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, double channelindex) {
-            System.Xml.Xsl.Runtime.XmlQueryOutput k;
-            k = i.Output;
-            // Everything written to k from here until EndRtfConstruction goes into a result tree
+        private static void MonophaseCounter(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> app, double channelindex) {
+            System.Xml.Xsl.Runtime.XmlQueryOutput output;
+            output = runtime.Output;
+            // Everything written to output from here until EndRtfConstruction goes into a result tree
             // fragment instead of the real output. The name is built this way so it can be tested
-            // and reused as an attribute value; k must be taken again from EndRtfConstruction
+            // and reused as an attribute value; output must be taken again from EndRtfConstruction
             // before any element is written.
-            i.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl", out k);
+            runtime.StartRtfConstruction("file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl", out output);
             // Index 0 and index 1 are produced by separate WriteChannelText calls for the same channel, and
             // the newline written between them becomes part of the captured name. Reordering these
             // three steps changes the name text and the test below, which compares against a lone
             // newline.
-            WriteChannelText(i, app, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, i)))), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryNodeSequence), i.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
-            k.WriteStringUnchecked("\n");
-            WriteChannelText(i, app, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, i)))), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryNodeSequence), i.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
-            // EndRtfConstruction gives k back as the real output writer. The counter element below
+            WriteChannelText(runtime, app, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)))), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryNodeSequence), runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
+            output.WriteStringUnchecked("\n");
+            WriteChannelText(runtime, app, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryItemSequence), ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)))), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryNodeSequence), runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
+            // EndRtfConstruction gives output back as the real output writer. The counter element below
             // depends on this; if it ran before the fragment was closed, the element would end up
             // inside the name fragment.
-            System.Xml.XPath.XPathNavigator xEP_EnergyName = i.EndRtfConstruction(out k);
+            System.Xml.XPath.XPathNavigator xEP_EnergyName = runtime.EndRtfConstruction(out output);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence xEP_EnergySuperiors = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence xEP_EnergySuperiors2 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             System.Xml.Xsl.Runtime.XmlQueryItemSequence varEnergyNull = default(System.Xml.Xsl.Runtime.XmlQueryItemSequence);
@@ -60,30 +60,30 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             // WriteChannelText calls joined by a newline, so it equals "\n" only when both calls emit
             // nothing; in that case the channel has no name and no counter is written.
             if (((xEP_EnergyName.Value != "\n") 
-                        || System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(i)))) {
-                k.WriteStartElement("", "counter", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
-                k.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
-                k.WriteNamespaceDeclaration("fn", "urn:my-scripts");
-                k.WriteStartAttributeUnchecked("id");
+                        || System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime)))) {
+                output.WriteStartElement("", "counter", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
+                output.WriteNamespaceDeclaration("msxsl", "urn:schemas-microsoft-com:xslt");
+                output.WriteNamespaceDeclaration("fn", "urn:my-scripts");
+                output.WriteStartAttributeUnchecked("id");
                 // The id is the channel index formatted with XPath number-to-string rules, so a
                 // value of 3 gives "3" and not "3.0".
-                k.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(channelindex));
-                k.WriteEndAttributeUnchecked();
-                k.WriteStartAttributeUnchecked("name");
-                k.WriteStringUnchecked(xEP_EnergyName.Value);
-                k.WriteEndAttributeUnchecked();
-                k.WriteStartAttributeUnchecked("type");
+                output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltConvert.ToString(channelindex));
+                output.WriteEndAttributeUnchecked();
+                output.WriteStartAttributeUnchecked("name");
+                output.WriteStringUnchecked(xEP_EnergyName.Value);
+                output.WriteEndAttributeUnchecked();
+                output.WriteStartAttributeUnchecked("type");
                 // The type attribute is always "Monophase"; this method writes nothing else for
                 // it.
-                k.WriteStringUnchecked("Monophase");
-                k.WriteEndAttributeUnchecked();
+                output.WriteStringUnchecked("Monophase");
+                output.WriteEndAttributeUnchecked();
                 // The parameter nodes are cloned into a fresh sequence on each call. Each of the
-                // first three parameter writes below gets its own sequence, collected from j in
+                // first three parameter writes below gets its own sequence, collected from context in
                 // the same way, rather than sharing one.
                 xEP_EnergyParameters = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergyParameters);
-                // Picks the child elements of j that match atomized names 20 and 1. Consumed and
+                // Picks the child elements of context that match atomized names 20 and 1. Consumed and
                 // produced energy both use name 20, while absolute power below uses name 21.
-                i_knxobject_connectiveparameter_KNXParameter.Create(j, i.GetAtomizedName(20), i.GetAtomizedName(1));
+                i_knxobject_connectiveparameter_KNXParameter.Create(context, runtime.GetAtomizedName(20), runtime.GetAtomizedName(1));
                 while (i_knxobject_connectiveparameter_KNXParameter.MoveNext()) {
                     xEP_EnergyParameters.AddClone(i_knxobject_connectiveparameter_KNXParameter.Current);
                 }
@@ -91,36 +91,36 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 // "signed". The empty-string arguments mark the reset, emit and energy options as
                 // unset. The last argument, a mask of 32, is the same for both energy counters and
                 // for absolute power.
-                WriteComObj(i, app, channelindex, i.TextRtfConstruction("ConsumedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors, i.TextRtfConstruction("Energy_Consumed_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors2, i.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryNodeSequence), i.TextRtfConstruction("signed", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), xEP_EnergyParameters, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), 
-                                "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(32, 1, i)))));
+                WriteComObj(runtime, app, channelindex, runtime.TextRtfConstruction("ConsumedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors, runtime.TextRtfConstruction("Energy_Consumed_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors2, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(default( System.Xml.Xsl.Runtime.XmlQueryNodeSequence), runtime.TextRtfConstruction("signed", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), xEP_EnergyParameters, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), 
+                                "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime)))));
                 xEP_EnergySuperiors6 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors6);
-                d_knxobject_connectiveparameter_KNXParameter.Create(j, i.GetAtomizedName(20), i.GetAtomizedName(1));
+                d_knxobject_connectiveparameter_KNXParameter.Create(context, runtime.GetAtomizedName(20), runtime.GetAtomizedName(1));
                 while (d_knxobject_connectiveparameter_KNXParameter.MoveNext()) {
                     xEP_EnergySuperiors6.AddClone(d_knxobject_connectiveparameter_KNXParameter.Current);
                 }
                 // Produced energy uses the same arguments as consumed energy except for the
-                // superior "Energy_Generated_App". Its parameter nodes are collected again from j
+                // superior "Energy_Generated_App". Its parameter nodes are collected again from context
                 // with name 20.
-                WriteComObj(i, app, channelindex, i.TextRtfConstruction("ProducedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors3, i.TextRtfConstruction("Energy_Generated_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors4, i.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors5, i.TextRtfConstruction("signed", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), xEP_EnergySuperiors6, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null2, 
-                                ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(32, 1, i)))));
+                WriteComObj(runtime, app, channelindex, runtime.TextRtfConstruction("ProducedEnergy", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors3, runtime.TextRtfConstruction("Energy_Generated_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors4, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors5, runtime.TextRtfConstruction("signed", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), xEP_EnergySuperiors6, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null2, 
+                                ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null2, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime)))));
                 xEP_EnergySuperiors10 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors10);
                 // Absolute power takes its parameter nodes from the children matching name 21, not
                 // name 20.
-                c_knxobject_connectiveparameter_KNXParameter.Create(j, i.GetAtomizedName(21), i.GetAtomizedName(1));
+                c_knxobject_connectiveparameter_KNXParameter.Create(context, runtime.GetAtomizedName(21), runtime.GetAtomizedName(1));
                 while (c_knxobject_connectiveparameter_KNXParameter.MoveNext()) {
                     xEP_EnergySuperiors10.AddClone(c_knxobject_connectiveparameter_KNXParameter.Current);
                 }
                 // Power is passed "float" where the energy entries use "signed".
-                WriteComObj(i, app, channelindex, i.TextRtfConstruction("AbsolutePower", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors7, i.TextRtfConstruction("Power_Value_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors8, i.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors9, i.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), xEP_EnergySuperiors10, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null3, 
-                                ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(32, 1, i)))));
+                WriteComObj(runtime, app, channelindex, runtime.TextRtfConstruction("AbsolutePower", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors7, runtime.TextRtfConstruction("Power_Value_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors8, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors9, runtime.TextRtfConstruction("float", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), xEP_EnergySuperiors10, System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null3, 
+                                ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null3, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(32, 1, runtime)))));
                 // The sign entry passes no type and no parameter node list. It adds the ref and
                 // short emit options, also empty, and uses a mask of 8 where the other entries use
                 // 32. The empty values take the type, unit and meta slots of WriteComObj.
-                WriteComObj(i, app, channelindex, i.TextRtfConstruction("SignumPower", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors11, i.TextRtfConstruction("Power_Sign_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors12, i.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null4, 
-                                ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_ref_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_short_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, i)))), "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8, 1, i)))));
+                WriteComObj(runtime, app, channelindex, runtime.TextRtfConstruction("SignumPower", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl"), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors11, runtime.TextRtfConstruction("Power_Sign_App", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(xEP_EnergySuperiors12, runtime.TextRtfConstruction("true", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEnergyNull4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varResetEnergy_val_null4, 
+                                ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_val_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_origin_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_ref_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varEEmit_short_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue("", 2, runtime)))), "", System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(varMaskEnergy_null4, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(8, 1, runtime)))));
                 // Closes the counter element. This runs only inside the guarded branch, so the
                 // start and end elements always come in pairs.
-                k.WriteEndElement();
+                output.WriteEndElement();
             }
         }
     }
