@@ -720,25 +720,8 @@ namespace Zenbeto.KNXApp.XMLGenerator
 				{
 					Debug.Print($"Unexpected exception loading profile information: {ex}");
 
-					string errorDescription = ex.Message;
 					var response = (ex.InnerException as WebException)?.Response as HttpWebResponse;
-					if (response != null)
-					{
-						var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
-						try
-						{
-							var doc = new XmlDocument();
-							doc.LoadXml(responseText);
-							var msm = new XmlNamespaceManager(doc.NameTable);
-							msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
-							var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
-							var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
-							errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
-						}
-						catch (XmlException)
-						{
-						}
-					}
+					string errorDescription = SoapFaultDescription(response, ex.Message);
 
 					TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToReadRTSPUrl, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
 						MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -897,6 +880,31 @@ namespace Zenbeto.KNXApp.XMLGenerator
 		}
 
 		/// <summary>
+		/// The reason and detail of the SOAP fault in an error response, or fallback when there is no
+		/// response or its body is not XML, such as an HTML page.
+		/// </summary>
+		private static string SoapFaultDescription(HttpWebResponse response, string fallback)
+		{
+			if (response == null)
+				return fallback;
+			var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
+			try
+			{
+				var doc = new XmlDocument();
+				doc.LoadXml(responseText);
+				var msm = new XmlNamespaceManager(doc.NameTable);
+				msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
+				var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
+				var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
+				return reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
+			}
+			catch (XmlException)
+			{
+				return fallback;
+			}
+		}
+
+		/// <summary>
 		/// Creates a job idle unless started is true. AutoCreateReceiver lets the camera make its
 		/// own receiver. A failure shows the SOAP reason and returns false.
 		/// </summary>
@@ -920,24 +928,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			catch (Exception ex)
 			{
 				var response = (ex.InnerException as WebException)?.Response as HttpWebResponse;
-				string errorDescription = ex.Message;
-				if (response != null)
-				{
-					var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
-					try
-					{
-						var doc = new XmlDocument();
-						doc.LoadXml(responseText);
-						var msm = new XmlNamespaceManager(doc.NameTable);
-						msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
-						var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
-						var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
-						errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
-					}
-					catch (XmlException)
-					{
-					}
-				}
+				string errorDescription = SoapFaultDescription(response, ex.Message);
 
 				TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToCreateRecordingProfile, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
 					MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -1070,24 +1061,7 @@ namespace Zenbeto.KNXApp.XMLGenerator
 			catch (Exception ex)
 			{
 				var response = (ex.InnerException as WebException)?.Response as HttpWebResponse;
-				string errorDescription = ex.Message;
-				if (response != null)
-				{
-					var responseText = new System.IO.StreamReader(response.GetResponseStream()).ReadToEnd();
-					try
-					{
-						var doc = new XmlDocument();
-						doc.LoadXml(responseText);
-						var msm = new XmlNamespaceManager(doc.NameTable);
-						msm.AddNamespace("e", "http://www.w3.org/2003/05/soap-envelope");
-						var detailText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Detail", msm)?.InnerText;
-						var reasonText = doc.SelectSingleNode("e:Envelope/e:Body/e:Fault/e:Reason/e:Text", msm)?.InnerText;
-						errorDescription = reasonText + "\r\n\r\nSOAP Error Details:\r\n" + detailText;
-					}
-					catch (XmlException)
-					{
-					}
-				}
+				string errorDescription = SoapFaultDescription(response, ex.Message);
 
 				TaskDialogs.PrettyMessageBox(this, string.Format(Properties.Resources.UnableToPlayRecording, $"{(int?)response?.StatusCode} {response?.StatusDescription}", errorDescription), Text,
 					MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
