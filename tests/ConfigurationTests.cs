@@ -140,6 +140,10 @@ public class ConfigurationTests
         var after = Load("installation.xml");
         before.zones[0].rooms[0].elements[0].comobj = after.zones[0].rooms[0].elements[0].comobj = null;
         Assert.DoesNotContain(ProjectComparer.ExtractDifferences(before, after), d => d.reason == Reason.ComObjsChanged);
+
+        // An open configuration without a burglar alarm, a new one with it.
+        before.burglaralarm = null;
+        Assert.Contains(ProjectComparer.ExtractDifferences(before, after), d => d.reason == Reason.BurglarAlarmChanged);
     }
 
     [Fact]

@@ -90,9 +90,9 @@ namespace Zenbeto.KNXApp.XMLGenerator
                 else total = Expression.AndAlso( total, pred );
             }
 
-            // When y is not a T, for example null, the result falls back to x == y, a reference
+            // When x or y is not a T, for example null, the result falls back to x == y, a reference
             // check; a type with no properties (a group address) is compared by value.
-            total = Expression.Condition( Expression.TypeIs( y, t ), total ?? Expression.Equal( x, y ), Expression.Equal( x, y ) );
+            total = Expression.Condition( Expression.AndAlso( Expression.TypeIs( x, t ), Expression.TypeIs( y, t ) ), total ?? Expression.Equal( x, y ), Expression.Equal( x, y ) );
 
             return Expression.Lambda<Func<T, T, bool>>( total, x, y ).Compile();
         }
