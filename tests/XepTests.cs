@@ -67,7 +67,9 @@ public class XepTests
         Assert.Equal("true", thermostat.Single(c => c.name == comobjtype.HVACPreset).meta.Single(m => m.name == metadata.hvacenableauto).value);
         Assert.Equal("°C", thermostat.Single(c => c.name == comobjtype.Temperature).unit);
 
-        Assert.Equal(new[] { "70", "71" }, inst.energy.Select(c => c.id).ToArray());
+        // Channel 72 names only its water counter (texts 2 and 3), so only that one is written.
+        Assert.Equal(new[] { "70", "71", "328" }, inst.energy.Select(c => c.id).ToArray());
+        Assert.Equal("Water\nmain", inst.energy[2].name);
         var counter = inst.energy[0];
         Assert.Equal(countertype.Monophase, counter.type);
         Assert.Equal("70", counter.id);

@@ -33,12 +33,12 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
             WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)), 
-                    System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("0", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
+                    System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("2", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
             output.WriteStringUnchecked("\n");
             WriteChannelText(runtime, 
                     app, 
                     System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(null, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(channelindex, 1, runtime)), 
-                    System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("1", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
+                    System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(null, runtime.TextRtfConstruction("3", "file:///c:/Sviluppo/ZENBETO/XSLT/Easy/libXEP_Energy.xsl")));
             
             // EndRtfConstruction
             System.Xml.XPath.XPathNavigator waterName = runtime.EndRtfConstruction(out output);
@@ -103,8 +103,7 @@ namespace Zenbeto.KNXApp.Configuration.Transform {
                 output.WriteEndElement();
             }
             
-            // The same "\n" test as for gas. waterName is built from the same WriteChannelText arguments as
-            // gasName, so the two tests give the same result for a given channel.
+            // The same "\n" test as for gas, on waterName, which is built from the channel's texts 2 and 3.
             if (!string.Equals(waterName.Value, "\n") 
                         || System.Xml.Xsl.Runtime.XsltConvert.ToBoolean(DEBUG_COMOBJ(runtime))) {
                 output.WriteStartElement("", "counter", "http://www.zenbeto.com/Schemas/KNXApp_v10.xsd");
